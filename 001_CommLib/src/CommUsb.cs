@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LibUsbDotNet;
-using LibUsbDotNet.Info;
 using LibUsbDotNet.Main;
 
 namespace CommLib
@@ -167,12 +166,12 @@ namespace CommLib
             // INI drains every pending packet before it is sent (a count of 0 reads until an empty
             // read). END discards exactly one pending read. This keeps stale replies out of the
             // check that follows.
-            if (sendPack.Cmd.Equals(Packet.COMMAND_INI))
+            if (sendPack.Cmd.Equals(Packet.INI))
             {
                 //送信前にバッファからデータ削除
                 UnitBuffClear(0);
             }
-            else if (sendPack.Cmd.Equals(Packet.COMMAND_END))
+            else if (sendPack.Cmd.Equals(Packet.END))
             {
                 //送信前にバッファからデータ削除
                 UnitBuffClear(1);
@@ -185,7 +184,7 @@ namespace CommLib
             res = writer.Write(Packet.CreateRawPacket(sendPack.Cmd, sendPack.Data), iTime, out iLen);
             AddPacketLogs(sendPack);
 
-            if (!sendPack.Cmd.Equals(Packet.COMMAND_END))
+            if (!sendPack.Cmd.Equals(Packet.END))
             {
                 if (res == ErrorCode.None ||res == ErrorCode.Success)
                 {
@@ -243,12 +242,12 @@ namespace CommLib
                                 {
                                     // The write-end commands get a full text reply. Only the four
                                     // status codes listed below are accepted and queued.
-                                    case Packet.COMMAND_SWE:
-                                    case Packet.COMMAND_KWE:
-                                    case Packet.COMMAND_WE2:
-                                    case Packet.COMMAND_BWE:
-                                    case Packet.COMMAND_EWE:
-                                    case Packet.COMMAND_MWE:
+                                    case Packet.SWE:
+                                    case Packet.KWE:
+                                    case Packet.WE2:
+                                    case Packet.BWE:
+                                    case Packet.EWE:
+                                    case Packet.MWE:
                                         rcvPackData = new byte[recvLen];
                                         Array.Copy(RcvData, 0, rcvPackData, 0, recvLen);
                                         recvPack = Packet.CreateFromReceivePacket(rcvPackData);
@@ -269,16 +268,16 @@ namespace CommLib
                                     // INI and other plain commands get a single-byte reply. Only
                                     // its first byte is checked against ACK, and nothing is
                                     // queued.
-                                    case Packet.COMMAND_INI:
+                                    case Packet.INI:
                                         AddPacketLogs(RcvData[0]);
-                                        if (RcvData[0] != UsbDefs.ACK)
+                                        if (RcvData[0] != Packet.ACK)
                                         {
                                             return Packet.eRes.NG;
                                         }
                                         break;
                                     default:
                                         AddPacketLogs(RcvData[0]);
-                                        if (RcvData[0] != UsbDefs.ACK)
+                                        if (RcvData[0] != Packet.ACK)
                                         {
                                             return Packet.eRes.NG;
                                         }
@@ -318,36 +317,36 @@ namespace CommLib
                         {
                             // These commands can get several replies. Reading stops only when
                             // COMMAND_RES_NOT arrives.
-                            case Packet.COMMAND_PS2:
-                            case Packet.COMMAND_LS2:
-                            case Packet.COMMAND_SS2:
-                            case Packet.COMMAND_BRS:
-                            case Packet.COMMAND_ERS:
-                            case Packet.COMMAND_MRS:
-                                if (recvPack.Cmd.Equals(Packet.COMMAND_RES_NOT))
+                            case Packet.PS2:
+                            case Packet.LS2:
+                            case Packet.SS2:
+                            case Packet.BRS:
+                            case Packet.ERS:
+                            case Packet.MRS:
+                                if (recvPack.Cmd.Equals(Packet.NOT))
                                 {
                                     bReadRes = true;
                                 }
                                 break;
                             // STR stops on either COMMAND_RES_STE or COMMAND_RES_NOT.
-                            case Packet.COMMAND_STR:
-                                if (recvPack.Cmd.Equals(Packet.COMMAND_RES_STE)
-                                    || recvPack.Cmd.Equals(Packet.COMMAND_RES_NOT))
+                            case Packet.STR:
+                                if (recvPack.Cmd.Equals(Packet.STE)
+                                    || recvPack.Cmd.Equals(Packet.NOT))
                                 {
                                     bReadRes = true;
                                 }
                                 break;
-                            case Packet.COMMAND_SWE:
-                            case Packet.COMMAND_KWE:
-                            case Packet.COMMAND_WE2:
-                            case Packet.COMMAND_BWE:
-                            case Packet.COMMAND_EWE:
-                            case Packet.COMMAND_MWE://Statusレス
+                            case Packet.SWE:
+                            case Packet.KWE:
+                            case Packet.WE2:
+                            case Packet.BWE:
+                            case Packet.EWE:
+                            case Packet.MWE://Statusレス
                                 bReadRes = true;
                                 break;
                             // INI always takes two reads. The first sets bFlag, and the second
                             // ends the loop whatever the second read returns.
-                            case Packet.COMMAND_INI://INIではリードを繰り返す
+                            case Packet.INI://INIではリードを繰り返す
                                 if (bFlag)
                                 {
                                     bReadRes = true;
@@ -394,7 +393,7 @@ namespace CommLib
             List<byte> sendData = new List<byte>();
             byte[] sendPackData;
 
-            if (!packList[0].Cmd.Equals(Packet.COMMAND_JPS))//通常パケット
+            if (!packList[0].Cmd.Equals(Packet.JPS))//通常パケット
             {
                 foreach (Packet pack in packList)
                 {
@@ -408,7 +407,7 @@ namespace CommLib
                 sendPackData = Packet.CreateRawPacket(packList[0].Cmd, packList[0].Data);
                 sendData.AddRange(sendPackData);
                 AddPacketLogs(packList[0]);
-                if (!packList[1].Cmd.Equals(Packet.COMMAND_JPD))
+                if (!packList[1].Cmd.Equals(Packet.JPD))
                 {
                     WriteLog("Send ImagePacket Err : Please Check the method ");
                     return Packet.eRes.DataErr;
@@ -426,7 +425,7 @@ namespace CommLib
                     WriteLog("USB communication error : " + res.ToString());
                     return GetPacketRes(res);
                 }
-                if (packList[0].Cmd.Equals(Packet.COMMAND_JPS))
+                if (packList[0].Cmd.Equals(Packet.JPS))
                 {
                     //パケット受信
                     UsbEndpointReader reader = m_GtUsbDevice.OpenEndpointReader(ReadEndpointID.Ep02);
@@ -605,13 +604,13 @@ namespace CommLib
             try
             {
                 ret = Packet.SettingCmd[p.Cmd];
-                if (p.Cmd.Equals("AUT") || p.Cmd.Equals(Packet.COMMAND_MW2) || p.Cmd.Equals(Packet.COMMAND_MA2)
-                    || p.Cmd.Equals(Packet.COMMAND_CAW) || p.Cmd.Equals(Packet.COMMAND_CAA))
+                if (p.Cmd.Equals("AUT") || p.Cmd.Equals(Packet.MW2) || p.Cmd.Equals(Packet.MA2)
+                    || p.Cmd.Equals(Packet.CAW) || p.Cmd.Equals(Packet.CAA))
                 {
                     ret += "*****";
                 }
-                else if (p.Cmd.Equals(Packet.COMMAND_MNW) || p.Cmd.Equals(Packet.COMMAND_CNW)
-                    || p.Cmd.Equals(Packet.COMMAND_MNA) || p.Cmd.Equals(Packet.COMMAND_CNA))
+                else if (p.Cmd.Equals(Packet.MNW) || p.Cmd.Equals(Packet.CNW)
+                    || p.Cmd.Equals(Packet.MNA) || p.Cmd.Equals(Packet.CNA))
                 {
                     ret += "********************";
                 }
@@ -662,22 +661,22 @@ namespace CommLib
             switch (cmd)
             {
                 //バッファ空きがorバッファnull、Flashかなりたかい
-                case Packet.COMMAND_SWS:
-                case Packet.COMMAND_SWE:
-                case Packet.COMMAND_KWS:
-                case Packet.COMMAND_KWE:
-                case Packet.COMMAND_WS2:
-                case Packet.COMMAND_WE2:
-                case Packet.COMMAND_BWS:
-                case Packet.COMMAND_BWE:
-                case Packet.COMMAND_EWS:
-                case Packet.COMMAND_EWE:
-                case Packet.COMMAND_MWS:
-                case Packet.COMMAND_MWE:
-                case Packet.COMMAND_JPS://実際はSIZE/13/4だが、分からない・・ﾜｰｽﾄﾀｲﾑ少し取る
+                case Packet.SWS:
+                case Packet.SWE:
+                case Packet.KWS:
+                case Packet.KWE:
+                case Packet.WS2:
+                case Packet.WE2:
+                case Packet.BWS:
+                case Packet.BWE:
+                case Packet.EWS:
+                case Packet.EWE:
+                case Packet.MWS:
+                case Packet.MWE:
+                case Packet.JPS://実際はSIZE/13/4だが、分からない・・ﾜｰｽﾄﾀｲﾑ少し取る
                     iTime = WAIT_TIME_WRITE;
                     break;
-                case Packet.COMMAND_END:
+                case Packet.END:
                     iTime = WAIT_TIME_END;
                     break;
                 default:

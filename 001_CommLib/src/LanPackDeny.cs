@@ -39,7 +39,7 @@ namespace CommLib
         protected override void SetPropertyFromData(string[] data)
         {
             //拒否理由取得
-            string[] deny = data[0].Split(COMMAND_DELIMITER);
+            string[] deny = data[0].Split(H_SEPALATER);
             // A first line with no delimiter leaves no second field and throws
             // IndexOutOfRangeException, so Deny stays unset.
             Deny = deny[1];

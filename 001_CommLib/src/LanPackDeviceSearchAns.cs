@@ -75,7 +75,7 @@ namespace CommLib
             List<string> vList_data = new List<string>();
             vList_data.AddRange(parmData);
 
-            vAry_temp = vList_data[0].Split(COMMAND_DELIMITER);
+            vAry_temp = vList_data[0].Split(H_SEPALATER);
             // int.Parse throws FormatException if the device id field is not numeric.
             McxId = int.Parse(vAry_temp[1]);
 
@@ -91,7 +91,7 @@ namespace CommLib
             MacAddr = vList_data[0].Substring(11).ToUpper(); //Server Mac Address
             vList_data.Remove(vList_data[0]);
 
-            vAry_temp = vList_data[0].Split(COMMAND_DELIMITER);
+            vAry_temp = vList_data[0].Split(H_SEPALATER);
             FirmVer = vAry_temp[1]; //Server Firm Version
             vList_data.Remove(vList_data[0]);
 
@@ -100,7 +100,7 @@ namespace CommLib
             Mkb = new bool[HEADER_SYSINFO_MKB.Length]; 
             for (var i = 0; i < HEADER_SYSINFO_MKB.Length; i++)
             {
-                vAry_temp = vList_data[i].Split(COMMAND_DELIMITER);
+                vAry_temp = vList_data[i].Split(H_SEPALATER);
                 Mkb[i] = vAry_temp[1].Equals(TARGET_ON);
             }
             // The MKB lines are removed as one block after the loop, because the loop reads by
@@ -110,14 +110,14 @@ namespace CommLib
             Dmb = new bool[HEADER_SYSINFO_DMB.Length];
             for (int i = 0; i < HEADER_SYSINFO_DMB.Length; i++)
             {
-                vAry_temp = vList_data[i].Split(COMMAND_DELIMITER);
+                vAry_temp = vList_data[i].Split(H_SEPALATER);
                 Dmb[i] = vAry_temp[1].Equals(TARGET_ON);
             }
             vList_data.RemoveRange(0, HEADER_SYSINFO_DMB.Length);
 
             // The BCXB flag is the line straight after the DMB block; any lines after it are
             // ignored.
-            vAry_temp = vList_data[0].Split(COMMAND_DELIMITER);
+            vAry_temp = vList_data[0].Split(H_SEPALATER);
             Bcxb = vAry_temp[1].Equals(TARGET_ON);
         }
 

@@ -42,7 +42,7 @@ namespace CommLib
             string[] vAry_temp = null;
 
             //NTP接続確認結果取得
-            vAry_temp = parmData[0].Split(COMMAND_DELIMITER);
+            vAry_temp = parmData[0].Split(H_SEPALATER);
             // A line with no delimiter throws IndexOutOfRangeException here.
             NtpResult =vAry_temp[1];
         }

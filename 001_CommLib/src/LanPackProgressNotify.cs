@@ -59,7 +59,7 @@ namespace CommLib
             listData.AddRange(data);
 
             //MCXの状態取得
-            string[] vAry_temp = listData[0].Split(COMMAND_DELIMITER);
+            string[] vAry_temp = listData[0].Split(H_SEPALATER);
             McxResult = vAry_temp[1];
             listData.Remove(listData[0]);
 
@@ -67,7 +67,7 @@ namespace CommLib
             MkbResult = new string[HEADER_RESULT_MKB.Length];
             for (var i = 0; i < HEADER_RESULT_MKB.Length; i++)
             {
-                vAry_temp = listData[i].Split(COMMAND_DELIMITER);
+                vAry_temp = listData[i].Split(H_SEPALATER);
                 MkbResult[i] = vAry_temp[1];
             }
             // Removing the MKB block after indexing lets the DMB loop start again from index 0.
@@ -77,14 +77,14 @@ namespace CommLib
             DmbResult = new string[HEADER_RESULT_DMB.Length];
             for (var i = 0; i < HEADER_RESULT_DMB.Length; i++)
             {
-                vAry_temp = listData[i].Split(COMMAND_DELIMITER);
+                vAry_temp = listData[i].Split(H_SEPALATER);
                 // Each result is kept as the raw second field; no status value is checked here.
                 DmbResult[i] = vAry_temp[1];
             }
             listData.RemoveRange(0, DmbResult.Length);
 
             //進捗状態取得
-            vAry_temp = listData[0].Split(COMMAND_DELIMITER);
+            vAry_temp = listData[0].Split(H_SEPALATER);
             // The progress percentage is kept as a string and is not parsed, so a value that is
             // not a number never throws.
             Progress = vAry_temp[1];

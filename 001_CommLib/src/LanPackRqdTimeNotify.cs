@@ -40,7 +40,7 @@ namespace CommLib
             string[] vAry_temp = null;
 
             // Only the first line is read; its second field holds the required time in seconds.
-            vAry_temp = parmData[0].Split(COMMAND_DELIMITER);
+            vAry_temp = parmData[0].Split(H_SEPALATER);
             // int.Parse throws FormatException on a value that is not numeric or is out of the int
             // range.
             RequiredTime = int.Parse(vAry_temp[1]);

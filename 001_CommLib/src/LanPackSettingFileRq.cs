@@ -27,25 +27,25 @@ namespace CommLib
             // becomes.
             RcvCmd = GetReciveCmd(cmd);
 
-            // Data is built as delimiter-joined header/value pairs separated by COMMAND_END: MCX
+            // Data is built as delimiter-joined header/value pairs separated by P_SEPALATER: MCX
             // first, then each MKB, then each DMB, for example MCX, MKB2 to MKB6 and DMB2 to DMB6.
-            string text = HEADER_TARGET_MCX + COMMAND_DELIMITER;
+            string text = HEADER_TARGET_MCX + H_SEPALATER;
             text += mcx ? TARGET_ON : TARGET_OFF;
 
             // The loop runs over the header count, not mkb.Length, so a shorter mkb array throws
             // IndexOutOfRangeException.
             for (int i = 0; i < HEADER_TARGET_MKB.Length; i++)
             {
-                text += COMMAND_END;
-                text += HEADER_TARGET_MKB[i] + COMMAND_DELIMITER;
+                text += P_SEPALATER;
+                text += HEADER_TARGET_MKB[i] + H_SEPALATER;
                 text += mkb[i] ? TARGET_ON : TARGET_OFF;
             }
 
             // Like mkb, dmb must have at least as many entries as HEADER_TARGET_DMB.
             for (int i = 0; i < HEADER_TARGET_DMB.Length; i++)
             {
-                text += COMMAND_END;
-                text += HEADER_TARGET_DMB[i] + COMMAND_DELIMITER;
+                text += P_SEPALATER;
+                text += HEADER_TARGET_DMB[i] + H_SEPALATER;
                 text += dmb[i] ? TARGET_ON : TARGET_OFF;
             }
 
@@ -73,10 +73,10 @@ namespace CommLib
             text += string.Format("\t<SessionId : {0}>\n ", SessionId.ToString());
             text += string.Format("\t<UserType : {0}> \n", UserType);
             // The code is masked in the log; the target pairs below are listed one per line by
-            // splitting Data on COMMAND_END.
+            // splitting Data on P_SEPALATER.
             text += string.Format("\t<Code : *****> ");
             text += string.Format("\t<Parm> \n");
-            var val_temp = Data.Split(COMMAND_END);
+            var val_temp = Data.Split(P_SEPALATER);
             foreach (var item in val_temp)
             {
                 text += string.Format("\t\t{0} \n", item);

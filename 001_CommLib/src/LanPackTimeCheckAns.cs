@@ -42,7 +42,7 @@ namespace CommLib
         {
             // The time field must be at least 14 digits, year, month, day, hour, minute and
             // second, for example 20240102030405 becomes 2024/01/02 03:04:05.
-            string[] temp = parmData[0].Split(COMMAND_DELIMITER);
+            string[] temp = parmData[0].Split(H_SEPALATER);
 
             string strdt = string.Format("{0}/{1}/{2} {3}:{4}:{5}", 
                                          temp[1].Substring(0,4),

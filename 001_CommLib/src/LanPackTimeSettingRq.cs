@@ -22,7 +22,7 @@ namespace CommLib
             Code = code;
             // The date string is sent exactly as given, after the header and delimiter, with no
             // format check here.
-            Data = HEADER_DATETIME + COMMAND_DELIMITER + dateTime;
+            Data = HEADER_DATETIME + H_SEPALATER + dateTime;
             // The reply is looked up from DATETIME_SET_REQUEST itself rather than from a cmd
             // parameter.
             RcvCmd = GetReciveCmd(DATETIME_SET_REQUEST);
@@ -49,11 +49,11 @@ namespace CommLib
             string text = string.Format("[Send Command] {0} \n", Cmd);
             text += string.Format("\t<SessionId : {0}>\n ", SessionId.ToString());
             text += string.Format("\t<UserType : {0}> \n", UserType);
-            // The code is masked, and Data is split on COMMAND_END even though it holds a single
+            // The code is masked, and Data is split on P_SEPALATER even though it holds a single
             // pair, so one parameter line is logged.
             text += string.Format("\t<Code : *****> ");
             text += string.Format("\t<Parm> \n");
-            var val_temp = Data.Split(COMMAND_END);
+            var val_temp = Data.Split(P_SEPALATER);
             foreach (var item in val_temp)
             {
                 text += string.Format("\t\t{0} \n", item);
