@@ -239,7 +239,7 @@ namespace GTSystemSettingTool
         {
             Queue<Packet> queue = new Queue<Packet>();
 
-            queue.Enqueue(new PackINI());
+            queue.Enqueue(new PackINI(Packet.eDiscriminateCode.WGH));
             queue.Enqueue(new PackNGK());
 
             return queue;
@@ -676,7 +676,7 @@ namespace GTSystemSettingTool
             {
                 // A timeout on INI counts as success and marks the handshake done. A timeout on
                 // NGK gives UnitError, and any other command's timeout is reported as Timeout.
-                if (sendRet == Packet.eRes.TimeOut)
+                if (sendRet == Packet.eRes.Timeout)
                 {
                     switch (sendPack.Cmd)
                     {
@@ -689,7 +689,7 @@ namespace GTSystemSettingTool
 
                     return eSendResUsb.Timeout;
                 }
-                else if (sendRet == Packet.eRes.ReSendCountOver)
+                else if (sendRet == Packet.eRes.NG)
                 {
                     return eSendResUsb.ReSendCountOver;
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Text.RegularExpressions;
 using GTSystemSettingTool.Common;
 
@@ -200,11 +201,11 @@ namespace GTSystemSettingTool
 				// the path is "C:\S\M1\U" plus the extension.
 				if( GTI.SiteConfig.SiteSystem == SiteConfig.eSiteSystem.MULTIPUL )
 				{
-					FilePath = GTI.SiteConfig.SiteFolder + '\\' + McxName + '\\' + tmpUnitName + LangFile.EXTENSION;
+					FilePath = GTI.SiteConfig.SiteFolder + Path.DirectorySeparatorChar + McxName + Path.DirectorySeparatorChar + tmpUnitName + LangFile.EXTENSION;
 				}
 				else
 				{
-					FilePath = GTI.SiteConfig.SiteFolder + '\\' + tmpUnitName + LangFile.EXTENSION;
+					FilePath = GTI.SiteConfig.SiteFolder + Path.DirectorySeparatorChar + tmpUnitName + LangFile.EXTENSION;
 				}
 			}
 		}

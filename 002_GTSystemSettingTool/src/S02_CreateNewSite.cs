@@ -8,8 +8,8 @@ using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using GTSystemSettingTool.Common;
-using GTSystemSettingTool.Common.Authorized;
-using GTSystemSettingTool.Common.SiteConfig;
+using static GTSystemSettingTool.Common.Authorized;
+using static GTSystemSettingTool.Common.SiteConfig;
 
 namespace GTSystemSettingTool {
     public partial class S02_CreateNewSite : W00_HelpWindowBase {
@@ -538,7 +538,7 @@ namespace GTSystemSettingTool {
         
             // “¯‚¶–¼‘O‚Ì‚à‚Ì‚ª‚È‚¯‚ê‚ÎƒtƒH[ƒ‹ƒ_–¼‚Í—¯—lvlvl.site
             // “¯‚¶–¼‘O‚Ì‚à‚Ì‚ª‚ ‚ê‚Îƒtƒ@ƒCƒ‹–¼‚Ìí–ö—¯—lvlvl[“¯–¼ƒtƒH[ƒ‹ƒ_”][Œ]][“ú].site 
-            string newPath = LangFile.APP_DATA_PATH + "SiteData" + "\\" + name;
+            string newPath = LangFile.APP_DATA_PATH + "SiteData" + Path.DirectorySeparatorChar + name;
 
             // APP_DATA_PATH is joined without a separator, so it must end with one. A taken name
             // gets the first free numeric suffix: if "ABC" and "ABC1" exist, the folder becomes
@@ -560,13 +560,13 @@ namespace GTSystemSettingTool {
               
             if (isSingle) {
                 try {
-                    string settingPath = Program.AppPath + "SiteTemplate\\Single\\";
+                    string settingPath = Path.Combine(Program.AppPath, "SiteTemplate", "Single");
 
                     // Only files directly under the template folder are copied, overwriting any
                     // file of the same name. Progress advances once per file.
                     String[] files = Directory.GetFiles(@settingPath);
                     foreach (string path in files) {
-                        File.Copy(path, newPath + "\\" + Path.GetFileName(path), true);
+                        File.Copy(path, Path.Combine(newPath, Path.GetFileName(path)), true);
                         m_prgCount++;
                         m_bgWorker.ReportProgress(m_prgCount);
                     }
@@ -594,10 +594,10 @@ namespace GTSystemSettingTool {
 
                 #region ‘½’ö‚Ìì‚Á‚½ZITTE ˆá‚¤Šó’ù
                 try {
-                    settingPath = Program.AppPath + "SiteTemplate\\Multiple\\";
+                    settingPath = Path.Combine(Program.AppPath, "SiteTemplate", "Multiple");
                     String[] files = Directory.GetFiles(@settingPath);
                     foreach (string path in files) {
-                        File.Copy(path, newPath + "\\" + Path.GetFileName(path), true);
+                        File.Copy(path, Path.Combine(newPath, Path.GetFileName(path)), true);
                     }
                     // The top-level multi-building files count as one progress step.
                     m_prgCount++;
@@ -607,16 +607,16 @@ namespace GTSystemSettingTool {
                     for (int i = 1; i <= MCX_MAXIMUM_CENTRAL+MCX_MAXIMUM_RESIDENTIAL; i++) {
 
                         //’¼‰º‚Éa`Œ`s‚ÌÝ’èƒtƒ@ƒCƒ‹‚ª—p‚Ó‚³‚ê‚½ƒtƒHƒ‹ƒ_‚ª‚ ‚é
-                        settingPath = Program.AppPath + "SiteTemplate\\Multiple\\MCX" + i + "\\";
+                        settingPath = Path.Combine(Program.AppPath, "SiteTemplate", "Multiple", "MCX" + i);
                         
                         files = Directory.GetFiles(@settingPath);
 
                         // MCXŒÅ—L‚Ìƒtƒ@ƒCƒ‹‚ğŠi”[‚·‚éƒtƒHƒ‹ƒ_‚ğì‚é
-                        string newFile1 = newPath + "\\MCX" + i;
+                        string newFile1 = Path.Combine(newPath, "MCX" + i);
                         Directory.CreateDirectory(newFile1);
 
                         foreach (string path in files) {
-                            File.Copy(path, newFile1 + "\\" + Path.GetFileName(path), true);
+                            File.Copy(path, Path.Combine(newFile1, Path.GetFileName(path)), true);
                             m_prgCount++;
                             m_bgWorker.ReportProgress(m_prgCount);
                         }        
@@ -627,7 +627,7 @@ namespace GTSystemSettingTool {
                     try {
                         // Cleanup removes one level of subfolders, then the top-level files, then
                         // the site folder itself.
-                        string[] newDeletePath = Directory.GetDirectories(newPath + "\\", "*");
+                        string[] newDeletePath = Directory.GetDirectories(newPath, "*");
 
                         foreach (string path in newDeletePath) {
                             string[] deleteFiles = Directory.GetFiles(path);

@@ -1,8 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using GTI = GTSystemSettingTool.Common;
-using GTICommonFunc = GTSystemSettingTool.Common.CommonFunction;
+using GTSystemSettingTool.Common;
 
 namespace GTSystemSettingTool
 {
@@ -128,48 +127,48 @@ namespace GTSystemSettingTool
 
             // Each write assumes the enum value equals the position the item was given in Init. A
             // mismatch puts a label on the wrong option without any error.
-            this.cmb_MKB_SearchOrder.Items[(int)GTI.Define.eSearchOrder.Name] = GTI.LangFile.CMB_ORDER_NAME;
-            this.cmb_MKB_SearchOrder.Items[(int)GTI.Define.eSearchOrder.RoomNo] = GTI.LangFile.CMB_ORDER_ROOMNO;
+            this.cmb_MKB_SearchOrder.Items[(int)Define.eSearchOrder.Name] = GTI.LangFile.CMB_ORDER_NAME;
+            this.cmb_MKB_SearchOrder.Items[(int)Define.eSearchOrder.RoomNo] = GTI.LangFile.CMB_ORDER_ROOMNO;
 
-            this.cmb_DMB_DB_SearchOrder.Items[(int)GTI.Define.eSearchOrder.Name] = GTI.LangFile.CMB_ORDER_NAME;
-            this.cmb_DMB_DB_SearchOrder.Items[(int)GTI.Define.eSearchOrder.RoomNo] = GTI.LangFile.CMB_ORDER_ROOMNO;
+            this.cmb_DMB_DB_SearchOrder.Items[(int)Define.eSearchOrder.Name] = GTI.LangFile.CMB_ORDER_NAME;
+            this.cmb_DMB_DB_SearchOrder.Items[(int)Define.eSearchOrder.RoomNo] = GTI.LangFile.CMB_ORDER_ROOMNO;
 
-            this.cmb_MKB_CallEx.Items[(int)GTI.Define.eMonitorEx.disable] = GTI.LangFile.CMB_CALL_OFF;
-            this.cmb_MKB_CallEx.Items[(int)GTI.Define.eMonitorEx.enable] = GTI.LangFile.CMB_CALL_ON;
-            this.cmb_MKB_EmergencyEx.Items[(int)GTI.Define.eMonitorEx.disable] = GTI.LangFile.CMB_EMERGENCY_OFF;
-            this.cmb_MKB_EmergencyEx.Items[(int)GTI.Define.eMonitorEx.enable] = GTI.LangFile.CMB_EMERGENCY_ON;
-            this.cmb_DMB_Monitor.Items[(int)GTI.Define.eMonitor.disable] = GTI.LangFile.CMB_DISABLE;
-            this.cmb_DMB_Monitor.Items[(int)GTI.Define.eMonitor.enable] = GTI.LangFile.CMB_ENABLE;
-            this.cmb_DMB_CallWindow.Items[(int)GTI.Define.eCallWindow.z] = "[Z]";
-            this.cmb_DMB_CallWindow.Items[(int)GTI.Define.eCallWindow.w] = "[W]";
-            this.cmb_DMB_CallWindow.Items[(int)GTI.Define.eCallWindow.z3_w] = "[Z3 -> W]";
-            this.cmb_DMB_CallWindow.Items[(int)GTI.Define.eCallWindow.w3_z] = "[W3 -> Z]";
-            this.cmb_DMB_DB_RoomNoDisp.Items[(int)GTI.Define.eDisp.disable] = GTI.LangFile.CMB_ROOMNO_OFF;
-            this.cmb_DMB_DB_RoomNoDisp.Items[(int)GTI.Define.eDisp.enable] = GTI.LangFile.CMB_ROOMNO_ON;
-            this.cmb_DMB_StandByScreen.Items[(int)GTI.Define.eDMB_DB_StandByScreen.GreetingOnly] = GTI.LangFile.CMB_MSG_GREE;
-            this.cmb_DMB_StandByScreen.Items[(int)GTI.Define.eDMB_DB_StandByScreen.NoticeOnly] = GTI.LangFile.CMB_MSG_OPRN;
-            this.cmb_DMB_StandByScreen.Items[(int)GTI.Define.eDMB_DB_StandByScreen.JpegOnly] = GTI.LangFile.CMB_MSG_JPEG;
-            this.cmb_DMB_StandByScreen.Items[(int)GTI.Define.eDMB_DB_StandByScreen.QuickOnly] = GTI.LangFile.CMB_MSG_QUICKLIST;
-            this.cmb_DMB_ChangeCamera.Items[(int)GTI.Define.eChangeCamera.Disable] = GTI.LangFile.CMB_CAMERA_OFF;
-            this.cmb_DMB_ChangeCamera.Items[(int)GTI.Define.eChangeCamera.Enable] = GTI.LangFile.CMB_CAMERA_ON;
-            this.cmb_DMB_SoundLang.Items[(int)GTI.Define.eGuidanceVoice.GuidanceVoice_Japanese] = GTI.LangFile.CMB_GUIDANCE;
-            this.cmb_DMB_SoundLang.Items[(int)GTI.Define.eGuidanceVoice.GuidanceVoice_English] = GTI.LangFile.DISPLANG_ENGLISH;
-            this.cmb_DMB_SoundLang.Items[(int)GTI.Define.eGuidanceVoice.GuidanceVoice_French] = GTI.LangFile.DISPLANG_FRENCH;
-            this.cmb_DMB_SoundLang.Items[(int)GTI.Define.eGuidanceVoice.GuidanceVoice_Dutch] = GTI.LangFile.DISPLANG_DUTCH;
-            this.cmb_DMB_SoundLang.Items[(int)GTI.Define.eGuidanceVoice.GuidanceVoice_Spanish] = GTI.LangFile.DISPLANG_SPANISH;
-            this.cmb_DMB_SoundLang.Items[(int)GTI.Define.eGuidanceVoice.GuidanceVoice_German] = GTI.LangFile.DISPLANG_GERMAN;
-            this.cmb_DMB_SoundLang.Items[(int)GTI.Define.eGuidanceVoice.GuidanceVoice_Norwegian] = GTI.LangFile.DISPLANG_NORWEGIAN;
-            this.cmb_DMB_SoundLang.Items[(int)GTI.Define.eGuidanceVoice.GuidanceVoice_Tone] = GTI.LangFile.CMB_GUIDANCE_TONE;
-            this.cmb_DMB_UnlockTime.Items[(int)GTI.Define.eUnlockTime.Defalut] = GTI.LangFile.CMB_UNLOCK_0;
+            this.cmb_MKB_CallEx.Items[(int)Define.eMonitorEx.disable] = GTI.LangFile.CMB_CALL_OFF;
+            this.cmb_MKB_CallEx.Items[(int)Define.eMonitorEx.enable] = GTI.LangFile.CMB_CALL_ON;
+            this.cmb_MKB_EmergencyEx.Items[(int)Define.eMonitorEx.disable] = GTI.LangFile.CMB_EMERGENCY_OFF;
+            this.cmb_MKB_EmergencyEx.Items[(int)Define.eMonitorEx.enable] = GTI.LangFile.CMB_EMERGENCY_ON;
+            this.cmb_DMB_Monitor.Items[(int)Define.eMonitor.disable] = GTI.LangFile.CMB_DISABLE;
+            this.cmb_DMB_Monitor.Items[(int)Define.eMonitor.enable] = GTI.LangFile.CMB_ENABLE;
+            this.cmb_DMB_CallWindow.Items[(int)Define.eCallWindow.z] = "[Z]";
+            this.cmb_DMB_CallWindow.Items[(int)Define.eCallWindow.w] = "[W]";
+            this.cmb_DMB_CallWindow.Items[(int)Define.eCallWindow.z3_w] = "[Z3 -> W]";
+            this.cmb_DMB_CallWindow.Items[(int)Define.eCallWindow.w3_z] = "[W3 -> Z]";
+            this.cmb_DMB_DB_RoomNoDisp.Items[(int)Define.eDisp.disable] = GTI.LangFile.CMB_ROOMNO_OFF;
+            this.cmb_DMB_DB_RoomNoDisp.Items[(int)Define.eDisp.enable] = GTI.LangFile.CMB_ROOMNO_ON;
+            this.cmb_DMB_StandByScreen.Items[(int)Define.eDMB_DB_StandByScreen.GreetingOnly] = GTI.LangFile.CMB_MSG_GREE;
+            this.cmb_DMB_StandByScreen.Items[(int)Define.eDMB_DB_StandByScreen.NoticeOnly] = GTI.LangFile.CMB_MSG_OPRN;
+            this.cmb_DMB_StandByScreen.Items[(int)Define.eDMB_DB_StandByScreen.JpegOnly] = GTI.LangFile.CMB_MSG_JPEG;
+            this.cmb_DMB_StandByScreen.Items[(int)Define.eDMB_DB_StandByScreen.QuickOnly] = GTI.LangFile.CMB_MSG_QUICKLIST;
+            this.cmb_DMB_ChangeCamera.Items[(int)Define.eChangeCamera.Disable] = GTI.LangFile.CMB_CAMERA_OFF;
+            this.cmb_DMB_ChangeCamera.Items[(int)Define.eChangeCamera.Enable] = GTI.LangFile.CMB_CAMERA_ON;
+            this.cmb_DMB_SoundLang.Items[(int)Define.eGuidanceVoice.GuidanceVoice_Japanese] = GTI.LangFile.CMB_GUIDANCE;
+            this.cmb_DMB_SoundLang.Items[(int)Define.eGuidanceVoice.GuidanceVoice_English] = GTI.LangFile.DISPLANG_ENGLISH;
+            this.cmb_DMB_SoundLang.Items[(int)Define.eGuidanceVoice.GuidanceVoice_French] = GTI.LangFile.DISPLANG_FRENCH;
+            this.cmb_DMB_SoundLang.Items[(int)Define.eGuidanceVoice.GuidanceVoice_Dutch] = GTI.LangFile.DISPLANG_DUTCH;
+            this.cmb_DMB_SoundLang.Items[(int)Define.eGuidanceVoice.GuidanceVoice_Spanish] = GTI.LangFile.DISPLANG_SPANISH;
+            this.cmb_DMB_SoundLang.Items[(int)Define.eGuidanceVoice.GuidanceVoice_German] = GTI.LangFile.DISPLANG_GERMAN;
+            this.cmb_DMB_SoundLang.Items[(int)Define.eGuidanceVoice.GuidanceVoice_Norwegian] = GTI.LangFile.DISPLANG_NORWEGIAN;
+            this.cmb_DMB_SoundLang.Items[(int)Define.eGuidanceVoice.GuidanceVoice_Tone] = GTI.LangFile.CMB_GUIDANCE_TONE;
+            this.cmb_DMB_UnlockTime.Items[(int)Define.eUnlockTime.Defalut] = GTI.LangFile.CMB_UNLOCK_0;
             int j;
             // The upper bound 21 matches the 21 items Init adds (1 text entry plus 20 numbers). A
             // larger bound throws ArgumentOutOfRangeException.
-            for (j = (int)GTI.Define.eUnlockTime.Defalut + 1; j < 21; j++)
+            for (j = (int)Define.eUnlockTime.Defalut + 1; j < 21; j++)
                 cmb_DMB_UnlockTime.Items[j] = j;
-            this.cmb_DMB_CallWindow.Items[(int)GTI.Define.eCallDisp_WZ.Kind_Z] = GTI.LangFile.CMB_CALLDISP_Z;
-            this.cmb_DMB_CallWindow.Items[(int)GTI.Define.eCallDisp_WZ.Kind_W] = GTI.LangFile.CMB_CALLDISP_W;
-            this.cmb_DMB_CallWindow.Items[(int)GTI.Define.eCallDisp_WZ.Kind_Z3_W] = GTI.LangFile.CMB_CALLDISP_Z3;
-            this.cmb_DMB_CallWindow.Items[(int)GTI.Define.eCallDisp_WZ.Kind_W3_Z] = GTI.LangFile.CMB_CALLDISP_W3;
+            this.cmb_DMB_CallWindow.Items[(int)Define.eCallDisp_WZ.Kind_Z] = GTI.LangFile.CMB_CALLDISP_Z;
+            this.cmb_DMB_CallWindow.Items[(int)Define.eCallDisp_WZ.Kind_W] = GTI.LangFile.CMB_CALLDISP_W;
+            this.cmb_DMB_CallWindow.Items[(int)Define.eCallDisp_WZ.Kind_Z3_W] = GTI.LangFile.CMB_CALLDISP_Z3;
+            this.cmb_DMB_CallWindow.Items[(int)Define.eCallDisp_WZ.Kind_W3_Z] = GTI.LangFile.CMB_CALLDISP_W3;
 
             this.lbl_MKB_OneTouch.Text = GTI.LangFile.LBL_ONETOUCH_MONITO;
             // When the site uses MCX, the text of option 1 gets a suffix, but its index stays 1.
@@ -436,7 +435,7 @@ namespace GTSystemSettingTool
                 this.RefreshDispData();
                 // For anyone other than a contractor, these controls are only disabled.
                 // SetUnitData still writes their current values back.
-                if (GTSystemSettingTool.Common.Authorized.Authority != GTSystemSettingTool.Common.Authorized.eEditAuthority.CONTRACTOR)
+                if (GTI.Authorized.Authority != GTSystemSettingTool.Common.Authorized.eEditAuthority.CONTRACTOR)
                 {
                     this.lbl_MKB_IhoCall.Enabled = false;
                     this.cmb_MKB_CallEx.Enabled = false;
@@ -559,7 +558,7 @@ namespace GTSystemSettingTool
             }
             catch (Exception err)
             {
-                GTI.Log.Write("[Data Validated Err : Guard/Entrance Station Setting]", GTI.Log.eLogType.Err, string.Empty);
+                Log.Write("[Data Validated Err : Guard/Entrance Station Setting]", Log.eLogType.Err, string.Empty);
                 // The caller gets a plain Exception whose message holds the original exception
                 // type and stack trace. The original exception type itself is not kept.
                 throw new Exception(err.ToString());

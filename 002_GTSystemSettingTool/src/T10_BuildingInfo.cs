@@ -578,7 +578,7 @@ namespace GTSystemSettingTool
                     gtGridBuildInfo[col, row].Style.SelectionForeColor = System.Drawing.Color.DarkGray;
                 }
             }
-            else if (GTI.SiteConfig.GetMcxKind(GTI.MainForm.GetParentMcxID() - 1) == SiteConfig.eMcxKind.KIND1
+            else if (GTI.SiteConfig.GetMcxKind(GTI.MainForm.GetParentMcxID() - 1) == SiteConfig.eMCXKind.RESIDENTIAL
                 && !string.IsNullOrEmpty(UnitKey) && UnitKey.Contains(GTI.LangFile.LBL_DMB))
             {
                 if (col != gtGridBuildInfo.Columns[COL_ID].Index)

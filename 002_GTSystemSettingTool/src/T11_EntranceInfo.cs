@@ -877,7 +877,7 @@ namespace GTSystemSettingTool
 			}
 			catch (Exception ex)
 			{
-				Log.Write("[Data Validated Err : Entrance Station Infomaiton]", Log.eLogType.Err);
+				Log.Write("[Data Validated Err : Entrance Station Infomaiton]", Log.eLogType.Err, string.Empty);
 				// The original exception text is kept in the new exception's message.
 				throw new Exception(ex.ToString());
 			}

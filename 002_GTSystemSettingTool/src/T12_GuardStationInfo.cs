@@ -1259,7 +1259,7 @@ namespace GTSystemSettingTool
             }
             catch (Exception ex)
             {
-                Log.Write("[Data Validated Err : Guard Station Infomaiton]", Log.eLogType.Err);
+                Log.Write("[Data Validated Err : Guard Station Infomaiton]", Log.eLogType.Err, string.Empty);
                 // The new exception carries the full text of the original, including its stack
                 // trace.
                 throw new Exception(ex.ToString());

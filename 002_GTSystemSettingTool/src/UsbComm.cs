@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using CommLib;
-using GTI;
 using GTSystemSettingTool.Common;
 
 namespace GTSystemSettingTool
@@ -112,7 +111,7 @@ namespace GTSystemSettingTool
       }
       catch (Exception e)
       {
-        W09_Error.Show(LangFile.ERR_SETTING_FILE_OPEN);
+        W09_Error.Show(GTI.LangFile.ERR_SETTING_FILE_OPEN);
         Log.Write("Upload File Open Err", Log.eLogType.Err, e.ToString());
       }
 
@@ -138,7 +137,7 @@ namespace GTSystemSettingTool
       }
       catch (Exception e)
       {
-        W09_Error.Show(LangFile.ERR_SETTING_FILE_OPEN);
+        W09_Error.Show(GTI.LangFile.ERR_SETTING_FILE_OPEN);
         Log.Write("Import File Open Err", Log.eLogType.Err, e.ToString());
       }
 
@@ -210,7 +209,7 @@ namespace GTSystemSettingTool
       {
         case eSendResUsb.OK:
           _Ret = true;
-          string _msg = LangFile.COMMUNI_SUCORMSG;
+          string _msg = GTI.LangFile.COMMUNI_SUCORMSG;
           if (sendType == eSendType.DownLoad)
           {
             // UnitVer is set from the NGT reply during the handshake.
@@ -227,34 +226,34 @@ namespace GTSystemSettingTool
           switch (_Res)
           {
             case eSendResUsb.AuthError:
-              _Msg = LangFile.AUTH_ERRORMSG;
+              _Msg = GTI.LangFile.AUTH_ERRORMSG;
               break;
 
             case eSendResUsb.Timeout:
-              _Msg = LangFile.ERR_USB_TIMEOUT;
+              _Msg = GTI.LangFile.ERR_USB_TIMEOUT;
               break;
 
             case eSendResUsb.UnitError:
-              _Msg = LangFile.ERR_USB_CONNECTION_TERMINAL;
+              _Msg = GTI.LangFile.ERR_USB_CONNECTION_TERMINAL;
               break;
 
             case eSendResUsb.UnitNotFound:
-              _Msg = LangFile.ERR_USB_DISCONNECTION;
+              _Msg = GTI.LangFile.ERR_USB_DISCONNECTION;
               break;
 
             case eSendResUsb.DataErr:
               if (sendType != eSendType.Image)
               {
-                _Msg = LangFile.ERR_USB_REGISTRATION_DATA;
+                _Msg = GTI.LangFile.ERR_USB_REGISTRATION_DATA;
               }
               else
               {
-                _Msg = LangFile.ERR_USB_SEND_PICTURE;
+                _Msg = GTI.LangFile.ERR_USB_SEND_PICTURE;
               }
               break;
 
             default:
-              _Msg = LangFile.COMMUNI_MODEERR;
+              _Msg = GTI.LangFile.COMMUNI_MODEERR;
               break;
           }
           W09_Error.Show(_Msg);
@@ -286,7 +285,7 @@ namespace GTSystemSettingTool
       Queue<Packet> _QueSendPacket = new Queue<Packet>();
 
       // INI発行
-      _QueSendPacket.Enqueue(new PackINI(Packet.eDiscriminateCode.M));
+      _QueSendPacket.Enqueue(new PackINI(Packet.eDiscriminateCode.WGH));
 
       // NGT要求
       _QueSendPacket.Enqueue(new PackNGK());
@@ -319,35 +318,35 @@ namespace GTSystemSettingTool
       _QueSendPacket.Enqueue(new PackSIW(m_UnitData.SelfMcxId));
 
       // 言語
-      Packet.eLangMode _Lang = Packet.eLangMode.English;
+      Packet.eLangMode _Lang = Packet.eLangMode.ENG;
       switch (m_UnitData.LangMode)
       {
         case Lang.English:
-          _Lang = Packet.eLangMode.English;
+          _Lang = Packet.eLangMode.ENG;
           break;
         case Lang.French:
-          _Lang = Packet.eLangMode.French;
+          _Lang = Packet.eLangMode.FRA;
           break;
         case Lang.German:
-          _Lang = Packet.eLangMode.German;
+          _Lang = Packet.eLangMode.GER;
           break;
         case Lang.Spanish:
-          _Lang = Packet.eLangMode.Spain;
+          _Lang = Packet.eLangMode.SPA;
           break;
         case Lang.Dutch:
-          _Lang = Packet.eLangMode.Holland;
+          _Lang = Packet.eLangMode.DUT;
           break;
         case Lang.Italian:
-          _Lang = Packet.eLangMode.Italy;
+          _Lang = Packet.eLangMode.ITA;
           break;
         case Lang.Finnish:
-          _Lang = Packet.eLangMode.Finland;
+          _Lang = Packet.eLangMode.FIN;
           break;
         case Lang.Norwegian:
-          _Lang = Packet.eLangMode.Norge;
+          _Lang = Packet.eLangMode.NOR;
           break;
         case Lang.Turkish:
-          _Lang = Packet.eLangMode.Turkey;
+          _Lang = Packet.eLangMode.TUR;
           break;
 
       }
@@ -361,33 +360,33 @@ namespace GTSystemSettingTool
       // 契約者NFCタグID
       _QueSendPacket.Enqueue(new PackCNW(m_UnitData.ContractorNfcTagId));
       // 操作タイマー
-      _QueSendPacket.Enqueue(new PackTMW(Packet.eTimerNum.T1, m_UnitData.OpeTimer));
+      _QueSendPacket.Enqueue(new PackTMW(Packet.eTimerNum.KEY, m_UnitData.OpeTimer));
       // プログラムタイマー
-      _QueSendPacket.Enqueue(new PackTMW(Packet.eTimerNum.T2, m_UnitData.PrgTimer));
+      _QueSendPacket.Enqueue(new PackTMW(Packet.eTimerNum.PRG, m_UnitData.PrgTimer));
       // 話中タイマー
-      _QueSendPacket.Enqueue(new PackTMW(Packet.eTimerNum.T3, m_UnitData.CallTimer));
+      _QueSendPacket.Enqueue(new PackTMW(Packet.eTimerNum.CAL, m_UnitData.CallTimer));
 
       // The DMB checks here compare against LangFile labels, while the NGK check compares the
       // reported name against literal strings.
-      if (CommData.UnitName.Contains(LangFile.LBL_DMB) ||
-          CommData.UnitName.Contains(LangFile.LBL_DMB_DB))
+      if (CommData.UnitName.Contains(GTI.LangFile.LBL_DMB) ||
+          CommData.UnitName.Contains(GTI.LangFile.LBL_DMB_DB))
       {
         // スクロール速度
-        _QueSendPacket.Enqueue(new PackTMW(Packet.eTimerNum.T4, m_UnitData.ScrollSpeed));
+        _QueSendPacket.Enqueue(new PackTMW(Packet.eTimerNum.SCL, m_UnitData.ScrollSpeed));
         //　スクロール文字情報
         _QueSendPacket.Enqueue(new PackMGW(m_UnitData.DispMessage));
       }
 
       //　アクセスコードロック桁数
-      if (CommData.UnitName.Contains(LangFile.LBL_DMB) ||
-          CommData.UnitName.Contains(LangFile.LBL_DMB_DB))
+      if (CommData.UnitName.Contains(GTI.LangFile.LBL_DMB) ||
+          CommData.UnitName.Contains(GTI.LangFile.LBL_DMB_DB))
       {
         _QueSendPacket.Enqueue(new PackKNW(m_UnitData.AccessCodeFigure));
       }
 
       //　アクセスコードキー情報
-      if (CommData.UnitName.Contains(LangFile.LBL_DMB) ||
-          CommData.UnitName.Contains(LangFile.LBL_DMB_DB))
+      if (CommData.UnitName.Contains(GTI.LangFile.LBL_DMB) ||
+          CommData.UnitName.Contains(GTI.LangFile.LBL_DMB_DB))
       {
         // Quick-list slots are sent as resident IDs, built by GetQuickListArray.
         _QueSendPacket.Enqueue(new PackQLW(GetQuickListArray()));
@@ -397,71 +396,71 @@ namespace GTSystemSettingTool
       // ▼ 端末毎に異なるコマンドを実行
       //
       // ＭＫＢ
-      if (CommData.UnitName.Contains(LangFile.LBL_MKB))
+      if (CommData.UnitName.Contains(GTI.LangFile.LBL_MKB))
       {
         // 応答モード
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T0, m_UnitData.MKB_CallEx));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SMY, m_UnitData.MKB_CallEx));
 
         // 非常呼出モード
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T1, m_UnitData.MKB_EmergencyEx));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SMH, m_UnitData.MKB_EmergencyEx));
 
         // 検索順
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T3, m_UnitData.MKB_SearchOrder));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SMK, m_UnitData.MKB_SearchOrder));
 
         // 検索方法
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T4, m_UnitData.MKB_SearchMethod));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SMC, m_UnitData.MKB_SearchMethod));
 
         // ワンタッチ監視
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T5, m_UnitData.MKB_OnetouchMonitor));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SMO, m_UnitData.MKB_OnetouchMonitor));
 
         // 施設呼出
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T6, m_UnitData.MKB_RoomCall));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SMR, m_UnitData.MKB_RoomCall));
       }
 
       // ＤＭＢ
-      if (CommData.UnitName.Contains(LangFile.LBL_DMB) ||
-          CommData.UnitName.Contains(LangFile.LBL_DMB_DB))
+      if (CommData.UnitName.Contains(GTI.LangFile.LBL_DMB) ||
+          CommData.UnitName.Contains(GTI.LangFile.LBL_DMB_DB))
       {
         // 監視
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T7, m_UnitData.DMB_Monitor));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDN, m_UnitData.DMB_Monitor));
         // 応答ウィンドウ
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T8, m_UnitData.DMB_CallWindow));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDY, m_UnitData.DMB_CallWindow));
         // 部屋番号表示
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T9, m_UnitData.DMB_DB_RoomNoDisp));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDR, m_UnitData.DMB_DB_RoomNoDisp));
         // 解錠時間
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T10, m_UnitData.DMB_UnlockTime));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDD, m_UnitData.DMB_UnlockTime));
         // 音声言語
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T11, m_UnitData.DMB_SoundLang));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDG, m_UnitData.DMB_SoundLang));
         // 待機画面
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T12, m_UnitData.DMB_DB_StandByScreen));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDM, m_UnitData.DMB_DB_StandByScreen));
         // カメラ自動切替
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T13, m_UnitData.DMB_ChangeCamera));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDC, m_UnitData.DMB_ChangeCamera));
         // 画面輝度(DMB)
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T14, m_UnitData.DMB_Brightness));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDL, m_UnitData.DMB_Brightness));
         // 検索順(DB)
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T15, m_UnitData.DMB_DB_SearchOrder));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDK, m_UnitData.DMB_DB_SearchOrder));
         // 訪問者着信ズーム固定値(DB)
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T16, m_UnitData.DMB_DB_CallZoomPoint));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDZ, m_UnitData.DMB_DB_CallZoomPoint));
         // カメラ映像モード
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T18, m_UnitData.DMB_PriorityCamera));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDB, m_UnitData.DMB_PriorityCamera));
         // 照明ボタン(DB)
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T19, m_UnitData.DB_LightBtn));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SNB, m_UnitData.DB_LightBtn));
         // ナイトライト
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T20, m_UnitData.DMB_NightLight));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDE, m_UnitData.DMB_NightLight));
         //  検索方法(DMB)
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T21, m_UnitData.DMB_DB_SearchMethod));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDS, m_UnitData.DMB_DB_SearchMethod));
         //  画面デザイン(DMB)
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T22, m_UnitData.DMB_DispDesign));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDP, m_UnitData.DMB_DispDesign));
         //  監視切替表示(DB)
-        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.T17, m_UnitData.DMB_DB_Visibility));
+        _QueSendPacket.Enqueue(new PackSTW(Packet.eTerminalParam.SDV, m_UnitData.DMB_DB_Visibility));
       }
 
       // 基本情報 終了パケット
       _QueSendPacket.Enqueue(new PackSWE());
 
       //　アクセスコードキー情報開始
-      if (CommData.UnitName.Contains(LangFile.LBL_DMB) ||
-          CommData.UnitName.Contains(LangFile.LBL_DMB_DB))
+      if (CommData.UnitName.Contains(GTI.LangFile.LBL_DMB) ||
+          CommData.UnitName.Contains(GTI.LangFile.LBL_DMB_DB))
       {
         _QueSendPacket.Enqueue(new PackKWS());
 
@@ -576,19 +575,19 @@ namespace GTSystemSettingTool
       _QueSendPacket.Enqueue(new PackMNR());										//	管理人NFCタグID取得
       _QueSendPacket.Enqueue(new PackCAR());										//	契約者コード取得
       _QueSendPacket.Enqueue(new PackCNR());										//	契約者NFCタグID取得
-      _QueSendPacket.Enqueue(new PackTMR(Packet.eTimerNum.T1));	//	操作タイマー取得
-      _QueSendPacket.Enqueue(new PackTMR(Packet.eTimerNum.T2));	//	プログラムタイマー取得
-      _QueSendPacket.Enqueue(new PackTMR(Packet.eTimerNum.T3));	//	話中タイマー取得
+      _QueSendPacket.Enqueue(new PackTMR(Packet.eTimerNum.KEY));	//	操作タイマー取得
+      _QueSendPacket.Enqueue(new PackTMR(Packet.eTimerNum.PRG));	//	プログラムタイマー取得
+      _QueSendPacket.Enqueue(new PackTMR(Packet.eTimerNum.CAL));	//	話中タイマー取得
 
-      if (CommData.UnitName.Contains(LangFile.LBL_DMB) ||
-          CommData.UnitName.Contains(LangFile.LBL_DMB_DB))
+      if (CommData.UnitName.Contains(GTI.LangFile.LBL_DMB) ||
+          CommData.UnitName.Contains(GTI.LangFile.LBL_DMB_DB))
       {
-        _QueSendPacket.Enqueue(new PackTMR(Packet.eTimerNum.T4));	//	スクロール速度取得
+        _QueSendPacket.Enqueue(new PackTMR(Packet.eTimerNum.SCL));	//	スクロール速度取得
         _QueSendPacket.Enqueue(new PackMGR());										//	スクロール文字取得         
       }
 
-      if (CommData.UnitName.Contains(LangFile.LBL_DMB) ||
-          CommData.UnitName.Contains(LangFile.LBL_DMB_DB))
+      if (CommData.UnitName.Contains(GTI.LangFile.LBL_DMB) ||
+          CommData.UnitName.Contains(GTI.LangFile.LBL_DMB_DB))
       {
         _QueSendPacket.Enqueue(new PackKNR());                                    //  アクセスコードロック桁数取得
         _QueSendPacket.Enqueue(new PackPS2());                                    //  アクセスコード取得
@@ -606,8 +605,8 @@ namespace GTSystemSettingTool
       }
 
       // アクセスコードキー情報取得
-      if (CommData.UnitName.Contains(LangFile.LBL_DMB) ||
-          CommData.UnitName.Contains(LangFile.LBL_DMB_DB))
+      if (CommData.UnitName.Contains(GTI.LangFile.LBL_DMB) ||
+          CommData.UnitName.Contains(GTI.LangFile.LBL_DMB_DB))
       {
         // QLR must come after SS2/LS2, because its reply is mapped onto the residents read there.
         _QueSendPacket.Enqueue(new PackQLR());
@@ -922,11 +921,11 @@ namespace GTSystemSettingTool
 
       switch (_Res)
       {
-        case Packet.eRes.USBUnitNG:
+        case Packet.eRes.Disconnect:
           return eSendResUsb.UnitNotFound;
         case Packet.eRes.Timeout:
           return eSendResUsb.Timeout;
-        case Packet.eRes.FormatErr:
+        case Packet.eRes.DataErr:
           return eSendResUsb.DataErr;
         case Packet.eRes.OK:
           // A bundle with no reply waiting counts as OK. Any reply other than EOK fails it, with
@@ -1000,11 +999,11 @@ namespace GTSystemSettingTool
 
       switch (_Res)
       {
-        case Packet.eRes.USBUnitNG:
+        case Packet.eRes.Disconnect:
           return eSendResUsb.UnitNotFound;
         case Packet.eRes.Timeout:
           return eSendResUsb.Timeout;
-        case Packet.eRes.FormatErr:
+        case Packet.eRes.DataErr:
           return eSendResUsb.DataErr;
         case Packet.eRes.OK:
           try
@@ -1118,39 +1117,39 @@ namespace GTSystemSettingTool
 
                 switch (_Pack.LangMode)
                 {
-                  case Packet.eLangMode.English:
+                  case Packet.eLangMode.ENG:
                     _Lang = Lang.English;
                     break;
 
-                  case Packet.eLangMode.French:
+                  case Packet.eLangMode.FRA:
                     _Lang = Lang.French;
                     break;
 
-                  case Packet.eLangMode.German:
+                  case Packet.eLangMode.GER:
                     _Lang = Lang.German;
                     break;
 
-                  case Packet.eLangMode.Spain:
+                  case Packet.eLangMode.SPA:
                     _Lang = Lang.Spanish;
                     break;
 
-                  case Packet.eLangMode.Holland:
+                  case Packet.eLangMode.DUT:
                     _Lang = Lang.Dutch;
                     break;
 
-                  case Packet.eLangMode.Italy:
+                  case Packet.eLangMode.ITA:
                     _Lang = Lang.Italian;
                     break;
 
-                  case Packet.eLangMode.Finland:
+                  case Packet.eLangMode.FIN:
                     _Lang = Lang.Finnish;
                     break;
 
-                  case Packet.eLangMode.Norge:
+                  case Packet.eLangMode.NOR:
                     _Lang = Lang.Norwegian;
                     break;
 
-                  case Packet.eLangMode.Turkey:
+                  case Packet.eLangMode.TUR:
                     _Lang = Lang.Turkish;
                     break;
                 }
@@ -1202,16 +1201,16 @@ namespace GTSystemSettingTool
                 PackTMA _Pack = (PackTMA)_RcvPacket;
                 switch (_Pack.TimerNum)
                 {
-                  case Packet.eTimerNum.T1:
+                  case Packet.eTimerNum.KEY:
                     m_UnitData.OpeTimer = _Pack.Value;
                     break;
-                  case Packet.eTimerNum.T2:
+                  case Packet.eTimerNum.PRG:
                     m_UnitData.PrgTimer = _Pack.Value;
                     break;
-                  case Packet.eTimerNum.T3:
+                  case Packet.eTimerNum.CAL:
                     m_UnitData.CallTimer = _Pack.Value;
                     break;
-                  case Packet.eTimerNum.T4:
+                  case Packet.eTimerNum.SCL:
                     m_UnitData.ScrollSpeed = _Pack.Value;
                     break;
                 }
@@ -1394,95 +1393,95 @@ namespace GTSystemSettingTool
                   PackSTA _Pack = (PackSTA)_RcvPacket;
                   switch (_Pack.TerminalParam)
                   {
-                    case Packet.eTerminalParam.T0:
+                    case Packet.eTerminalParam.SMY:
                       m_UnitData.MKB_CallEx = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T1:
+                    case Packet.eTerminalParam.SMH:
                       m_UnitData.MKB_EmergencyEx = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T3:
+                    case Packet.eTerminalParam.SMK:
                       m_UnitData.MKB_SearchOrder = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T4:
+                    case Packet.eTerminalParam.SMC:
                       m_UnitData.MKB_SearchMethod = _Pack.Value;
                       // T4 and T21 both write the search method for MKB and DMB/DB, so whichever
                       // arrives later wins.
                       m_UnitData.DMB_DB_SearchMethod = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T5:
+                    case Packet.eTerminalParam.SMO:
                       m_UnitData.MKB_OnetouchMonitor = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T6:
+                    case Packet.eTerminalParam.SMR:
                       m_UnitData.MKB_RoomCall = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T7:
+                    case Packet.eTerminalParam.SDN:
                       m_UnitData.DMB_Monitor = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T8:
+                    case Packet.eTerminalParam.SDY:
                       m_UnitData.DMB_CallWindow = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T9:
+                    case Packet.eTerminalParam.SDR:
                       m_UnitData.DMB_DB_RoomNoDisp = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T10:
+                    case Packet.eTerminalParam.SDD:
                       m_UnitData.DMB_UnlockTime = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T11:
+                    case Packet.eTerminalParam.SDG:
                       m_UnitData.DMB_SoundLang = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T12:
+                    case Packet.eTerminalParam.SDM:
                       m_UnitData.DMB_DB_StandByScreen = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T13:
+                    case Packet.eTerminalParam.SDC:
                       m_UnitData.DMB_ChangeCamera = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T14:
+                    case Packet.eTerminalParam.SDL:
                       m_UnitData.DMB_Brightness = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T15:
+                    case Packet.eTerminalParam.SDK:
                       m_UnitData.DMB_DB_SearchOrder = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T16:
+                    case Packet.eTerminalParam.SDZ:
                       m_UnitData.DMB_DB_CallZoomPoint = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T18:
+                    case Packet.eTerminalParam.SDB:
                       m_UnitData.DMB_PriorityCamera = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T19:
+                    case Packet.eTerminalParam.SNB:
                       m_UnitData.DB_LightBtn = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T20:
+                    case Packet.eTerminalParam.SDE:
                       m_UnitData.DMB_NightLight = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T21:
+                    case Packet.eTerminalParam.SDS:
                       m_UnitData.MKB_SearchMethod = _Pack.Value;	//ＤＭＢもＭＫＢも同じ項目
                       m_UnitData.DMB_DB_SearchMethod = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T22:
+                    case Packet.eTerminalParam.SDP:
                       m_UnitData.DMB_DispDesign = _Pack.Value;
                       break;
 
-                    case Packet.eTerminalParam.T17:
+                    case Packet.eTerminalParam.SDV:
                       m_UnitData.DMB_DB_Visibility = _Pack.Value;
                       break;
                   }
@@ -1779,11 +1778,11 @@ namespace GTSystemSettingTool
       // NSB:Ver2.0". A name matching none of the three gives an empty string.
       if (p.UnitName.Contains("DMB"))
       {
-        _str = string.Format("{0}:Ver{1}", LangFile.LBL_DMB, p.Version);
+        _str = string.Format("{0}:Ver{1}", GTI.LangFile.LBL_DMB, p.Version);
       }
       else if (p.UnitName.Contains("MKB"))
       {
-        _str = string.Format("{0}:Ver{1}", LangFile.LBL_MKB, p.Version);
+        _str = string.Format("{0}:Ver{1}", GTI.LangFile.LBL_MKB, p.Version);
       }
       else if (p.UnitName.Contains("DB"))
       {

@@ -5,10 +5,9 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
-using CommCommon;
+using static GTSystemSettingTool.CommCommon;
 using GTSystemSettingTool.Common;
 using GTSystemSettingTool.GUIControls;
-using GTSystemSettingTool.IniFile;
 
 namespace GTSystemSettingTool
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using GTSystemSettingTool.Common;
-using GTI = GTSystemSettingTool.MainForm;
 
 namespace GTSystemSettingTool
 {

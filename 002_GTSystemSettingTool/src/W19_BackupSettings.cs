@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GTI = GTSystemSettingTool.SystemConfig;
 using System.IO;
 using GTSystemSettingTool.GUIControls;
 using GTSystemSettingTool.Common;
@@ -268,7 +267,7 @@ namespace GTSystemSettingTool
             List<String> fileList = new List<String>();
 
             // APP_DATA_PATH is joined without a separator, so it must end with one.
-            copyDir = Common.LangFile.APP_DATA_PATH + @"SiteData\" + siteName;
+            copyDir = Common.LangFile.APP_DATA_PATH + "SiteData" + Path.DirectorySeparatorChar + siteName;
 
             int c = 1;
             // If "NAME" exists, the first free of "NAME1", "NAME2", ... is used. For example, with
@@ -325,7 +324,7 @@ namespace GTSystemSettingTool
                     foreach (string tmpSrcFile in fileList)
                     {
                         // One progress step per file, matching the count added in btnOK_Click.
-                        System.IO.File.Copy(tmpSrcFile, (copyto + "\\" + Path.GetFileName(tmpSrcFile)), true);
+                        System.IO.File.Copy(tmpSrcFile, (Path.Combine(copyto, Path.GetFileName(tmpSrcFile))), true);
                         //進行状況を更新
                         this.m_prgCount++;
                         this.m_bgWorker.ReportProgress(this.m_prgCount);
@@ -351,7 +350,7 @@ namespace GTSystemSettingTool
 
                 //site.xml
                 //サイト名書換え
-                string siteFilePath = copyDir + @"\site.xml";
+                string siteFilePath = Path.Combine(copyDir, "site.xml");
                 // site.xml must exist at the root of the copy. Without it the backup fails.
                 if (File.Exists(siteFilePath))
                 {

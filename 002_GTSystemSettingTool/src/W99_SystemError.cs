@@ -18,9 +18,9 @@ namespace GTSystemSettingTool
             Log.Write(ex.ToString());
 
             // 最後にエラーメッセージを表示
-            if (SystemConfig.LangFile != null)
+            if (GTI.LangFile != null)
             {
-                MessageBox.Show(SystemConfig.LangFile.SYS_ERROR, SystemConfig.LangFile.SYS_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(GTI.LangFile.SYS_ERROR, GTI.LangFile.SYS_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {

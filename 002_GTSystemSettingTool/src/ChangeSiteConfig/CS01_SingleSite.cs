@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GTI;
+using static GTSystemSettingTool.GTI;
 using C1.Win.C1FlexGrid;
 
 namespace GTSystemSettingTool.ChangeSiteConfig

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
 
-using GTSystemSettingTool.Common.SiteConfig;
+using static GTSystemSettingTool.Common.SiteConfig;
 
 namespace GTSystemSettingTool.ChangeSiteConfig
 {
@@ -71,12 +71,12 @@ namespace GTSystemSettingTool.ChangeSiteConfig
             }
 
             // ヘッダ
-            grid[0, 0] = GALVONIX.LangFile.LBL_MCX;
-            grid[0, 1] = GALVONIX.LangFile.FILE_TERMINAL_ADD_DEL_IPA_ON_OFF;
+            grid[0, 0] = GTI.LangFile.LBL_MCX;
+            grid[0, 1] = GTI.LangFile.FILE_TERMINAL_ADD_DEL_IPA_ON_OFF;
             if (isResidStation)
             {
-                grid[0, 2] = GALVONIX.LangFile.LBL_MCX;
-                grid[0, 3] = GALVONIX.LangFile.FILE_TERMINAL_ADD_DEL_IPA_ON_OFF;
+                grid[0, 2] = GTI.LangFile.LBL_MCX;
+                grid[0, 3] = GTI.LangFile.FILE_TERMINAL_ADD_DEL_IPA_ON_OFF;
             }
 
             // タイプ設定
@@ -92,12 +92,12 @@ namespace GTSystemSettingTool.ChangeSiteConfig
             int count = isResidStation ? 1 : FIRST_ID_CENTRAL;
             for (int i = 1; i < grid.Rows.Count; i++)
             {
-                grid[i, 0] = GALVONIX.LangFile.LBL_MCX + count.ToString();
+                grid[i, 0] = GTI.LangFile.LBL_MCX + count.ToString();
                 if (isResidStation)
                 {
                     // The right column pair continues numbering after the left pair. With 13 rows,
                     // row 1 shows MCX13 and row 12 shows MCX24.
-                    grid[i, 2] = GALVONIX.LangFile.LBL_MCX + (count + grid.Rows.Count - 1).ToString();
+                    grid[i, 2] = GTI.LangFile.LBL_MCX + (count + grid.Rows.Count - 1).ToString();
                 }
 
                 count++;
@@ -112,13 +112,13 @@ namespace GTSystemSettingTool.ChangeSiteConfig
         protected override void SetLanguage()
         {
             // タイトル
-            this.lblTitle.Text = GALVONIX.LangFile.FILE_TERMINAL_ADD_DEL_IPA_OPE;
+            this.lblTitle.Text = GTI.LangFile.FILE_TERMINAL_ADD_DEL_IPA_OPE;
 
             lblCentralSection.Text = string.Format("MCX{0}-MCX{1}:{2}",
-                FIRST_ID_CENTRAL, FIRST_ID_CENTRAL + MAX_CENTRAL - 1, GALVONIX.LangFile.LBL_BUILDING_CENTRAL);
+                FIRST_ID_CENTRAL, FIRST_ID_CENTRAL + MAX_CENTRAL - 1, GTI.LangFile.LBL_BUILDING_CENTRAL);
 
             lblResidSection.Text = string.Format("MCX{0}-MCX{1}:{2}",
-                FIRST_ID_RESIDENTIAL, FIRST_ID_RESIDENTIAL + MAX_RESIDENTIAL - 1, GALVONIX.LangFile.LBL_BUILDING_RESIDENTIAL);
+                FIRST_ID_RESIDENTIAL, FIRST_ID_RESIDENTIAL + MAX_RESIDENTIAL - 1, GTI.LangFile.LBL_BUILDING_RESIDENTIAL);
         }
 
         protected override void RefreshDispData()
@@ -127,7 +127,7 @@ namespace GTSystemSettingTool.ChangeSiteConfig
             // after every cell is written.
             this.IsRefresh = true;
 
-            bool[] McxUseList = GALVONIX.SiteConfig.GetMcxUseList();
+            bool[] McxUseList = GTI.SiteConfig.GetMcxUseList();
 
             // 画面へのデータ展開
             int i = 1;
@@ -246,7 +246,7 @@ namespace GTSystemSettingTool.ChangeSiteConfig
         {
             if (!CheckChangedMcxNumber())
             {
-                W09_Error.Show(GALVONIX.LangFile.ERR_TERMINAL_NUMBER);
+                W09_Error.Show(GTI.LangFile.ERR_TERMINAL_NUMBER);
                 return false;
             }
             return true;
@@ -313,7 +313,7 @@ namespace GTSystemSettingTool.ChangeSiteConfig
             }
 
             // サイト構成情報にセットする
-            GALVONIX.SiteConfig.SetMcxUsable(mcxList.ToArray());
+            GTI.SiteConfig.SetMcxUsable(mcxList.ToArray());
 
             return true;
         }

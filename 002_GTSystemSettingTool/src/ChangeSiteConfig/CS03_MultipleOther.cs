@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using GTI;
+using static GTSystemSettingTool.GTI;
 
 namespace GTSystemSettingTool.ChangeSiteConfig
 {

@@ -85,7 +85,7 @@ namespace GTSystemSettingTool.ChangeSiteConfig
                     // The renamed folder stays in the same parent directory as the current site
                     // folder.
                     OldSiteFullPath = Path.GetDirectoryName(GTI.SiteConfig.SiteFolder);
-                    NewSiteFullPath = string.Format("{0}\\{1}", OldSiteFullPath, NewSiteFolderName);
+                    NewSiteFullPath = Path.Combine(OldSiteFullPath, NewSiteFolderName);
                     if (Directory.Exists(NewSiteFullPath))
                     {
                         int DupRenameIndex = 1;

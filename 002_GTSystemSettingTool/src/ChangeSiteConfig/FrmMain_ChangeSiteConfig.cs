@@ -51,18 +51,18 @@ namespace GTSystemSettingTool.ChangeSiteConfig
         {
             // Title
             this.Text = String.Format("{0}:{1}",
-                                       GTSystemSettingTool.Common.GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL,
-                                       System.IO.Path.GetFileName(GTSystemSettingTool.Common.GTI.SiteConfig.SiteFolder));
+                                       GTSystemSettingTool.GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL,
+                                       System.IO.Path.GetFileName(GTSystemSettingTool.GTI.SiteConfig.SiteFolder));
 
 
             // Menu item
-            this.menuMcxKind.Text = GTSystemSettingTool.Common.GTI.LangFile.FILE_TERMINAL_ADD_DEL_MENU_IPA;
-            this.menuTerminal.Text = GTSystemSettingTool.Common.GTI.LangFile.FILE_TERMINAL_ADD_DEL_MENU_DM;
-            this.menuSiteName.Text = GTSystemSettingTool.Common.GTI.LangFile.FILE_TERMINAL_ADD_DEL_MENU_NAME;
+            this.menuMcxKind.Text = GTSystemSettingTool.GTI.LangFile.FILE_TERMINAL_ADD_DEL_MENU_IPA;
+            this.menuTerminal.Text = GTSystemSettingTool.GTI.LangFile.FILE_TERMINAL_ADD_DEL_MENU_DM;
+            this.menuSiteName.Text = GTSystemSettingTool.GTI.LangFile.FILE_TERMINAL_ADD_DEL_MENU_NAME;
 
-            this.btnApply.Text = GTSystemSettingTool.Common.GTI.LangFile.ID2APPLY;
-            this.btnOK.Text = GTSystemSettingTool.Common.GTI.LangFile.ID2OK;
-            this.btnCancel.Text = GTSystemSettingTool.Common.GTI.LangFile.ID2CANCEL;
+            this.btnApply.Text = GTSystemSettingTool.GTI.LangFile.ID2APPLY;
+            this.btnOK.Text = GTSystemSettingTool.GTI.LangFile.ID2OK;
+            this.btnCancel.Text = GTSystemSettingTool.GTI.LangFile.ID2CANCEL;
         }
 
         private void Initialize()
@@ -71,7 +71,7 @@ namespace GTSystemSettingTool.ChangeSiteConfig
 
             // A multi-site system opens on the controller page and a single site on its only page.
             // menuSiteName keeps whatever state it had before.
-            if (GTSystemSettingTool.Common.GTI.SiteConfig.SiteSystem == GTSystemSettingTool.Common.SiteConfig.eSiteSystem.MULTIPUL)
+            if (GTSystemSettingTool.GTI.SiteConfig.SiteSystem == GTSystemSettingTool.Common.SiteConfig.eSiteSystem.MULTIPUL)
             {
                 // Load multiple site config
                 this.menuMcxKind.Enabled = false;
@@ -163,7 +163,7 @@ namespace GTSystemSettingTool.ChangeSiteConfig
             }
 
             // On a single site this menu goes back to the single-site page, not the terminal page.
-            if (GTSystemSettingTool.Common.GTI.SiteConfig.SiteSystem != GTSystemSettingTool.Common.SiteConfig.eSiteSystem.MULTIPUL)
+            if (GTSystemSettingTool.GTI.SiteConfig.SiteSystem != GTSystemSettingTool.Common.SiteConfig.eSiteSystem.MULTIPUL)
             {
                 // Display Single Site config
                 ChangeConfigDisplay(PANEL_SINGLE);
@@ -201,7 +201,7 @@ namespace GTSystemSettingTool.ChangeSiteConfig
 
             // On a single site the terminal menu stays enabled, because it is the only way back
             // from the site-name page.
-            if (GTSystemSettingTool.Common.GTI.SiteConfig.SiteSystem != GTSystemSettingTool.Common.SiteConfig.eSiteSystem.MULTIPUL)
+            if (GTSystemSettingTool.GTI.SiteConfig.SiteSystem != GTSystemSettingTool.Common.SiteConfig.eSiteSystem.MULTIPUL)
             {
                 // Set enable
                 menuMcxKind.Enabled = false;
@@ -283,8 +283,8 @@ namespace GTSystemSettingTool.ChangeSiteConfig
             {
                 // Any answer but Yes discards the edit flag and returns true, so the caller goes
                 // on to the next page. A failed save returns false and keeps the current page.
-                if (W08_Confirm.Show(GTSystemSettingTool.Common.GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL,
-                                     GTSystemSettingTool.Common.GTI.LangFile.SAVE_MSG_SITE) != DialogResult.Yes)
+                if (W08_Confirm.Show(GTSystemSettingTool.GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL,
+                                     GTSystemSettingTool.GTI.LangFile.SAVE_MSG_SITE) != DialogResult.Yes)
                 {
                     // No selected, quit and return true
                     FrmMain_ChangeSiteConfig.IsConfigEdited = false;
@@ -313,7 +313,7 @@ namespace GTSystemSettingTool.ChangeSiteConfig
                             if (c.FixedSiteConfg() == false)
                             {
                                 GTSystemSettingTool.Common.Log.Write("SiteConfig Fixed Err");
-                                W09_Error.Show(GTSystemSettingTool.Common.GTI.LangFile.ERR_TERMINAL_ADD_DEL);
+                                W09_Error.Show(GTSystemSettingTool.GTI.LangFile.ERR_TERMINAL_ADD_DEL);
                                 return false;
                             }
                         }
@@ -324,15 +324,15 @@ namespace GTSystemSettingTool.ChangeSiteConfig
                 // Save SiteConfig.xml
                 try
                 {
-                    if (GTSystemSettingTool.Common.GTI.SiteConfig.SaveSiteConfigFile() == false)
+                    if (GTSystemSettingTool.GTI.SiteConfig.SaveSiteConfigFile() == false)
                     {
-                        W09_Error.Show(GTSystemSettingTool.Common.GTI.LangFile.ERR_TERMINAL_ADD_DEL);
+                        W09_Error.Show(GTSystemSettingTool.GTI.LangFile.ERR_TERMINAL_ADD_DEL);
                         return false;
                     }
                 }
                 catch
                 {
-                    W09_Error.Show(GTSystemSettingTool.Common.GTI.LangFile.ERR_TERMINAL_ADD_DEL);
+                    W09_Error.Show(GTSystemSettingTool.GTI.LangFile.ERR_TERMINAL_ADD_DEL);
                     return false;
                 }
 
@@ -363,8 +363,8 @@ namespace GTSystemSettingTool.ChangeSiteConfig
                     if (IsConfigEdited == true)
                     {
                         DialogResult ret;
-                        ret = W08_Confirm.Show(GTSystemSettingTool.Common.GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL,
-                                               GTSystemSettingTool.Common.GTI.LangFile.SAVE_MSG_SITE);
+                        ret = W08_Confirm.Show(GTSystemSettingTool.GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL,
+                                               GTSystemSettingTool.GTI.LangFile.SAVE_MSG_SITE);
                         switch (ret)
                         {
                             case DialogResult.Yes:
@@ -390,14 +390,14 @@ namespace GTSystemSettingTool.ChangeSiteConfig
                                                      err.ToString());
 
                 String str = String.Format("{0}\n{1}",
-                                            GTSystemSettingTool.Common.GTI.LangFile.SYS_ERROR,
-                                            GTSystemSettingTool.Common.GTI.LangFile.QUIT_MSG);
+                                            GTSystemSettingTool.GTI.LangFile.SYS_ERROR,
+                                            GTSystemSettingTool.GTI.LangFile.QUIT_MSG);
 
                 // On an unexpected error, the user decides whether to quit anyway. Anything but
                 // Yes keeps the window open.
                 using (W10_Dialog w = new W10_Dialog(str, GTButtons.YesNo))
                 {
-                    w.SetTitle(GTSystemSettingTool.Common.GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL);
+                    w.SetTitle(GTSystemSettingTool.GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL);
 
                     if (w.ShowDialog() != DialogResult.Yes)
                     {

@@ -16,6 +16,18 @@ namespace GTSystemSettingTool.Common
             CONTRACTOR = 1,
         };
 
+        /// <summary>IP version of a unit's network setting (the IPv4/IPv6 combo index).</summary>
+        public enum eIpVersion
+        {
+            V4 = 0,
+        };
+
+        /// <summary>Time zone of a unit: the index of its NETWORK_NTP_TIME_ZONE_n text, less one.</summary>
+        public enum eTimeZone
+        {
+            日本とその他Asia = 77,
+        };
+
         /// <summary>
         /// Multi-site sizes. With the offset of 2 used below, MKB numbers 2 to 4 and DMB numbers 2
         /// to 16 fit.
@@ -323,11 +335,11 @@ namespace GTSystemSettingTool.Common
             if (GTI.SiteConfig.SiteSystem == SiteConfig.eSiteSystem.MULTIPUL)
             {
                 string m = (GTICommonFunc.AbstractionInt(mcx)).ToString();
-                path = GTI.SiteConfig.SiteFolder + "\\" + GTI.LangFile.LBL_MCX + m + "\\" + password;
+                path = Path.Combine(GTI.SiteConfig.SiteFolder, GTI.LangFile.LBL_MCX + m, password);
             }
             else
             {
-                path = GTI.SiteConfig.SiteFolder + "\\" + password;
+                path = Path.Combine(GTI.SiteConfig.SiteFolder, password);
             }
 
             // PASS読み込み

@@ -31,14 +31,14 @@ namespace GTSystemSettingTool.Common
         /// the two literals must be kept in step. The trailing backslash lets a file name be
         /// appended directly.
         /// </summary>
-        public static readonly string TMP_FILE_PATH = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + "\\Valbeto\\Valbeto GT Setup Tool for Windows\\tmp\\";
+        public static readonly string TMP_FILE_PATH = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + Path.DirectorySeparatorChar + "Valbeto" + Path.DirectorySeparatorChar + "Valbeto GT Setup Tool for Windows" + Path.DirectorySeparatorChar + "tmp" + Path.DirectorySeparatorChar;
 
         /// <summary>
         /// Sits under the shared public documents folder, so it is the same for every user of the
         /// machine. It ends with a backslash so a file name can be concatenated without a
         /// separator.
         /// </summary>
-        public static readonly string APP_DATA_PATH = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + "\\Valbeto\\Valbeto GT Setup Tool for Windows\\";
+        public static readonly string APP_DATA_PATH = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + Path.DirectorySeparatorChar + "Valbeto" + Path.DirectorySeparatorChar + "Valbeto GT Setup Tool for Windows" + Path.DirectorySeparatorChar;
 
         // 以下言語切り替えファイルの文字列
         public Lang NowLang { private set; get; }
@@ -1793,7 +1793,7 @@ namespace GTSystemSettingTool.Common
             try
             {
                 // 存在すれば、データを読み込ませ領域を更新し当オブジェクトの実体へ反映させる
-                using (StreamReader sr = new StreamReader(Program.AppPath + "men\\" + langFileName, langEncode))
+                using (StreamReader sr = new StreamReader(Path.Combine(Program.AppPath, "men", langFileName), langEncode))
                 {
                     // リフレクションを使用し、処理を簡素化させましょう
 
@@ -1954,7 +1954,7 @@ namespace GTSystemSettingTool.Common
             try
             {
                 // 存在すれば、データを読み込ませ領域を更新し当オブジェクトの実体へ反映させる
-                using (StreamReader sr = new StreamReader(Program.AppPath + "men\\" + langFileName, langEncode))
+                using (StreamReader sr = new StreamReader(Path.Combine(Program.AppPath, "men", langFileName), langEncode))
                 {
                     // Stops at the first matching line. A duplicated greeting key in the file
                     // leaves the first one in effect, whereas LoadLangFile keeps the last

@@ -68,7 +68,7 @@ namespace GTSystemSettingTool.Common
                 m_End = false;
 
                 // ディレクトリ,ファイル
-                m_DirPath = LangFile.APP_DATA_PATH + @"log\";
+                m_DirPath = LangFile.APP_DATA_PATH + "log" + Path.DirectorySeparatorChar;
                 // The name is fixed once per process, so a session that runs past midnight keeps
                 // writing to the file named for its start day.
                 m_LogFileName = string.Format(LOG_FILENAME_FORMAT, DateTime.Now, Assembly.GetExecutingAssembly().ManifestModule.Name.Replace(".exe", ""));
@@ -248,7 +248,7 @@ namespace GTSystemSettingTool.Common
 
                 foreach (string file in Directory.GetFiles(m_DirPath, m_DeleteLogFileName, SearchOption.TopDirectoryOnly))
                 {
-                    updTime = file.Remove(0, file.LastIndexOf(@"\") + 1);
+                    updTime = file.Remove(0, file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     // The file name's prefix before the first '_' is its yyyyMMdd date.
                     // Fixed-width digits sort like dates, so an ordinal string compare works. With
                     // KEEPDAYS = 30, a file dated 31 days back is deleted and one dated exactly 30

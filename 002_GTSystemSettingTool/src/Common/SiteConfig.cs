@@ -95,11 +95,11 @@ namespace GTSystemSettingTool.Common
                 }
                 else
                 {
-                    String[] files = System.IO.Directory.GetDirectories(SITE_DATA_PATH + @"\", "*");
+                    String[] files = System.IO.Directory.GetDirectories(SITE_DATA_PATH, "*");
 
                     foreach (String pass in files)
                     {
-                        String fpath = pass + @"\site.xml";
+                        String fpath = Path.Combine(pass, "site.xml");
                         if (!File.Exists(fpath))
                         {
                             Log.Write(" File Open Errer [Site configuration file not found] ");
@@ -157,7 +157,7 @@ namespace GTSystemSettingTool.Common
             isLoaded = false;
             // 読込xmlファイルのフルパス
             bool ret = false;
-            String filePath = SiteFolder + @"\site.xml";
+            String filePath = Path.Combine(SiteFolder, "site.xml");
             if (!(File.Exists(filePath)))
             {
                 // ファイルなしの場合は処理しない
@@ -433,7 +433,7 @@ namespace GTSystemSettingTool.Common
             // Folder and site name come from GTI.SiteConfig, while terminal data comes from this
             // instance. Only an existing file is updated; none is created, and false is returned
             // when it is missing.
-            String filePath = GTI.SiteConfig.SiteFolder + @"\site.xml";
+            String filePath = Path.Combine(GTI.SiteConfig.SiteFolder, "site.xml");
             if (File.Exists(filePath))
             {
                 try

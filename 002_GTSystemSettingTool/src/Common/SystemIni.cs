@@ -98,12 +98,12 @@ namespace GTSystemSettingTool.Common
         /// </summary>
         public static readonly string INI_FILE_DIR = Environment.GetFolderPath(
                                                         Environment.SpecialFolder.LocalApplicationData)
-                                                        + @"\Valbeto\Valbeto GT Setup Tool for Windows";
+                                                        + Path.DirectorySeparatorChar + "Valbeto" + Path.DirectorySeparatorChar + "Valbeto GT Setup Tool for Windows";
 
         /// <summary>
         /// ファイルパス
         /// </summary>
-        public static readonly string INI_FILE_PATH = INI_FILE_DIR + @"\" + INI_FILE_NAME;
+        public static readonly string INI_FILE_PATH = INI_FILE_DIR + Path.DirectorySeparatorChar + INI_FILE_NAME;
         #endregion
 
         #region プロパティ

@@ -4574,8 +4574,7 @@ namespace GTSystemSettingTool.Common
             {
                 return UnitData.NEW_FILENAME;
             }
-            // The path is split on backslashes only.
-            string[] spFile = SaveFilePath.Split('\\');
+            string[] spFile = SaveFilePath.Split(Path.DirectorySeparatorChar);
             return spFile[spFile.Length - 1];
         }
         public void ReLoad()

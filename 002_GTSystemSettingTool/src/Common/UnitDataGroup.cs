@@ -64,7 +64,7 @@ namespace GTSystemSettingTool.Common
             }
 
             // 保存DirectoryPath
-            this.DirName = GTI.SiteConfig.SiteFolder + "\\";
+            this.DirName = GTI.SiteConfig.SiteFolder + System.IO.Path.DirectorySeparatorChar;
             // 通信ポート
             this.ComName = GTI.SystemIni.COMPORT;
         }
@@ -84,7 +84,7 @@ namespace GTSystemSettingTool.Common
             if (GTI.SiteConfig.SiteSystem == SiteConfig.eSiteSystem.MULTIPUL && !string.IsNullOrEmpty(mcxName))
             {
                 // Multipulの場合は機種ファイル直下
-                dirPath = this.DirName + mcxName + "\\";
+                dirPath = this.DirName + mcxName + System.IO.Path.DirectorySeparatorChar;
             }
             else
             {
@@ -205,12 +205,12 @@ namespace GTSystemSettingTool.Common
                     if (GTI.SiteConfig.SiteSystem != SiteConfig.eSiteSystem.MULTIPUL)
                     {
                         this.UnitDataDict[UNIT_NAME[i]].SaveFilePath = this.UnitDataDict[UNIT_NAME[i]].SaveFilePath.Replace(
-                            LangFile.TMP_FILE_PATH, GTI.SiteConfig.SiteFolder + "\\");
+                            LangFile.TMP_FILE_PATH, GTI.SiteConfig.SiteFolder + System.IO.Path.DirectorySeparatorChar);
                     }
                     else
                     {
                         this.UnitDataDict[UNIT_NAME[i]].SaveFilePath = this.UnitDataDict[UNIT_NAME[i]].SaveFilePath.Replace(
-                            LangFile.TMP_FILE_PATH, GTI.SiteConfig.SiteFolder + "\\" + mcxName + "\\");
+                            LangFile.TMP_FILE_PATH, GTI.SiteConfig.SiteFolder + System.IO.Path.DirectorySeparatorChar + mcxName + System.IO.Path.DirectorySeparatorChar);
                     }
                 }
 

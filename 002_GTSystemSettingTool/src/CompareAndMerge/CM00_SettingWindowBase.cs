@@ -1,7 +1,3 @@
-using GTR = GTSystemSettingTool.Resources;
-using GTU = GTSystemSettingTool.Utility;
-using SG = GTSystemSettingTool.Library.SystemConfig;
-using SystemConfig;
 using GTC = GTSystemSettingTool.Common;
 
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using C1.Win.C1FlexGrid;
-using GTI = GTSystemSettingTool.Common.InstanceManager;
 using GTSystemSettingTool.Common;
 
 namespace GTSystemSettingTool.CompareAndMerge

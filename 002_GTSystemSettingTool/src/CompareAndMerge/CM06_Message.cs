@@ -51,8 +51,8 @@ namespace GTSystemSettingTool.CompareAndMerge
         /// </summary>
         public override void SetLanguage()
         {
-            btnFix.Text = GALVONIX.LangFile.BTN_FIX;
-            gtcmAllCopy.TextLabel.Text = GALVONIX.LangFile.COMPARE_MERGE_HEAD_COPY_TO_ALL;
+            btnFix.Text = GTI.LangFile.BTN_FIX;
+            gtcmAllCopy.TextLabel.Text = GTI.LangFile.COMPARE_MERGE_HEAD_COPY_TO_ALL;
         }
 
         /// <summary>
@@ -77,13 +77,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             gridMessage.Cols[(int)GTCMBaseGrid.eMessageColIndex.LeftData].Width = COL_WIDHT;
             gridMessage.Cols[(int)GTCMBaseGrid.eMessageColIndex.RightData].Width = COL_WIDHT;
 
-            gridMessage[ROW_ITEM_1, (int)GTCMBaseGrid.eMessageColIndex.KeyItem] = GALVONIX.LangFile.TAB_GREE;
-            gridMessage[ROW_ITEM_2, (int)GTCMBaseGrid.eMessageColIndex.KeyItem] = GALVONIX.LangFile.GREETING_SCROLL;
+            gridMessage[ROW_ITEM_1, (int)GTCMBaseGrid.eMessageColIndex.KeyItem] = GTI.LangFile.TAB_GREE;
+            gridMessage[ROW_ITEM_2, (int)GTCMBaseGrid.eMessageColIndex.KeyItem] = GTI.LangFile.GREETING_SCROLL;
             gridMessage.Rows[ROW_ITEM_1].DataType = typeof(string);
 
             for (int row = ROW_ITEM_1; row < gridMessage.Rows.Count; row++)
             {
-                gridMessage[row, (int)GTCMBaseGrid.eMessageColIndex.Undo] = GALVONIX.LangFile.BTN_UNDO;
+                gridMessage[row, (int)GTCMBaseGrid.eMessageColIndex.Undo] = GTI.LangFile.BTN_UNDO;
                 gridMessage[row, (int)GTCMBaseGrid.eMessageColIndex.LeftCopy] = COPY_LEFT;
                 gridMessage[row, (int)GTCMBaseGrid.eMessageColIndex.RightCopy] = COPY_RIGHT;
             }
@@ -369,7 +369,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             if (DataValidated() == false) { return; }
 
             // Any answer other than Yes cancels the copy.
-            if (W08_Confirm.Show(GALVONIX.LangFile.MENU_FILE_COMPARE_MERGE, GALVONIX.LangFile.COMPARE_MERGE_WARNING_ALLCOPY) !=  DialogResult.Yes)
+            if (W08_Confirm.Show(GTI.LangFile.MENU_FILE_COMPARE_MERGE, GTI.LangFile.COMPARE_MERGE_WARNING_ALLCOPY) !=  DialogResult.Yes)
             {
                 return;
             }
@@ -391,7 +391,7 @@ namespace GTSystemSettingTool.CompareAndMerge
         {
             if (DataValidated() == false) { return; }
 
-            if (W08_Confirm.Show(GALVONIX.LangFile.MENU_FILE_COMPARE_MERGE, GALVONIX.LangFile.COMPARE_MERGE_WARNING_ALLCOPY) != DialogResult.Yes)
+            if (W08_Confirm.Show(GTI.LangFile.MENU_FILE_COMPARE_MERGE, GTI.LangFile.COMPARE_MERGE_WARNING_ALLCOPY) != DialogResult.Yes)
             {
                 return;
             }

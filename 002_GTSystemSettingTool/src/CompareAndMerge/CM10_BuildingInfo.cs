@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
 using GTSystemSettingTool.Common;
-using CommLib.Lib;
 using GTSystemSettingTool.GUIControls;
 
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using GTI;
 using GTSystemSettingTool;
 using GTSystemSettingTool.Common;
 using GTSystemSettingTool.CompareAndMerge;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing;
-using GTI = GTSystemSettingTool.Common.Functions;
 
 namespace GTSystemSettingTool.CompareAndMerge
 {

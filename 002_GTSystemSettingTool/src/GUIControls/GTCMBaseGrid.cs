@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using GTSystemSettingTool.Common;
 using C1.Win.C1FlexGrid;
-using GTUtil;
 
 namespace GTSystemSettingTool.GUIControls {
     public partial class GTCMBaseGrid : C1FlexGrid {

@@ -357,7 +357,7 @@ namespace GTSystemSettingTool.GUIControls
                                     }
                                  }
                                 //入力内容を空文字列にする入力仕様がある画面のみ空文字列を挿入する
-                                else if ((this.GridType == GTGrid.eGridType.Residence) && (GTI.Authorized.Authority != Authorize.eKind.TECH_AGENCY) && this.Columns[colIndex].Name.StartsWith(string.Format("colCallBtn", "")) ||
+                                else if ((this.GridType == GTGrid.eGridType.Residence) && (GTI.Authorized.Authority != Authorized.eEditAuthority.CONTRACTOR) && this.Columns[colIndex].Name.StartsWith(string.Format("colCallBtn", "")) ||
                                     (this.GridType == GTGrid.eGridType.BulidInfo && this.Columns[colIndex].Name.StartsWith(string.Format("colID", ""))) ||
                                     (this.GridType == GTGrid.eGridType.EntranceInfo && (this.Columns[colIndex].Name.StartsWith(string.Format("colBuildID", "")) || this.Columns[colIndex].Name.StartsWith(string.Format("colEntranceID", "")))) ||
                                     (this.GridType == GTGrid.eGridType.GuardStationInfo && (this.Columns[colIndex].Name.StartsWith(string.Format("colBuildID", "")) || this.Columns[colIndex].Name.StartsWith(string.Format("colGuardID", "")))) ||

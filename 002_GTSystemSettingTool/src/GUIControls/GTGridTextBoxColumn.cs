@@ -64,7 +64,7 @@ namespace GTSystemSettingTool.GUIControls
         /// <param name="inputType"></param>
         /// <param name="maxLen"></param>
         public GTGridTextBoxColumn(String colName, String headerText, int width, DataGridViewContentAlignment align, 
-            bool isReadOnly, eInputType inputType, int maxLen) {
+            bool isReadOnly, eInputType inputType = eInputType.Numeric, int maxLen = -1) {
 
             InitializeComponent();
             this.Name = colName;

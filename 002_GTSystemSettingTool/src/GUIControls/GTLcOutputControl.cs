@@ -115,10 +115,10 @@ namespace GTSystemSettingTool.GUIControls
                 gtGridHeader.Headers.Add(String.Format(COL_LCID, idx), new GTGtidHeader.ClsHeader("", COL_WIDTH_LCID, true, Color.FromKnownColor(KnownColor.Control), true, false));
             }
             // グリッドのカラムを作成
-            ghGridLcRelay.Columns.Add(new GTGridTextBoxColumn(COL_NO, "", COL_WIDTH_NO, DataGridViewContentAlignment.MiddleCenter, true, InputControl.eInputType.Numeric, -1));
-            ghGridLcRelay.Columns.Add(new GTGridTextBoxColumn(COL_ID, "", COL_WIDTH_ID, DataGridViewContentAlignment.MiddleCenter, true, InputControl.eInputType.Numeric, -1));
-            ghGridLcRelay.Columns.Add(new GTGridTextBoxColumn(COL_ROOMNO, "", COL_WIDTH_ROOMNO, DataGridViewContentAlignment.MiddleLeft, true, InputControl.eInputType.Numeric, -1));
-            ghGridLcRelay.Columns.Add(new GTGridTextBoxColumn(COL_RESIDNAME, "", COL_WIDTH_RESIDNAME, DataGridViewContentAlignment.MiddleLeft, true, InputControl.eInputType.RestrictedAscii, -1));
+            ghGridLcRelay.Columns.Add(new GTGridTextBoxColumn(COL_NO, "", COL_WIDTH_NO, DataGridViewContentAlignment.MiddleCenter, true, eInputType.Numeric, -1));
+            ghGridLcRelay.Columns.Add(new GTGridTextBoxColumn(COL_ID, "", COL_WIDTH_ID, DataGridViewContentAlignment.MiddleCenter, true, eInputType.Numeric, -1));
+            ghGridLcRelay.Columns.Add(new GTGridTextBoxColumn(COL_ROOMNO, "", COL_WIDTH_ROOMNO, DataGridViewContentAlignment.MiddleLeft, true, eInputType.Numeric, -1));
+            ghGridLcRelay.Columns.Add(new GTGridTextBoxColumn(COL_RESIDNAME, "", COL_WIDTH_RESIDNAME, DataGridViewContentAlignment.MiddleLeft, true, eInputType.RestrictedAscii, -1));
 
             for (int i = 0; i < 16; i++)
             {
@@ -128,7 +128,7 @@ namespace GTSystemSettingTool.GUIControls
                                                                 COL_WIDTH_LCID,
                                                                 DataGridViewContentAlignment.MiddleRight,
                                                                 false,
-                                                                InputControl.eInputType.Numeric,
+                                                                eInputType.Numeric,
                                                                 2));
             }
 
