@@ -669,6 +669,8 @@ namespace GTSystemSettingTool
             this.Name = "FrmMain";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.FormClosing += FrmMain_FormClosing;
+            // The settings list gets the room its items need; the unit tree takes the rest.
+            this.Load += (s, e) => this.splitList.SplitterDistance = Math.Max(100, this.splitList.Height - 200);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

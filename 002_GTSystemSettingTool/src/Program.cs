@@ -15,17 +15,11 @@ namespace GTSystemSettingTool
         /// Folder of the executable, ending with a separator. The system.ini template, the
         /// language files (men) and the site templates (SiteTemplate) lie there.
         /// </summary>
-        public static string AppPath { get; private set; }
+        public static readonly string AppPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
         [STAThread]
         public static void Main()
         {
-            AppPath = AppDomain.CurrentDomain.BaseDirectory;
-            if (!AppPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
-            {
-                AppPath += Path.DirectorySeparatorChar;
-            }
-
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

@@ -5,35 +5,29 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace C1.Win.C1FlexGrid.Util.BaseControls
-{
+namespace C1.Win.C1FlexGrid.Util.BaseControls {
     /// <summary>Border drawn around the whole grid.</summary>
-    public enum BorderStyleEnum
-    {
+    public enum BorderStyleEnum {
         None,
         FixedSingle,
     }
 }
 
-namespace C1.Win.C1FlexGrid
-{
+namespace C1.Win.C1FlexGrid {
     /// <summary>Where a cell's text sits.</summary>
-    public enum TextAlignEnum
-    {
+    public enum TextAlignEnum {
         LeftCenter,
         CenterCenter,
         RightCenter,
     }
 
     /// <summary>Where a cell's image sits (stored only).</summary>
-    public enum ImageAlignEnum
-    {
+    public enum ImageAlignEnum {
         CenterCenter,
     }
 
     /// <summary>How a cell's border is drawn.</summary>
-    public enum BorderStyleEnum
-    {
+    public enum BorderStyleEnum {
         None,
         Flat,
         Raised,
@@ -42,43 +36,36 @@ namespace C1.Win.C1FlexGrid
     }
 
     /// <summary>Custom: the ranges in MergedRanges are drawn as one cell.</summary>
-    public enum AllowMergingEnum
-    {
+    public enum AllowMergingEnum {
         None,
         Custom,
     }
 
-    public enum AllowSortingEnum
-    {
+    public enum AllowSortingEnum {
         None,
     }
 
-    public enum AllowResizingEnum
-    {
+    public enum AllowResizingEnum {
         None,
     }
 
-    public enum AllowDraggingEnum
-    {
+    public enum AllowDraggingEnum {
         None,
     }
 
-    public enum SelectionModeEnum
-    {
+    public enum SelectionModeEnum {
         Default,
         CellRange,
     }
 
     /// <summary>OwnerDraw: OwnerDrawCell is raised for each cell painted.</summary>
-    public enum DrawModeEnum
-    {
+    public enum DrawModeEnum {
         Normal,
         OwnerDraw,
     }
 
     [Flags]
-    public enum ScrollFlags
-    {
+    public enum ScrollFlags {
         None = 0,
         AlwaysVisible = 1,
         DelayedScroll = 2,
@@ -86,8 +73,7 @@ namespace C1.Win.C1FlexGrid
     }
 
     [Flags]
-    public enum EditFlags
-    {
+    public enum EditFlags {
         None = 0,
         AutoSearch = 1,
         CycleOnDoubleClick = 2,
@@ -103,10 +89,8 @@ namespace C1.Win.C1FlexGrid
     public delegate void OwnerDrawCellEventHandler(object sender, OwnerDrawCellEventArgs e);
 
     /// <summary>The cell an event is about; Cancel stops what the event announces.</summary>
-    public class RowColEventArgs : EventArgs
-    {
-        internal RowColEventArgs(int row, int col)
-        {
+    public class RowColEventArgs : EventArgs {
+        internal RowColEventArgs(int row, int col) {
             Row = row;
             Col = col;
         }
@@ -117,30 +101,22 @@ namespace C1.Win.C1FlexGrid
     }
 
     /// <summary>Raised before an edit is stored; Cancel drops the edit.</summary>
-    public class ValidateEditEventArgs : RowColEventArgs
-    {
-        internal ValidateEditEventArgs(int row, int col) : base(row, col)
-        {
-        }
+    public class ValidateEditEventArgs : RowColEventArgs {
+        internal ValidateEditEventArgs(int row, int col) : base(row, col) { }
     }
 
     /// <summary>A key typed into the cell editor; Handled drops it.</summary>
-    public class KeyPressEditEventArgs : KeyPressEventArgs
-    {
-        internal KeyPressEditEventArgs(char keyChar) : base(keyChar)
-        {
-        }
+    public class KeyPressEditEventArgs : KeyPressEventArgs {
+        internal KeyPressEditEventArgs(char keyChar) : base(keyChar) { }
     }
 
     /// <summary>One cell about to be painted; DrawCell paints it the grid's way.</summary>
-    public class OwnerDrawCellEventArgs : EventArgs
-    {
+    public class OwnerDrawCellEventArgs : EventArgs {
         private readonly C1FlexGrid grid;
         private readonly int col;
         internal bool Drawn;
 
-        internal OwnerDrawCellEventArgs(C1FlexGrid grid, Graphics graphics, int row, int col, Rectangle bounds)
-        {
+        internal OwnerDrawCellEventArgs(C1FlexGrid grid, Graphics graphics, int row, int col, Rectangle bounds) {
             this.grid = grid;
             this.col = col;
             Graphics = graphics;
@@ -152,8 +128,7 @@ namespace C1.Win.C1FlexGrid
         public Graphics Graphics { get; private set; }
         public Rectangle Bounds { get; private set; }
 
-        public void DrawCell()
-        {
+        public void DrawCell() {
             Drawn = true;
             grid.PaintCell(Graphics, Row, col, Bounds);
         }
