@@ -72,6 +72,18 @@ namespace GTSystemSettingTool
             CommLine = eCommLine.LAN;
         }
 
+        /// <summary>Sends the unit's setting files to the MCX and the units chosen in lanData.</summary>
+        public bool Upload(CommLanData lanData)
+        {
+            throw new System.NotImplementedException("LAN upload");
+        }
+
+        /// <summary>Gets the setting files of the MCX and the units chosen in lanData.</summary>
+        public bool Download(CommLanData lanData)
+        {
+            throw new System.NotImplementedException("LAN download");
+        }
+
         /// <summary>
         /// The network adapter chosen in the main window (SystemIni.NICNAME), or any adapter
         /// other than the loopback when none is chosen, that is not down and has an address.

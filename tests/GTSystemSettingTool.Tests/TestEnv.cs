@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GTSystemSettingTool.Common;
+using Xunit;
+
+// The program keeps its state in the static GTI class, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GTSystemSettingTool.Tests
+{
+    /// <summary>
+    /// What Program.Main sets up before a site is chosen, and small helpers to drive the
+    /// program's windows as a user would.
+    /// </summary>
+    internal static class TestEnv
+    {
+        /// <summary>Settings, English texts, site configuration and authority, as at the start.</summary>
+        public static void Start()
+        {
+            Log.IsOutputFile = false;
+            GTI.LangFile = new LangFile();
+            GTI.SystemIni = new SystemIni();
+            GTI.SystemIni.LoadIni();
+            GTI.LangFile.LoadLangFile(Lang.English);
+            GTI.SiteConfig = new SiteConfig();
+            GTI.Authorized = new Authorized();
+            GTI.MainForm = null;
+        }
+
+        /// <summary>The folder of a site's data.</summary>
+        public static string SiteDataPath
+        {
+            get { return LangFile.APP_DATA_PATH + "SiteData"; }
+        }
+
+        /// <summary>A site name no earlier run has used.</summary>
+        public static string NewSiteName(string prefix)
+        {
+            return prefix + " " + DateTime.Now.ToString("HHmmssfff");
+        }
+
+        /// <summary>Removes a site folder a test made.</summary>
+        public static void DeleteSite(string folder)
+        {
+            if (!string.IsNullOrEmpty(folder) && Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>A private field of a window (a control the designer made), by name.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null)
+                {
+                    return (T)f.GetValue(owner);
+                }
+            }
+            throw new ArgumentException(name);
+        }
+
+        /// <summary>Calls a private method of a window, e.g. an event handler.</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                    .FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
+                if (m != null)
+                {
+                    try
+                    {
+                        return m.Invoke(owner, args);
+                    }
+                    catch (TargetInvocationException ex)
+                    {
+                        throw ex.InnerException;
+                    }
+                }
+            }
+            throw new ArgumentException(name);
+        }
+    }
+
+    /// <summary>
+    /// Answers the program's modal dialogs while it is alive, the way a user clicks them: a
+    /// W10_Dialog gets the answer chosen (Yes or OK by default), a message box is closed. The
+    /// text of each dialog is kept in Texts.
+    /// </summary>
+    internal sealed class DialogAnswers : IDisposable
+    {
+        private readonly Timer m_Timer = new Timer();
+        private readonly Func<Form, DialogResult> m_Answer;
+        private readonly HashSet<Form> m_Answered = new HashSet<Form>();
+
+        public List<string> Texts { get; private set; }
+
+        public DialogAnswers()
+            : this(null)
+        {
+        }
+
+        public DialogAnswers(Func<Form, DialogResult> answer)
+        {
+            Texts = new List<string>();
+            m_Answer = answer;
+            m_Timer.Interval = 100;
+            m_Timer.Tick += (s, e) => AnswerOpenDialogs();
+            m_Timer.Start();
+        }
+
+        private void AnswerOpenDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Modal || !form.Visible || m_Answered.Contains(form) || !IsMessage(form))
+                {
+                    continue;
+                }
+                m_Answered.Add(form);
+                Texts.Add(string.Join("|", form.Controls.OfType<Label>().Select(l => l.Text)));
+                DialogResult answer = (m_Answer == null) ? DialogResult.None : m_Answer(form);
+                if (answer == DialogResult.None)
+                {
+                    answer = form.Controls.OfType<Button>().Any(b => b.Visible && b.Name == "btnYes") ? DialogResult.Yes : DialogResult.OK;
+                }
+                form.DialogResult = answer;
+            }
+        }
+
+        private static bool IsMessage(Form form)
+        {
+            return form is W10_Dialog || form.GetType().Name.Contains("MessageBox");
+        }
+
+        public void Dispose()
+        {
+            m_Timer.Stop();
+            m_Timer.Dispose();
+        }
+    }
+}
