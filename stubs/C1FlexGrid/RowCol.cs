@@ -31,9 +31,7 @@ namespace C1.Win.C1FlexGrid {
         public string Name { get; private set; }
         public CellBorder Border { get; private set; }
 
-        internal bool Shared {
-            get { return Name.Length > 0; }
-        }
+        internal bool Shared { get { return Name.Length > 0; } }
 
         public Color BackColor {
             get { return back ?? parent.BackColor; }
@@ -378,9 +376,7 @@ namespace C1.Win.C1FlexGrid {
     public class RowCollection : RowColCollection {
         internal RowCollection(C1FlexGrid grid) : base(grid, 20) { }
 
-        public Row this[int index] {
-            get { return (Row)Items[index]; }
-        }
+        public Row this[int index] { get { return (Row)Items[index]; } }
 
         internal override RowCol Create() {
             return new Row(Grid);
@@ -390,9 +386,7 @@ namespace C1.Win.C1FlexGrid {
     public class ColumnCollection : RowColCollection {
         internal ColumnCollection(C1FlexGrid grid) : base(grid, 90) { }
 
-        public Column this[int index] {
-            get { return (Column)Items[index]; }
-        }
+        public Column this[int index] { get { return (Column)Items[index]; } }
 
         internal override RowCol Create() {
             return new Column(Grid);
@@ -426,9 +420,7 @@ namespace C1.Win.C1FlexGrid {
         }
 
         /// <summary>The top-left cell's value as shown.</summary>
-        public string DataDisplay {
-            get { return grid.GetDataDisplay(r1, c1); }
-        }
+        public string DataDisplay { get { return grid.GetDataDisplay(r1, c1); } }
 
         /// <summary>The top-left cell's style (null if none); setting it sets every cell's.</summary>
         public CellStyle Style {
