@@ -142,5 +142,63 @@ namespace GTSystemSettingTool.Tests
                 TestEnv.DeleteSite(folder);
             }
         }
+    
+        [Fact]
+        public void AnotherMcxOfAMultiSiteIsLoadedAfterSavingTheEdits()
+        {
+            TestEnv.Start();
+            string folder = SiteTests.CreateSite(TestEnv.NewSiteName("SWITCH"), true);
+            try
+            {
+                using (FrmMain main = OpenMain())
+                using (DialogAnswers dialogs = new DialogAnswers())
+                {
+                    Assert.Equal("MCX1", main.GetMcxNodeName());
+                    Select(main, "MCX1", 2);
+                    TestEnv.Field<NumericUpDown>(main.GetTabWindow("tab_Timer"), "numUDCallTimer").Value = 60;
+
+                    Select(main, "MCX25", 2);
+
+                    Assert.Equal(new[] { GTI.LangFile.SAVE_MSG_TERMINAL }, dialogs.Texts);
+                    Assert.Equal(25, main.GetParentMcxID());
+                    Assert.Equal(25, GTI.UnitDataGroup.UnitDataDict["MCX"].SelfMcxId);
+                    Assert.Contains("CALLTIMER\t60", File.ReadAllLines(Path.Combine(folder, "MCX1", "MCX.gtn")));
+                }
+            }
+            finally
+            {
+                TestEnv.DeleteSite(folder);
+            }
+        }
+
+        [Fact]
+        public void ChosenToolLanguageIsShownAndKept()
+        {
+            TestEnv.Start();
+            string folder = SiteTests.CreateSite(TestEnv.NewSiteName("LANG"), false);
+            Lang saved = GTI.SystemIni.SYSLANG;
+            try
+            {
+                using (FrmMain main = OpenMain())
+                {
+                    ToolStripMenuItem language = TestEnv.Field<ToolStripMenuItem>(main, "menuViewLanguage");
+                    language.DropDownItems[0].PerformClick();      // Japanese
+
+                    Assert.Equal(Lang.Japanese, GTI.LangFile.NowLang);
+                    Assert.Equal("ファイル", TestEnv.Field<ToolStripMenuItem>(main, "menuFile").Text);
+                    Assert.Equal(GTI.LangFile.TAB_LANG, TestEnv.Field<ListBox>(main, "lstSettings").Items[0]);
+                    Assert.True(((ToolStripMenuItem)language.DropDownItems[0]).Checked);
+                    SystemIni nextStart = new SystemIni();
+                    nextStart.LoadIni();
+                    Assert.Equal(Lang.Japanese, nextStart.SYSLANG);
+                }
+            }
+            finally
+            {
+                GTI.SystemIni.SaveToolLang(saved);
+                TestEnv.DeleteSite(folder);
+            }
+        }
+
     }
 }
