@@ -199,6 +199,5 @@ namespace GTSystemSettingTool.Tests
                 TestEnv.DeleteSite(folder);
             }
         }
-
     }
 }
