@@ -20,6 +20,8 @@ namespace GTSystemSettingTool
         private ToolStripMenuItem menuFileNew;
         private ToolStripMenuItem menuFileOpen;
         private ToolStripMenuItem menuFileSave;
+        private ToolStripMenuItem menuFileSiteConfig;
+        private ToolStripMenuItem menuFileBackup;
         private ToolStripMenuItem menuFileExit;
         private ToolStripMenuItem menuView;
         private ToolStripMenuItem menuViewLanguage;
@@ -455,6 +457,8 @@ namespace GTSystemSettingTool
             menuFileNew.Text = GTI.LangFile.MENU_FILE_NEW;
             menuFileOpen.Text = GTI.LangFile.MENU_FILE_OPEN;
             menuFileSave.Text = GTI.LangFile.MENU_FILE_SAVE;
+            menuFileSiteConfig.Text = GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL;
+            menuFileBackup.Text = GTI.LangFile.MENU_FILE_BACKUP;
             menuFileExit.Text = GTI.LangFile.MENU_FILE_EXIT;
             menuView.Text = GTI.LangFile.MENU_TITLE_VIEW;
             menuViewLanguage.Text = GTI.LangFile.MENU_VIEW_LANGUAGE;
@@ -540,6 +544,37 @@ namespace GTSystemSettingTool
             SaveAll();
         }
 
+        /// <summary>
+        /// Changes the site configuration (FrmMain_ChangeSiteConfig). Its pages save site.xml (and
+        /// may move the site folder) themselves and clear IsConfigEdited when they do, so the site
+        /// is reloaded after the window closes.
+        /// </summary>
+        private void menuFileSiteConfig_Click(object sender, EventArgs e)
+        {
+            if (!ConfirmSave(GTI.LangFile.SAVE_MSG_ALL))
+            {
+                return;
+            }
+            using (ChangeSiteConfig.FrmMain_ChangeSiteConfig dialog = new ChangeSiteConfig.FrmMain_ChangeSiteConfig())
+            {
+                dialog.ShowDialog(this);
+            }
+            ReloadSite();
+        }
+
+        /// <summary>Copies the open site, as saved, to a new site (W19); File > Open lists it.</summary>
+        private void menuFileBackup_Click(object sender, EventArgs e)
+        {
+            if (!ConfirmSave(GTI.LangFile.SAVE_MSG_ALL))
+            {
+                return;
+            }
+            using (W19_BackupSettings dialog = new W19_BackupSettings())
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
         private void menuFileExit_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -600,6 +635,8 @@ namespace GTSystemSettingTool
             this.menuFileNew = new ToolStripMenuItem(null, null, menuFileNew_Click);
             this.menuFileOpen = new ToolStripMenuItem(null, null, menuFileOpen_Click);
             this.menuFileSave = new ToolStripMenuItem(null, null, menuFileSave_Click);
+            this.menuFileSiteConfig = new ToolStripMenuItem(null, null, menuFileSiteConfig_Click);
+            this.menuFileBackup = new ToolStripMenuItem(null, null, menuFileBackup_Click);
             this.menuFileExit = new ToolStripMenuItem(null, null, menuFileExit_Click);
             this.menuView = new ToolStripMenuItem();
             this.menuViewLanguage = new ToolStripMenuItem();
@@ -618,7 +655,8 @@ namespace GTSystemSettingTool
 
             this.menuFileSave.ShortcutKeys = Keys.Control | Keys.S;
             this.menuFile.DropDownItems.AddRange(new ToolStripItem[] {
-                this.menuFileNew, this.menuFileOpen, this.menuFileSave, new ToolStripSeparator(), this.menuFileExit });
+                this.menuFileNew, this.menuFileOpen, this.menuFileSave, new ToolStripSeparator(),
+                this.menuFileSiteConfig, this.menuFileBackup, new ToolStripSeparator(), this.menuFileExit });
             foreach (Lang lang in TOOL_LANGS)
             {
                 this.menuViewLanguage.DropDownItems.Add(new ToolStripMenuItem(lang.ToString(), null, menuLanguage_Click));

@@ -149,7 +149,9 @@ namespace GTSystemSettingTool.ChangeSiteConfig
 
         private void txtSiteName_Validated(object sender, EventArgs e)
         {
-            if(string.IsNullOrEmpty(this.txtSiteName.Text))
+            // Mono validates every control of the window when it closes, hidden pages too, so only
+            // the shown page puts the stored name back (else the other pages' edits are unmarked).
+            if(this.Visible && string.IsNullOrEmpty(this.txtSiteName.Text))
             {
                 this.txtSiteName.Text = GTI.SiteConfig.SiteName;
             }
