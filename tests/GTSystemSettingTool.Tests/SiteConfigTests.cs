@@ -174,7 +174,7 @@ namespace GTSystemSettingTool.Tests
             string renamed = Path.Combine(TestEnv.SiteDataPath, name);
             WithMain("OLD NAME", false, (main, folder) =>
             {
-                using (new DialogAnswers())
+                using (DialogAnswers answers = new DialogAnswers())
                 {
                     OnShown<FrmMain_ChangeSiteConfig>(w =>
                     {
@@ -184,6 +184,8 @@ namespace GTSystemSettingTool.Tests
                         Press(w, "btnOK");
                     });
                     Menu(main, "menuFileSiteConfig");
+                    // Only the rename asks to save: the unit page was left unedited.
+                    Assert.Equal(1, answers.Texts.Count);
                 }
                 Assert.False(Directory.Exists(folder));
                 Assert.Equal(name, SiteXml(renamed).SelectSingleNode("SITE/@sitename").Value);

@@ -384,6 +384,11 @@ namespace GTSystemSettingTool.ChangeSiteConfig
         //セル編集中
         private void grid_CellChanged(object sender, RowColEventArgs e)
         {
+            // The grid raises this for the values loading writes too, which are no edit.
+            if (IsRefresh)
+            {
+                return;
+            }
             //画面番号：（共通）2-4「サイト情報設定（共通）」
             FrmMain_ChangeSiteConfig.SetIsConfigEdited(true);
         }
