@@ -168,6 +168,28 @@ namespace GTSystemSettingTool.Tests
         }
 
         [Fact]
+        public void AUnitIsAddedToAnMcxOnAMultiSite()
+        {
+            WithMain("MULTI UNITS", true, (main, folder) =>
+            {
+                using (new DialogAnswers())
+                {
+                    OnShown<FrmMain_ChangeSiteConfig>(w =>
+                    {
+                        TestEnv.Field<ToolStripMenuItem>(w, "menuTerminal").PerformClick();
+                        // MCX1 has no extension controller: the page clears the locked rows on each change.
+                        Toggle(Grid(w, FrmMain_ChangeSiteConfig.PANEL_MULTIPLE_OTHER, "gridDmbDb"), 3);
+                        Press(w, "btnOK");
+                    });
+                    Menu(main, "menuFileSiteConfig");
+                }
+                Assert.Equal("1", SiteXml(folder).SelectSingleNode("SITE/MCX1/DMB4").InnerText);
+                TreeNode mcx1 = TestEnv.Field<TreeView>(main, "treeUnits").Nodes[0];
+                Assert.Equal(new[] { "MKB2", "DMB/DB2", "DMB/DB3", "DMB/DB4" }, mcx1.Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray());
+            });
+        }
+
+        [Fact]
         public void TheSiteIsRenamed()
         {
             string name = TestEnv.NewSiteName("RENAMED");
