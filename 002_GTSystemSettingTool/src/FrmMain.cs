@@ -26,6 +26,9 @@ namespace GTSystemSettingTool
         private ToolStripMenuItem menuComu;
         private ToolStripMenuItem menuComuSelCom;
         private ToolStripMenuItem menuComuSelNic;
+        private ToolStripMenuItem menuComuExp;
+        private ToolStripMenuItem menuComuImp;
+        private ToolStripMenuItem menuComuImage;
         private ToolStripMenuItem menuHelp;
         private ToolStripMenuItem menuHelpVer;
         private SplitContainer splitMain;
@@ -472,6 +475,9 @@ namespace GTSystemSettingTool
             menuComu.Text = GTI.LangFile.MENU_TITLE_COMU;
             menuComuSelCom.Text = GTI.LangFile.MENU_COMU_SELCOM;
             menuComuSelNic.Text = GTI.LangFile.MENU_COMU_SELNIC;
+            menuComuExp.Text = GTI.LangFile.MENU_COMU_EXP;
+            menuComuImp.Text = GTI.LangFile.MENU_COMU_IMP;
+            menuComuImage.Text = GTI.LangFile.MENU_COM_IMAGE;
             menuHelp.Text = GTI.LangFile.MENU_TITLE_HELP;
             menuHelpVer.Text = GTI.LangFile.MENU_HELP_VER;
             lblTerminalList.Text = GTI.LangFile.MAIN_TERMINAL_LIST;
@@ -583,6 +589,110 @@ namespace GTSystemSettingTool
             }
         }
 
+        /// <summary>Sends settings to the unit (USB) or the MCX and its units (LAN) chosen in W13.</summary>
+        private void menuComuExp_Click(object sender, EventArgs e)
+        {
+            if (!ConfirmSave(GTI.LangFile.SAVE_MSG_ALL))
+            {
+                return;
+            }
+            using (W13_SelectCommunications w13 = new W13_SelectCommunications(CommCommon.eSendType.Upload))
+            {
+                if (w13.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                if (w13.commLine == CommCommon.eCommLine.LAN)
+                {
+                    new LanComm(w13.HostIPAddr).Upload(w13.CommLanData);
+                    return;
+                }
+                using (UsbComm usb = new UsbComm(w13.CommUsbData))
+                {
+                    usb.Upload(w13.IsLink);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gets the settings of the unit (USB) or the MCX and its units (LAN) chosen in W13 into
+        /// the open site as edits, saved with the site.
+        /// </summary>
+        private void menuComuImp_Click(object sender, EventArgs e)
+        {
+            using (W13_SelectCommunications w13 = new W13_SelectCommunications(CommCommon.eSendType.DownLoad))
+            {
+                if (w13.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                if (w13.commLine == CommCommon.eCommLine.LAN)
+                {
+                    if (new LanComm(w13.HostIPAddr).Download(w13.CommLanData))
+                    {
+                        GTI.UnitDataGroup.LoadLanDownloadData();
+                        ShowTab(m_CurrentTab);
+                    }
+                    return;
+                }
+                using (UsbComm usb = new UsbComm(w13.CommUsbData))
+                {
+                    if (usb.Download(w13.IsLink))
+                    {
+                        SetDownloadData(w13.CommUsbData, usb.DownLoadData);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Puts a unit's downloaded data in place of its data, marked as edited, with its node
+        /// chosen in the tree (another MCX's units are loaded first, as a click on it does).
+        /// </summary>
+        private void SetDownloadData(CommCommon.CommUsbData usbData, UnitData data)
+        {
+            TreeNode node = treeUnits.Nodes.Find(usbData.UnitName, true).FirstOrDefault(n =>
+                string.IsNullOrEmpty(usbData.McxName) || GetMcxNode(n).Name.Equals(usbData.McxName));
+            if (node != null)
+            {
+                treeUnits.SelectedNode = node;
+            }
+            if (node == null || treeUnits.SelectedNode != node)
+            {
+                return;
+            }
+            string key = UnitDataGroup.GetUnitNameKey(usbData.UnitName);
+            data.SaveFilePath = LangFile.TMP_FILE_PATH + key + LangFile.EXTENSION;
+            data.ChangeState = UnitData.eChangeState.Editting;
+            GTI.UnitDataGroup.UnitDataDict[key] = data;
+            SetChangeMark();
+            ShowTab(m_CurrentTab);
+        }
+
+        /// <summary>Sends a standby picture (a file of the picture filter) to the unit chosen in W13 over USB.</summary>
+        private void menuComuImage_Click(object sender, EventArgs e)
+        {
+            byte[] image;
+            using (W70_FileDialog dialog = new W70_FileDialog())
+            {
+                if (dialog.ShowOpenFileDialog(W70_FileDialog.eExtension.pict) != DialogResult.OK || string.IsNullOrEmpty(dialog.FileName))
+                {
+                    return;
+                }
+                image = System.IO.File.ReadAllBytes(dialog.FileName);
+            }
+            using (W13_SelectCommunications w13 = new W13_SelectCommunications(CommCommon.eSendType.Image))
+            {
+                if (w13.ShowDialog(this) == DialogResult.OK && w13.commLine == CommCommon.eCommLine.USB)
+                {
+                    using (UsbComm usb = new UsbComm(w13.CommUsbData))
+                    {
+                        usb.SendImage(image);
+                    }
+                }
+            }
+        }
+
         private void menuHelpVer_Click(object sender, EventArgs e)
         {
             using (W07_Version dialog = new W07_Version())
@@ -606,6 +716,9 @@ namespace GTSystemSettingTool
             this.menuComu = new ToolStripMenuItem();
             this.menuComuSelCom = new ToolStripMenuItem();
             this.menuComuSelNic = new ToolStripMenuItem();
+            this.menuComuExp = new ToolStripMenuItem(null, null, menuComuExp_Click);
+            this.menuComuImp = new ToolStripMenuItem(null, null, menuComuImp_Click);
+            this.menuComuImage = new ToolStripMenuItem(null, null, menuComuImage_Click);
             this.menuHelp = new ToolStripMenuItem();
             this.menuHelpVer = new ToolStripMenuItem(null, null, menuHelpVer_Click);
             this.splitMain = new SplitContainer();
@@ -631,6 +744,7 @@ namespace GTSystemSettingTool
             this.menuComuSelCom.DropDownOpening += menuComuSelCom_DropDownOpening;
             this.menuComuSelNic.DropDownItems.Add(new ToolStripMenuItem());
             this.menuComuSelNic.DropDownOpening += menuComuSelNic_DropDownOpening;
+            this.menuComu.DropDownItems.AddRange(new ToolStripItem[] { this.menuComuExp, this.menuComuImp, this.menuComuImage });
             this.menuComu.DropDownItems.AddRange(new ToolStripItem[] { this.menuComuSelCom, this.menuComuSelNic });
             this.menuHelp.DropDownItems.Add(this.menuHelpVer);
             this.menuStrip.Items.AddRange(new ToolStripItem[] { this.menuFile, this.menuView, this.menuComu, this.menuHelp });

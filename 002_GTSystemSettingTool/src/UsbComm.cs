@@ -197,8 +197,8 @@ namespace GTSystemSettingTool
       // SendControl runs on a thread-pool thread while the progress dialog runs modally here.
       // SendProcessCallback closes the dialog when the worker ends, and EndInvoke then collects
       // the result.
-      IAsyncResult _rslt = m_SendProcess.BeginInvoke(sendType, m_SendProcessCallback, null);
       m_ProgressDialog = new W06_Progress(sendType);
+      IAsyncResult _rslt = m_SendProcess.BeginInvoke(sendType, m_SendProcessCallback, null);
       if (m_ProgressDialog.ShowDialog() == DialogResult.Cancel)
       {
         m_IsCancel = true;
@@ -1723,6 +1723,8 @@ namespace GTSystemSettingTool
     /// </summary>
     private void SendProcessCallback(IAsyncResult ar)
     {
+      // A worker that fails before the dialog is shown (no unit) waits for it, else it stays open.
+      m_ProgressDialog.ShownEvent.WaitOne(1000 * 10);
       ProgressCountup(100);
       System.Threading.Thread.Sleep(500);
       ProgressDialogClose();

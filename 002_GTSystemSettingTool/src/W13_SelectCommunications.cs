@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -687,7 +688,7 @@ namespace GTSystemSettingTool
                     #region MCXの場合
 
                     //MCXが接続されている時のファイルの読み込み処理
-                    path_mcx = string.Format("{0}\\{1}{2}", GTI.SiteConfig.SiteFolder, GTI.LangFile.LBL_MCX, LangFile.EXTENSION);
+                    path_mcx = Path.Combine(GTI.SiteConfig.SiteFolder, GTI.LangFile.LBL_MCX + LangFile.EXTENSION);
                     try
                     {
                         // On failure SelectUnitData keeps the empty UnitData created above, so the
@@ -725,7 +726,7 @@ namespace GTSystemSettingTool
                             {
                                 if (useMkb[i])
                                 {
-                                    path_mcx = string.Format("{0}\\{1}{2}", GTI.SiteConfig.SiteFolder, GTI.LangFile.LBL_MKB + (i + 1).ToString(), LangFile.EXTENSION);
+                                    path_mcx = Path.Combine(GTI.SiteConfig.SiteFolder, GTI.LangFile.LBL_MKB + (i + 1).ToString() + LangFile.EXTENSION);
                                     break;
                                 }
                             }
@@ -739,7 +740,7 @@ namespace GTSystemSettingTool
                                 {
                                     if (useDmb[i])
                                     {
-                                        path_mcx = string.Format("{0}\\{1}{2}", GTI.SiteConfig.SiteFolder, GTI.LangFile.LBL_DMB + (i + 1).ToString(), LangFile.EXTENSION);
+                                        path_mcx = Path.Combine(GTI.SiteConfig.SiteFolder, GTI.LangFile.LBL_DMB + (i + 1).ToString() + LangFile.EXTENSION);
                                         break;
                                     }
                                 }
@@ -778,7 +779,7 @@ namespace GTSystemSettingTool
                         {
                             if (useMcx[i])
                             {
-                                string path = GTI.SiteConfig.SiteFolder + "\\" + GTI.LangFile.LBL_MCX + (i + 1).ToString() + "\\MCX.gtn";
+                                string path = Path.Combine(GTI.SiteConfig.SiteFolder, GTI.LangFile.LBL_MCX + (i + 1).ToString(), "MCX.gtn");
                                 SelectUnitData.LoadUnitDataSaveFile(path);
                                 break;
                             }
@@ -1372,12 +1373,12 @@ namespace GTSystemSettingTool
             if (GTI.SiteConfig.SiteSystem != SiteConfig.eSiteSystem.MULTIPUL)
             {
                 //単独配管
-                path = string.Format("{0}\\{1}.gtn", GTI.SiteConfig.SiteFolder, unitName);
+                path = Path.Combine(GTI.SiteConfig.SiteFolder, unitName + ".gtn");
             }
             else
             {
                 //マルチ配線
-                path = string.Format("{0}\\{1}\\{2}.gtn", GTI.SiteConfig.SiteFolder, mcxName, unitName);
+                path = Path.Combine(GTI.SiteConfig.SiteFolder, mcxName, unitName + ".gtn");
             }
 
             UnitData upData = new UnitData();
@@ -1434,7 +1435,7 @@ namespace GTSystemSettingTool
             else
             {
                 //マルチ配線
-                path = string.Format("{0}\\{1}", GTI.SiteConfig.SiteFolder, mcxName);
+                path = Path.Combine(GTI.SiteConfig.SiteFolder, mcxName);
             }
 
             string fileName = string.Empty;
@@ -1445,7 +1446,7 @@ namespace GTSystemSettingTool
             {
                 // In a single system path is SiteFolder itself, and in a multi system it is
                 // SiteFolder\<mcxName>.
-                fileName = string.Format("{0}\\{1}.gtn", path, GTI.LangFile.LBL_MCX);
+                fileName = Path.Combine(path, GTI.LangFile.LBL_MCX + ".gtn");
 
                 try
                 {
@@ -1477,7 +1478,7 @@ namespace GTSystemSettingTool
                 {
                     // The file number is i + 2 because isMkb[0] is MKB2. For example, isMkb =
                     // {false, true, false} checks only "<path>\<LBL_MKB>3.gtn".
-                    fileName = string.Format("{0}\\{1}{2}.gtn", path, GTI.LangFile.LBL_MKB, (i + 2).ToString());
+                    fileName = Path.Combine(path, GTI.LangFile.LBL_MKB + (i + 2).ToString() + ".gtn");
 
                     try
                     {
@@ -1508,7 +1509,7 @@ namespace GTSystemSettingTool
                 {
                     // Same offset as the MKB loop: isDmb[0] is DMB2, so a checked isDmb[5] reads
                     // "<path>\<LBL_DMB>7.gtn".
-                    fileName = string.Format("{0}\\{1}{2}.gtn", path, GTI.LangFile.LBL_DMB, (i + 2).ToString());
+                    fileName = Path.Combine(path, GTI.LangFile.LBL_DMB + (i + 2).ToString() + ".gtn");
 
                     try
                     {

@@ -2,7 +2,8 @@
 // registry here serves. It holds only the types and members that CommLib's CommUsb calls, written
 // from those calls. Instead of a real USB bus it keeps a list of attached devices in memory; a
 // device is an object that takes the bytes written to its OUT endpoint and hands back replies on
-// its IN endpoint. With nothing attached the bus is empty, as on a PC with no unit plugged in.
+// its IN endpoint. With nothing attached the bus is empty, as on a PC with no unit plugged in;
+// the settings can put a stand-in unit on it (StandInUsbUnit.cs).
 using System.Collections.Generic;
 using LibUsbDotNet.Main;
 
@@ -12,6 +13,15 @@ namespace LibUsbDotNet
     public abstract class UsbDevice
     {
         private static readonly List<UsbDevice> s_Bus = new List<UsbDevice>();
+
+        static UsbDevice()
+        {
+            UsbDevice unit = StandInUsbUnit.FromSettings();
+            if (unit != null)
+            {
+                s_Bus.Add(unit);
+            }
+        }
 
         protected UsbDevice(int vid, int pid)
         {

@@ -92,12 +92,16 @@ namespace GTSystemSettingTool.Tests
     /// <summary>
     /// Answers the program's modal dialogs while it is alive, the way a user clicks them: a
     /// W10_Dialog gets the answer chosen (Yes or OK by default), a message box is closed. The
-    /// text of each dialog is kept in Texts.
+    /// text of each dialog is kept in Texts. Another modal window (W13, W05...) is handed to the
+    /// window function, which fills it in and returns its answer, or None to leave it open (a
+    /// button it clicks that opens a dialog must be clicked through BeginInvoke: Mono's timer
+    /// does not tick again while a tick runs).
     /// </summary>
     internal sealed class DialogAnswers : IDisposable
     {
         private readonly Timer m_Timer = new Timer();
         private readonly Func<Form, DialogResult> m_Answer;
+        private readonly Func<Form, DialogResult> m_Window;
         private readonly HashSet<Form> m_Answered = new HashSet<Form>();
 
         public List<string> Texts { get; private set; }
@@ -116,12 +120,28 @@ namespace GTSystemSettingTool.Tests
             m_Timer.Start();
         }
 
+        public DialogAnswers(Func<Form, DialogResult> answer, Func<Form, DialogResult> window)
+            : this(answer)
+        {
+            m_Window = window;
+        }
+
         private void AnswerOpenDialogs()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!form.Modal || !form.Visible || m_Answered.Contains(form) || !IsMessage(form))
+                if (!form.Modal || !form.Visible || m_Answered.Contains(form))
                 {
+                    continue;
+                }
+                if (!IsMessage(form))
+                {
+                    DialogResult result = (m_Window == null) ? DialogResult.None : m_Window(form);
+                    if (result != DialogResult.None && form.Visible)
+                    {
+                        m_Answered.Add(form);
+                        form.DialogResult = result;
+                    }
                     continue;
                 }
                 m_Answered.Add(form);
