@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Threading;
 using System.IO.Ports;  // Serial Port Communication
+using System.Reflection;
+using System.Runtime.Serialization;
 
 namespace CommLib {
     /// <summary>
@@ -78,8 +80,13 @@ namespace CommLib {
             m_Comm.StopBits = StopBits.One;				//Stop Bits
             m_Comm.BaudRate = 9600;
             // With a threshold of 1 every arriving byte raises DataReceived, which only wakes the
-            // receive thread. All reading happens on that thread.
-            m_Comm.ReceivedBytesThreshold = 1;
+            // receive thread. All reading happens on that thread. Mono has no threshold (setting
+            // it throws) and raises no DataReceived: there the receive thread finds bytes by its
+            // 500 ms waits.
+            if (!IS_MONO)
+            {
+                m_Comm.ReceivedBytesThreshold = 1;
+            }
             m_Comm.DataReceived += new SerialDataReceivedEventHandler(m_Comm_DataReceived);
             m_Comm.ErrorReceived += new SerialErrorReceivedEventHandler(m_Comm_ErrorReceived);
 
@@ -102,11 +109,43 @@ namespace CommLib {
         /// </summary>
         public void Open()
         {
-            m_Comm.Open();
+            if (IS_MONO)
+            {
+                OpenMonoPort();
+            }
+            else
+            {
+                m_Comm.Open();
+            }
             m_Comm.DiscardInBuffer();
             m_Comm.DiscardOutBuffer();
             m_KillRecvThread = false;
             m_ThRecv.Start();
+        }
+
+        private static readonly bool IS_MONO = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>
+        /// Mono's SerialPort.Open fails on a pseudo-terminal (a pty that stands in for a COM port,
+        /// named by its path): after opening and setting the line it clears DTR and RTS, which a
+        /// pty refuses. The port's stream is made here as Open makes it, without that last step.
+        /// </summary>
+        private void OpenMonoPort()
+        {
+            const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic;
+            Type streamType = typeof(SerialPort).Assembly.GetType("System.IO.Ports.SerialPortStream");
+            int fd = (int)streamType.GetMethod("open_serial", ANY).Invoke(null, new object[] { m_Comm.PortName });
+            if (fd == -1 || !(bool)streamType.GetMethod("set_attributes", ANY).Invoke(null,
+                new object[] { fd, m_Comm.BaudRate, m_Comm.Parity, m_Comm.DataBits, m_Comm.StopBits, m_Comm.Handshake }))
+            {
+                throw new System.IO.IOException("Cannot open " + m_Comm.PortName);
+            }
+            object stream = FormatterServices.GetUninitializedObject(streamType);
+            streamType.GetField("fd", ANY).SetValue(stream, fd);
+            streamType.GetField("read_timeout", ANY).SetValue(stream, m_Comm.ReadTimeout);
+            streamType.GetField("write_timeout", ANY).SetValue(stream, m_Comm.WriteTimeout);
+            typeof(SerialPort).GetField("stream", ANY).SetValue(m_Comm, stream);
+            typeof(SerialPort).GetField("is_open", ANY).SetValue(m_Comm, true);
         }
 
         /// <summary>

@@ -15,29 +15,20 @@ namespace GTSystemSettingTool.Tests
     {
         private const string UNIT_CODE = "12345";
         private readonly StandInUsbUnit m_Unit = new StandInUsbUnit("DMB", UNIT_CODE);
-        private readonly string m_SiteName;
-        private readonly string m_Folder;
+        private readonly MainWindowSite m_Site = new MainWindowSite("USB");
         private readonly FrmMain m_Main;
 
-        /// <summary>A single-building site with DMB/DB2 open in the main window; the unit on the bus.</summary>
+        /// <summary>A site with DMB/DB2 open in the main window; the unit on the bus.</summary>
         public UsbTests()
         {
-            TestEnv.Start();
-            m_SiteName = GTI.SystemIni.SITENAME;
-            m_Folder = SiteTests.CreateSite(TestEnv.NewSiteName("USB"), false);
-            FrmMain.LoadSite();
-            m_Main = new FrmMain();
-            GTI.MainForm = m_Main;
-            m_Main.Show();
+            m_Main = m_Site.Main;
             UsbDevice.Attach(m_Unit);
         }
 
         public void Dispose()
         {
             UsbDevice.Detach(m_Unit);
-            m_Main.Dispose();
-            GTI.SystemIni.SaveSiteName(m_SiteName);
-            TestEnv.DeleteSite(m_Folder);
+            m_Site.Dispose();
         }
 
         /// <summary>
