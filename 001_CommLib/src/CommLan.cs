@@ -537,7 +537,8 @@ namespace CommLib
                 }
                 WriteLog(string.Format(" ---- UDP Joint Multicast AddressFamily:{0} / Port:{1} ----", m_UdpRcvSocket.AddressFamily, port.ToString()));
                 m_UdpRcvSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, RECEIVE_TIMEOUT);
-                m_UdpRcvSocket.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1);
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) // UDP_NOCHECKSUM: Windows only
+                    m_UdpRcvSocket.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1);
                 m_UdpRcvSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, 1);
                 m_UdpRcvSocket.Bind(m_UdpRcvLocalEndPt);
                 if (m_UdpSendClient != null)

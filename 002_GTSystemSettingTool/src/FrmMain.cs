@@ -26,6 +26,7 @@ namespace GTSystemSettingTool
         private ToolStripMenuItem menuComu;
         private ToolStripMenuItem menuComuSelCom;
         private ToolStripMenuItem menuComuSelNic;
+        private ToolStripMenuItem menuComuSearchTerminal;
         private ToolStripMenuItem menuHelp;
         private ToolStripMenuItem menuHelpVer;
         private SplitContainer splitMain;
@@ -472,6 +473,7 @@ namespace GTSystemSettingTool
             menuComu.Text = GTI.LangFile.MENU_TITLE_COMU;
             menuComuSelCom.Text = GTI.LangFile.MENU_COMU_SELCOM;
             menuComuSelNic.Text = GTI.LangFile.MENU_COMU_SELNIC;
+            menuComuSearchTerminal.Text = GTI.LangFile.MENU_COMU_SEARCH_TERMINAL;
             menuHelp.Text = GTI.LangFile.MENU_TITLE_HELP;
             menuHelpVer.Text = GTI.LangFile.MENU_HELP_VER;
             lblTerminalList.Text = GTI.LangFile.MAIN_TERMINAL_LIST;
@@ -583,6 +585,22 @@ namespace GTSystemSettingTool
             }
         }
 
+        /// <summary>Searches the stations on the LAN (L02) and shows what was found.</summary>
+        private void menuComuSearchTerminal_Click(object sender, EventArgs e)
+        {
+            using (L02_StaitonSearch dialog = new L02_StaitonSearch())
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                using (L03_StationSearchResult result = new L03_StationSearchResult(dialog.SearchResult))
+                {
+                    result.ShowDialog(this);
+                }
+            }
+        }
+
         private void menuHelpVer_Click(object sender, EventArgs e)
         {
             using (W07_Version dialog = new W07_Version())
@@ -606,6 +624,7 @@ namespace GTSystemSettingTool
             this.menuComu = new ToolStripMenuItem();
             this.menuComuSelCom = new ToolStripMenuItem();
             this.menuComuSelNic = new ToolStripMenuItem();
+            this.menuComuSearchTerminal = new ToolStripMenuItem(null, null, menuComuSearchTerminal_Click);
             this.menuHelp = new ToolStripMenuItem();
             this.menuHelpVer = new ToolStripMenuItem(null, null, menuHelpVer_Click);
             this.splitMain = new SplitContainer();
@@ -631,7 +650,7 @@ namespace GTSystemSettingTool
             this.menuComuSelCom.DropDownOpening += menuComuSelCom_DropDownOpening;
             this.menuComuSelNic.DropDownItems.Add(new ToolStripMenuItem());
             this.menuComuSelNic.DropDownOpening += menuComuSelNic_DropDownOpening;
-            this.menuComu.DropDownItems.AddRange(new ToolStripItem[] { this.menuComuSelCom, this.menuComuSelNic });
+            this.menuComu.DropDownItems.AddRange(new ToolStripItem[] { this.menuComuSelCom, this.menuComuSelNic, this.menuComuSearchTerminal });
             this.menuHelp.DropDownItems.Add(this.menuHelpVer);
             this.menuStrip.Items.AddRange(new ToolStripItem[] { this.menuFile, this.menuView, this.menuComu, this.menuHelp });
 

@@ -85,6 +85,7 @@ namespace GTSystemSettingTool
             // Cancel to ShowDialog.
             if (lanComm.SearchStation(ipVer))
             {
+                this.SearchResult = lanComm.SearchResults;
                 this.DialogResult = DialogResult.OK;
             }
 

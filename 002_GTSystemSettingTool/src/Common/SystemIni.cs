@@ -161,6 +161,22 @@ namespace GTSystemSettingTool.Common
         /// 設定ツール表示言語情報プロパティ                2014/04/12 Add
         /// </summary>
         public Lang SYSLANG { get; private set; }
+
+        /// <summary>
+        /// SFTP login of an MCX, used for the setting files of a LAN upload/download: user,
+        /// password, port and the MCX's folder (none of them is in the units' settings)
+        /// </summary>
+        public string SFTPUSER { get; private set; }
+        public string SFTPPASS { get; private set; }
+        public int SFTPPORT { get; private set; }
+        public string SFTPDIR { get; private set; }
+
+        /// <summary>
+        /// Multicast group (IPv4, IPv6) and port that the station search is sent to
+        /// </summary>
+        public string SEARCHADDR { get; private set; }
+        public string SEARCHADDR6 { get; private set; }
+        public int SEARCHPORT { get; private set; }
         #endregion
 
         #region コンストラクタ
