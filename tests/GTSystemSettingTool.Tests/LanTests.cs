@@ -40,20 +40,28 @@ namespace GTSystemSettingTool.Tests
         {
             StartWithSettings();
             string folder = SiteTests.CreateSite(TestEnv.NewSiteName("LAN"), false);
-            GTI.Authorized.InitializeEditModeAuth();
-            GTI.UnitDataGroup = new UnitDataGroup();
-            GTI.UnitDataGroup.LoadUnitDataSaveFile(string.Empty);
-            UnitData mcx = GTI.UnitDataGroup.UnitDataDict[GTI.LangFile.LBL_MCX];
-            mcx.Buildinfo[mcx.SelfMcxId - 1].No = mcx.SelfMcxId.ToString();
-            mcx.Buildinfo[mcx.SelfMcxId - 1].IpAdress = address;
-            mcx.ComPort = int.Parse(Env("LANUNIT_PORT"));
-            GTI.UnitDataGroup.SaveAllUnitData(string.Empty);
-            GTI.UnitDataGroup = new UnitDataGroup();
-            GTI.UnitDataGroup.LoadUnitDataSaveFile(string.Empty);
-            mcx = GTI.UnitDataGroup.UnitDataDict[GTI.LangFile.LBL_MCX];
-            ip = mcx.Buildinfo[mcx.SelfMcxId - 1].IpAdress;
-            code = (GTI.Authorized.Authority == Authorized.eEditAuthority.CONTRACTOR) ? mcx.ContractorCode : mcx.ManagerCode;
-            return folder;
+            try
+            {
+                GTI.Authorized.InitializeEditModeAuth();
+                GTI.UnitDataGroup = new UnitDataGroup();
+                GTI.UnitDataGroup.LoadUnitDataSaveFile(string.Empty);
+                UnitData mcx = GTI.UnitDataGroup.UnitDataDict[GTI.LangFile.LBL_MCX];
+                mcx.Buildinfo[mcx.SelfMcxId - 1].No = mcx.SelfMcxId.ToString();
+                mcx.Buildinfo[mcx.SelfMcxId - 1].IpAdress = address;
+                mcx.ComPort = int.Parse(Env("LANUNIT_PORT"));
+                GTI.UnitDataGroup.SaveAllUnitData(string.Empty);
+                GTI.UnitDataGroup = new UnitDataGroup();
+                GTI.UnitDataGroup.LoadUnitDataSaveFile(string.Empty);
+                mcx = GTI.UnitDataGroup.UnitDataDict[GTI.LangFile.LBL_MCX];
+                ip = mcx.Buildinfo[mcx.SelfMcxId - 1].IpAdress;
+                code = (GTI.Authorized.Authority == Authorized.eEditAuthority.CONTRACTOR) ? mcx.ContractorCode : mcx.ManagerCode;
+                return folder;
+            }
+            catch (Exception)
+            {
+                TestEnv.DeleteSite(folder);
+                throw;
+            }
         }
 
         /// <summary>The program's start, with the LAN settings (system.ini, in memory) pointed at the stand-in.</summary>
