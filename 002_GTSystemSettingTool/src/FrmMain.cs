@@ -31,6 +31,8 @@ namespace GTSystemSettingTool
         private ToolStripMenuItem menuComuExp;
         private ToolStripMenuItem menuComuImp;
         private ToolStripMenuItem menuComuImage;
+        private ToolStripMenuItem menuComuSetDate;
+        private ToolStripMenuItem menuComuSearchTerminal;
         private ToolStripMenuItem menuHelp;
         private ToolStripMenuItem menuHelpVer;
         private SplitContainer splitMain;
@@ -482,6 +484,8 @@ namespace GTSystemSettingTool
             menuComuExp.Text = GTI.LangFile.MENU_COMU_EXP;
             menuComuImp.Text = GTI.LangFile.MENU_COMU_IMP;
             menuComuImage.Text = GTI.LangFile.MENU_COM_IMAGE;
+            menuComuSetDate.Text = GTI.LangFile.MENU_COMU_SET_DATE;
+            menuComuSearchTerminal.Text = GTI.LangFile.MENU_COMU_SEARCH_TERMINAL;
             menuHelp.Text = GTI.LangFile.MENU_TITLE_HELP;
             menuHelpVer.Text = GTI.LangFile.MENU_HELP_VER;
             lblTerminalList.Text = GTI.LangFile.MAIN_TERMINAL_LIST;
@@ -728,6 +732,31 @@ namespace GTSystemSettingTool
             }
         }
 
+        /// <summary>Gets, sets or synchronises the MCX's date and time over LAN (L01).</summary>
+        private void menuComuSetDate_Click(object sender, EventArgs e)
+        {
+            using (L01_McxDateTime dialog = new L01_McxDateTime())
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        /// <summary>Searches the stations on the LAN (L02) and shows what was found.</summary>
+        private void menuComuSearchTerminal_Click(object sender, EventArgs e)
+        {
+            using (L02_StaitonSearch dialog = new L02_StaitonSearch())
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                using (L03_StationSearchResult result = new L03_StationSearchResult(dialog.SearchResult))
+                {
+                    result.ShowDialog(this);
+                }
+            }
+        }
+
         private void menuHelpVer_Click(object sender, EventArgs e)
         {
             using (W07_Version dialog = new W07_Version())
@@ -756,6 +785,8 @@ namespace GTSystemSettingTool
             this.menuComuExp = new ToolStripMenuItem(null, null, menuComuExp_Click);
             this.menuComuImp = new ToolStripMenuItem(null, null, menuComuImp_Click);
             this.menuComuImage = new ToolStripMenuItem(null, null, menuComuImage_Click);
+            this.menuComuSetDate = new ToolStripMenuItem(null, null, menuComuSetDate_Click);
+            this.menuComuSearchTerminal = new ToolStripMenuItem(null, null, menuComuSearchTerminal_Click);
             this.menuHelp = new ToolStripMenuItem();
             this.menuHelpVer = new ToolStripMenuItem(null, null, menuHelpVer_Click);
             this.splitMain = new SplitContainer();
@@ -782,7 +813,8 @@ namespace GTSystemSettingTool
             this.menuComuSelCom.DropDownOpening += menuComuSelCom_DropDownOpening;
             this.menuComuSelNic.DropDownItems.Add(new ToolStripMenuItem());
             this.menuComuSelNic.DropDownOpening += menuComuSelNic_DropDownOpening;
-            this.menuComu.DropDownItems.AddRange(new ToolStripItem[] { this.menuComuExp, this.menuComuImp, this.menuComuImage });
+            this.menuComu.DropDownItems.AddRange(new ToolStripItem[] {
+                this.menuComuExp, this.menuComuImp, this.menuComuImage, this.menuComuSetDate, this.menuComuSearchTerminal });
             this.menuComu.DropDownItems.AddRange(new ToolStripItem[] { this.menuComuSelCom, this.menuComuSelNic });
             this.menuHelp.DropDownItems.Add(this.menuHelpVer);
             this.menuStrip.Items.AddRange(new ToolStripItem[] { this.menuFile, this.menuView, this.menuComu, this.menuHelp });
