@@ -669,8 +669,7 @@ namespace GTSystemSettingTool
                 {
                     if (new LanComm(w13.HostIPAddr).Download(w13.CommLanData))
                     {
-                        GTI.UnitDataGroup.LoadLanDownloadData();
-                        ShowTab(m_CurrentTab);
+                        SetLanDownloadData(w13.CommLanData);
                     }
                     return;
                 }
@@ -705,6 +704,42 @@ namespace GTSystemSettingTool
             data.ChangeState = UnitData.eChangeState.Editting;
             GTI.UnitDataGroup.UnitDataDict[key] = data;
             SetChangeMark();
+            ShowTab(m_CurrentTab);
+        }
+
+        /// <summary>
+        /// Loads the files a LAN download brought into the MCX's units (LoadLanDownloadData), as
+        /// edits saved with the site; the MCX is opened first if another one is open. The units
+        /// the download did not bring keep the site's data.
+        /// </summary>
+        private void SetLanDownloadData(LanComm.CommLanData lanData)
+        {
+            if (GTI.SiteConfig.SiteSystem == SiteConfig.eSiteSystem.MULTIPUL && !lanData.McxName.Equals(s_McxName))
+            {
+                treeUnits.SelectedNode = treeUnits.Nodes[lanData.McxName];
+                if (!lanData.McxName.Equals(s_McxName))
+                {
+                    return;
+                }
+            }
+            Dictionary<string, UnitData> siteData = new Dictionary<string, UnitData>(GTI.UnitDataGroup.UnitDataDict);
+            GTI.UnitDataGroup.LoadLanDownloadData();
+            foreach (KeyValuePair<string, UnitData> unit in siteData)
+            {
+                if (GTI.UnitDataGroup.UnitDataDict[unit.Key] == null)
+                {
+                    GTI.UnitDataGroup.UnitDataDict[unit.Key] = unit.Value;
+                }
+            }
+            TreeNodeCollection nodes = (GTI.SiteConfig.SiteSystem == SiteConfig.eSiteSystem.MULTIPUL) ?
+                treeUnits.Nodes[s_McxName].Nodes : treeUnits.Nodes;
+            foreach (TreeNode node in nodes.Cast<TreeNode>().Concat(treeUnits.Nodes.Find(s_McxName, false)))
+            {
+                if (GTI.UnitDataGroup.UnitDataDict[UnitDataGroup.GetUnitNameKey(node.Name)].ChangeState == UnitData.eChangeState.Editting)
+                {
+                    node.Text = node.Name + LangFile.EDIT_MARK;
+                }
+            }
             ShowTab(m_CurrentTab);
         }
 

@@ -105,6 +105,15 @@ namespace GTSystemSettingTool.Tests
                     Assert.Equal(File.ReadAllBytes(Path.Combine(folder, unit + LangFile.EXTENSION)),
                                  File.ReadAllBytes(LangFile.TMP_FILE_PATH + unit + LangFile.EXTENSION));
                 }
+
+                // The main window takes the downloaded units as edits and keeps the others.
+                using (FrmMain main = MainWindowTests.OpenMain())
+                {
+                    TestEnv.Call(main, "SetLanDownloadData", lanData);
+                    Assert.Equal("MKB2$", TestEnv.Field<TreeView>(main, "treeUnits").Nodes["MKB2"].Text);
+                    Assert.Equal(UnitData.eChangeState.NonEdit, GTI.UnitDataGroup.UnitDataDict["DMB3"].ChangeState);
+                    Assert.True(GTI.UnitDataGroup.IsChangeStateEditting());
+                }
             }
             finally
             {

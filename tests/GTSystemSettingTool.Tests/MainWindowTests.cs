@@ -25,6 +25,7 @@ namespace GTSystemSettingTool.Tests
         internal static void RestartAndSelect(string siteName)
         {
             TestEnv.Start();
+            using (new DialogAnswers())
             using (S01_SiteSelect dialog = new S01_SiteSelect())
             {
                 dialog.Show();
