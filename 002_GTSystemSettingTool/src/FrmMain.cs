@@ -20,6 +20,7 @@ namespace GTSystemSettingTool
         private ToolStripMenuItem menuFileNew;
         private ToolStripMenuItem menuFileOpen;
         private ToolStripMenuItem menuFileSave;
+        private ToolStripMenuItem menuFileCompareMerge;
         private ToolStripMenuItem menuFileExit;
         private ToolStripMenuItem menuView;
         private ToolStripMenuItem menuViewLanguage;
@@ -455,6 +456,7 @@ namespace GTSystemSettingTool
             menuFileNew.Text = GTI.LangFile.MENU_FILE_NEW;
             menuFileOpen.Text = GTI.LangFile.MENU_FILE_OPEN;
             menuFileSave.Text = GTI.LangFile.MENU_FILE_SAVE;
+            menuFileCompareMerge.Text = GTI.LangFile.MENU_FILE_COMPARE_MERGE;
             menuFileExit.Text = GTI.LangFile.MENU_FILE_EXIT;
             menuView.Text = GTI.LangFile.MENU_TITLE_VIEW;
             menuViewLanguage.Text = GTI.LangFile.MENU_VIEW_LANGUAGE;
@@ -540,6 +542,23 @@ namespace GTSystemSettingTool
             SaveAll();
         }
 
+        /// <summary>
+        /// Compares two units or files and merges them (CM_Start, then the compare and merge
+        /// window), and then reloads the units, whose files it may have saved.
+        /// </summary>
+        private void menuFileCompareMerge_Click(object sender, EventArgs e)
+        {
+            if (ConfirmSave(GTI.LangFile.SAVE_MSG_ALL) && CompareAndMerge.MainFrm_CompareteAndMerge.SelectTargets(this))
+            {
+                using (CompareAndMerge.MainFrm_CompareteAndMerge window = new CompareAndMerge.MainFrm_CompareteAndMerge())
+                {
+                    window.ShowDialog(this);
+                }
+                LoadMcxUnits(s_McxName);
+                BuildUnitTree();
+            }
+        }
+
         private void menuFileExit_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -600,6 +619,7 @@ namespace GTSystemSettingTool
             this.menuFileNew = new ToolStripMenuItem(null, null, menuFileNew_Click);
             this.menuFileOpen = new ToolStripMenuItem(null, null, menuFileOpen_Click);
             this.menuFileSave = new ToolStripMenuItem(null, null, menuFileSave_Click);
+            this.menuFileCompareMerge = new ToolStripMenuItem(null, null, menuFileCompareMerge_Click);
             this.menuFileExit = new ToolStripMenuItem(null, null, menuFileExit_Click);
             this.menuView = new ToolStripMenuItem();
             this.menuViewLanguage = new ToolStripMenuItem();
@@ -619,6 +639,7 @@ namespace GTSystemSettingTool
             this.menuFileSave.ShortcutKeys = Keys.Control | Keys.S;
             this.menuFile.DropDownItems.AddRange(new ToolStripItem[] {
                 this.menuFileNew, this.menuFileOpen, this.menuFileSave, new ToolStripSeparator(), this.menuFileExit });
+            this.menuFile.DropDownItems.Insert(this.menuFile.DropDownItems.IndexOf(this.menuFileExit) - 1, this.menuFileCompareMerge);
             foreach (Lang lang in TOOL_LANGS)
             {
                 this.menuViewLanguage.DropDownItems.Add(new ToolStripMenuItem(lang.ToString(), null, menuLanguage_Click));

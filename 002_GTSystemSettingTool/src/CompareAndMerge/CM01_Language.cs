@@ -83,7 +83,7 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             // Rebuilding discards any pending edit, so the undo button starts out disabled.
             IsUndo = false;
-            this.gridLang.SetUndoButtonStyle(false, ROW_ITEM_1, GTCMBaseGrid.COL_KEY_0);
+            this.gridLang.SetUndoButtonStyle(false, ROW_ITEM_1, GTCMBaseGrid.COL_CONST_UNDO);
 
             // 全行数（行デフォルト数+アイテム数）×40(1行分の高さ)+横スクロールバー分
             this.gridLang.Height = (this.gridLang.Rows.Count * 40) - 20;
@@ -103,11 +103,11 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             // The cells hold Lang keys from the DataMap, not the display text, so the cast back to
             // Lang works.
-            CM.Target1.CompareData.LangMode = (Lang)this.gridLang.GetData(ROW_ITEM_1, GTCMBaseGrid.COL_DATA_1);
-            CM.Target2.CompareData.LangMode = (Lang)this.gridLang.GetData(ROW_ITEM_1, GTCMBaseGrid.COL_DATA_2);
+            CM.Target1.CompareData.LangMode = (Lang)this.gridLang.GetData(ROW_ITEM_1, GTCMBaseGrid.COL1_TARGET1);
+            CM.Target2.CompareData.LangMode = (Lang)this.gridLang.GetData(ROW_ITEM_1, GTCMBaseGrid.COL1_TARGET2);
 
             IsUndo = false;
-            this.gridLang.SetUndoButtonStyle(false, ROW_ITEM_1, GTCMBaseGrid.COL_KEY_0);
+            this.gridLang.SetUndoButtonStyle(false, ROW_ITEM_1, GTCMBaseGrid.COL_CONST_UNDO);
 
             return true;
         }
@@ -117,8 +117,8 @@ namespace GTSystemSettingTool.CompareAndMerge
         /// </summary>
         public override void RefreshDispData()
         {
-            this.gridLang.SetData(ROW_ITEM_1, GTCMBaseGrid.COL_DATA_1, CM.Target1.CompareData.LangMode);
-            this.gridLang.SetData(ROW_ITEM_1, GTCMBaseGrid.COL_DATA_2, CM.Target2.CompareData.LangMode);
+            this.gridLang.SetData(ROW_ITEM_1, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.LangMode);
+            this.gridLang.SetData(ROW_ITEM_1, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.LangMode);
 
             CheckDiff();
         }
@@ -194,7 +194,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             int row = this.gridLang.MouseRow;
 
             // 設定取消ボタンクリック時
-            if (col == GTCMBaseGrid.COL_KEY_0 && row >= ROW_ITEM_1)
+            if (col == GTCMBaseGrid.COL_CONST_UNDO && row >= ROW_ITEM_1)
             {
                 // 変更状態未確定の場合のみ機能
                 if (IsUndo == true)
@@ -204,8 +204,8 @@ namespace GTSystemSettingTool.CompareAndMerge
                     IsDataLoad = true;
 
                     // 一旦画面表示値をDataInterface値で上書き
-                    this.gridLang.SetData(row, GTCMBaseGrid.COL_DATA_1, CM.Target1.CompareData.LangMode);
-                    this.gridLang.SetData(row, GTCMBaseGrid.COL_DATA_2, CM.Target2.CompareData.LangMode);
+                    this.gridLang.SetData(row, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.LangMode);
+                    this.gridLang.SetData(row, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.LangMode);
 
                     // 色を変えたり編集不可セルを更新する必要から、これもロードフラグONにして言語セレクタを切り替えることに頼らずに直で呼び込む
                     CheckDiff();
@@ -219,17 +219,17 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             // 左←コピーボタン(常時有効)クリック時
-            if (col == GTCMBaseGrid.COL_COPY_0 && row >= ROW_ITEM_1)
+            if (col == GTCMBaseGrid.COL1_COPY_LEFT && row >= ROW_ITEM_1)
             {
                 // Setting the cell raises CellChanged, which marks this side as being edited and
                 // enables undo.
-                this.gridLang[row, GTCMBaseGrid.COL_DATA_1] = this.gridLang[row, GTCMBaseGrid.COL_DATA_2];
+                this.gridLang[row, GTCMBaseGrid.COL1_TARGET1] = this.gridLang[row, GTCMBaseGrid.COL1_TARGET2];
             }
 
             // 右→コピーボタン(常時有効)クリック時
-            if (col == GTCMBaseGrid.COL_COPY_1 && row >= ROW_ITEM_1)
+            if (col == GTCMBaseGrid.COL1_COPY_RIGHT && row >= ROW_ITEM_1)
             {
-                this.gridLang[row, GTCMBaseGrid.COL_DATA_2] = this.gridLang[row, GTCMBaseGrid.COL_DATA_1];
+                this.gridLang[row, GTCMBaseGrid.COL1_TARGET2] = this.gridLang[row, GTCMBaseGrid.COL1_TARGET1];
             }
         }
 
@@ -248,15 +248,15 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             IsUndo = true;
 
-            this.gridLang.SetUndoButtonStyle(true, e.Row, GTCMBaseGrid.COL_KEY_0);
+            this.gridLang.SetUndoButtonStyle(true, e.Row, GTCMBaseGrid.COL_CONST_UNDO);
 
             // Only the edited side gets its change mark; the other configuration stays unmarked.
-            if (e.Col == GTCMBaseGrid.COL_DATA_1 && e.Row >= ROW_ITEM_1)
+            if (e.Col == GTCMBaseGrid.COL1_TARGET1 && e.Row >= ROW_ITEM_1)
             {
                 CM.Target1.CompareData.ChangeState = UnitData.eChangeState.Editting;
                 CM.MainFrm.SetTarget1ChangeMark();
             }
-            else if (e.Col == GTCMBaseGrid.COL_DATA_2 && e.Row >= ROW_ITEM_1)
+            else if (e.Col == GTCMBaseGrid.COL1_TARGET2 && e.Row >= ROW_ITEM_1)
             {
                 CM.Target2.CompareData.ChangeState = UnitData.eChangeState.Editting;
                 CM.MainFrm.SetTarget2ChangeMark();
@@ -268,11 +268,11 @@ namespace GTSystemSettingTool.CompareAndMerge
         /// </summary>
         private void CheckDiff()
         {
-            CellRange rngLeft = this.gridLang.GetCellRange(ROW_ITEM_1, GTCMBaseGrid.COL_DATA_1);
-            CellRange rngRight = this.gridLang.GetCellRange(ROW_ITEM_1, GTCMBaseGrid.COL_DATA_2);
+            CellRange rngLeft = this.gridLang.GetCellRange(ROW_ITEM_1, GTCMBaseGrid.COL1_TARGET1);
+            CellRange rngRight = this.gridLang.GetCellRange(ROW_ITEM_1, GTCMBaseGrid.COL1_TARGET2);
             // Equal values get STYLE_SAME on both cells, otherwise both get STYLE_DIFF, so the two
             // sides always show the same colour.
-            if (this.gridLang[ROW_ITEM_1, GTCMBaseGrid.COL_DATA_1].Equals(this.gridLang[ROW_ITEM_1, GTCMBaseGrid.COL_DATA_2]))
+            if (this.gridLang[ROW_ITEM_1, GTCMBaseGrid.COL1_TARGET1].Equals(this.gridLang[ROW_ITEM_1, GTCMBaseGrid.COL1_TARGET2]))
             {
                 rngLeft.Style = this.gridLang.Styles[STYLE_SAME];
                 rngRight.Style = this.gridLang.Styles[STYLE_SAME];

@@ -122,19 +122,19 @@ namespace GTSystemSettingTool.CompareAndMerge
             // hidden and shown again.
             for (int i = ROW_ITEM_OPETIMER; i < gridTimer.Rows.Count; i++)
             {
-                CellRange rangeL = gridTimer.GetCellRange(i, COLUMN_TARGET1);
-                CellRange rangeR = gridTimer.GetCellRange(i, COLUMN_TARGET2);
+                CellRange rangeL = gridTimer.GetCellRange(i, COL1_TARGET1);
+                CellRange rangeR = gridTimer.GetCellRange(i, COL1_TARGET2);
                 rangeL.Style = gridTimer.Styles[STYLE_NUM];
                 rangeR.Style = gridTimer.Styles[STYLE_NUM];
 
                 //「取り消しボタン」表示設定
-                gridTimer[i, COLUMN_UNDO] = GTI.LangFile.BTN_UNDO;
+                gridTimer[i, COL_CONST_UNDO] = GTI.LangFile.BTN_UNDO;
                 gridTimer[i, COL_COPY_LEFT] = COPY_LEFT;
                 gridTimer[i, COL_COPY_RIGHT] = COPY_RIGHT;
                 m_IsUndo[i - ROW_ITEM_OPETIMER] = false;
 
                 // マージボタンスタイル設定(「取り消し」色変更)
-                gridTimer.SetUndoButtonStyle(false, i, COLUMN_UNDO);
+                gridTimer.SetUndoButtonStyle(false, i, COL_CONST_UNDO);
             }
             // Rebuilds the allowed-row list, which the copy handlers also check.
             SetEnabledRow();
@@ -151,12 +151,12 @@ namespace GTSystemSettingTool.CompareAndMerge
         {
             // All six cells are loaded from CompareData. Callers hold IsDataLoad so CellChanged
             // does not treat these writes as edits.
-            gridTimer.SetData(ROW_ITEM_OPETIMER, COLUMN_TARGET1, CM.Target1.CompareData.OpeTimer);
-            gridTimer.SetData(ROW_ITEM_OPETIMER, COLUMN_TARGET2, CM.Target2.CompareData.OpeTimer);
-            gridTimer.SetData(ROW_ITEM_PRGTIMER, COLUMN_TARGET1, CM.Target1.CompareData.PrgTimer);
-            gridTimer.SetData(ROW_ITEM_PRGTIMER, COLUMN_TARGET2, CM.Target2.CompareData.PrgTimer);
-            gridTimer.SetData(ROW_ITEM_CALLTIMER, COLUMN_TARGET1, CM.Target1.CompareData.CallTimer);
-            gridTimer.SetData(ROW_ITEM_CALLTIMER, COLUMN_TARGET2, CM.Target2.CompareData.CallTimer);
+            gridTimer.SetData(ROW_ITEM_OPETIMER, COL1_TARGET1, CM.Target1.CompareData.OpeTimer);
+            gridTimer.SetData(ROW_ITEM_OPETIMER, COL1_TARGET2, CM.Target2.CompareData.OpeTimer);
+            gridTimer.SetData(ROW_ITEM_PRGTIMER, COL1_TARGET1, CM.Target1.CompareData.PrgTimer);
+            gridTimer.SetData(ROW_ITEM_PRGTIMER, COL1_TARGET2, CM.Target2.CompareData.PrgTimer);
+            gridTimer.SetData(ROW_ITEM_CALLTIMER, COL1_TARGET1, CM.Target1.CompareData.CallTimer);
+            gridTimer.SetData(ROW_ITEM_CALLTIMER, COL1_TARGET2, CM.Target2.CompareData.CallTimer);
 
             CheckDiffAll();
             gridTimer.SetRowHeight();
@@ -175,14 +175,14 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             // 動作表示タイマー
-            CM.Target1.CompareData.OpeTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_OPETIMER, COLUMN_TARGET1]);
-            CM.Target2.CompareData.OpeTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_OPETIMER, COLUMN_TARGET2]);
+            CM.Target1.CompareData.OpeTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_OPETIMER, COL1_TARGET1]);
+            CM.Target2.CompareData.OpeTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_OPETIMER, COL1_TARGET2]);
             // 動画データタイマー
-            CM.Target1.CompareData.PrgTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_PRGTIMER, COLUMN_TARGET1]);
-            CM.Target2.CompareData.PrgTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_PRGTIMER, COLUMN_TARGET2]);
+            CM.Target1.CompareData.PrgTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_PRGTIMER, COL1_TARGET1]);
+            CM.Target2.CompareData.PrgTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_PRGTIMER, COL1_TARGET2]);
             // 呼出時間
-            CM.Target1.CompareData.CallTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_CALLTIMER, COLUMN_TARGET1]);
-            CM.Target2.CompareData.CallTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_CALLTIMER, COLUMN_TARGET2]);
+            CM.Target1.CompareData.CallTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_CALLTIMER, COL1_TARGET1]);
+            CM.Target2.CompareData.CallTimer = CM_Common.GetIntValue(gridTimer[ROW_ITEM_CALLTIMER, COL1_TARGET2]);
 
             // After writing, every row's undo flag is cleared. The stored values become the new
             // baseline that CellChanged compares against and that undo restores.
@@ -192,7 +192,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                 m_IsUndo[i - ROW_ITEM_OPETIMER] = false;
 
                 // ボタンスタイル設定(「取消無」色変更)
-                gridTimer.SetUndoButtonStyle(false, i, COLUMN_UNDO);
+                gridTimer.SetUndoButtonStyle(false, i, COL_CONST_UNDO);
             }
 
             return true;
@@ -249,10 +249,10 @@ namespace GTSystemSettingTool.CompareAndMerge
         /// <param name="row"></param>
         private void CheckDiffRow(int row)
         {
-            CellRange rangeL = gridTimer.GetCellRange(row, COLUMN_TARGET1);
-            CellRange rangeR = gridTimer.GetCellRange(row, COLUMN_TARGET2);
+            CellRange rangeL = gridTimer.GetCellRange(row, COL1_TARGET1);
+            CellRange rangeR = gridTimer.GetCellRange(row, COL1_TARGET2);
             // Compared as strings, so both cells must render identically to count as the same.
-            if (!CM_Common.GetStringValue(gridTimer.GetData(row, COLUMN_TARGET1)).Equals(CM_Common.GetStringValue(gridTimer.GetData(row, COLUMN_TARGET2))))
+            if (!CM_Common.GetStringValue(gridTimer.GetData(row, COL1_TARGET1)).Equals(CM_Common.GetStringValue(gridTimer.GetData(row, COL1_TARGET2))))
             {
                 rangeL.Style = gridTimer.Styles[STYLE_DIFF];
                 rangeR.Style = gridTimer.Styles[STYLE_DIFF];
@@ -324,13 +324,13 @@ namespace GTSystemSettingTool.CompareAndMerge
                 if (gridTimer.Rows[row].AllowEditing
                     && (row > ROW_ITEM_OPETIMER - 1))
                 {
-                    if (col == COLUMN_TARGET1 || col == COLUMN_TARGET2)
+                    if (col == COL1_TARGET1 || col == COL1_TARGET2)
                     {
                         // 単一セルの確認
                         if (gridTimer.Selection.r1 == gridTimer.Selection.r2)
                         {
-                            if (gridTimer.Selection.c1 == COLUMN_TARGET1 && gridTimer.Selection.c2 == COLUMN_TARGET1
-                                || gridTimer.Selection.c1 == COLUMN_TARGET2 && gridTimer.Selection.c2 == COLUMN_TARGET2)
+                            if (gridTimer.Selection.c1 == COL1_TARGET1 && gridTimer.Selection.c2 == COL1_TARGET1
+                                || gridTimer.Selection.c1 == COL1_TARGET2 && gridTimer.Selection.c2 == COL1_TARGET2)
                             {
                                 // 入力モードにする。
                                 gridTimer.StartEditing();
@@ -342,25 +342,25 @@ namespace GTSystemSettingTool.CompareAndMerge
                 }
 
                 // 「取消」クリック
-                if ((col == COLUMN_UNDO) && (row > ROW_ITEM_OPETIMER - 1) && m_IsUndo[row - ROW_ITEM_OPETIMER])
+                if ((col == COL_CONST_UNDO) && (row > ROW_ITEM_OPETIMER - 1) && m_IsUndo[row - ROW_ITEM_OPETIMER])
                 {
                     // Suppresses CellChanged, so restoring does not set the undo flag again.
                     IsDataLoad = true;
                     // 編集前の値に戻す
                     if (row == ROW_ITEM_OPETIMER)           // 動作表示タイマー
                     {
-                        gridTimer[row, COLUMN_TARGET1] = CM.Target1.CompareData.OpeTimer;
-                        gridTimer[row, COLUMN_TARGET2] = CM.Target2.CompareData.OpeTimer;
+                        gridTimer[row, COL1_TARGET1] = CM.Target1.CompareData.OpeTimer;
+                        gridTimer[row, COL1_TARGET2] = CM.Target2.CompareData.OpeTimer;
                     }
                     else if (row == ROW_ITEM_PRGTIMER)      // 動画データタイマー
                     {
-                        gridTimer[row, COLUMN_TARGET1] = CM.Target1.CompareData.PrgTimer;
-                        gridTimer[row, COLUMN_TARGET2] = CM.Target2.CompareData.PrgTimer;
+                        gridTimer[row, COL1_TARGET1] = CM.Target1.CompareData.PrgTimer;
+                        gridTimer[row, COL1_TARGET2] = CM.Target2.CompareData.PrgTimer;
                     }
                     else if (row == ROW_ITEM_CALLTIMER)      // 呼出時間
                     {
-                        gridTimer[row, COLUMN_TARGET1] = CM.Target1.CompareData.CallTimer;
-                        gridTimer[row, COLUMN_TARGET2] = CM.Target2.CompareData.CallTimer;
+                        gridTimer[row, COL1_TARGET1] = CM.Target1.CompareData.CallTimer;
+                        gridTimer[row, COL1_TARGET2] = CM.Target2.CompareData.CallTimer;
                     }
 
                     // 差分更新
@@ -390,7 +390,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                     }
                     // This write is not under IsDataLoad, so CellChanged marks the target as
                     // edited and enables undo for the row.
-                    gridTimer[row, COLUMN_TARGET1] = gridTimer[row, COLUMN_TARGET2];
+                    gridTimer[row, COL1_TARGET1] = gridTimer[row, COL1_TARGET2];
                 }
                 // 右向きコピー列が押された場合。
                 if (col == COL_COPY_RIGHT && (row > (ROW_ITEM_OPETIMER-1) ))
@@ -400,7 +400,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                         if (!m_ManagerRowList.Contains(row))
                             return;
                     }
-                    gridTimer[row, COLUMN_TARGET2] = gridTimer[row, COLUMN_TARGET1];
+                    gridTimer[row, COL1_TARGET2] = gridTimer[row, COL1_TARGET1];
                 }
             }
             catch (ArgumentOutOfRangeException)
@@ -424,14 +424,14 @@ namespace GTSystemSettingTool.CompareAndMerge
             switch (e.Row)
             {
                 case ROW_ITEM_OPETIMER:
-                    // Any column other than COLUMN_TARGET1 is matched to Target2's stored value.
-                    targetData = e.Col == COLUMN_TARGET1 ? CM.Target1.CompareData.OpeTimer : CM.Target2.CompareData.OpeTimer;
+                    // Any column other than COL1_TARGET1 is matched to Target2's stored value.
+                    targetData = e.Col == COL1_TARGET1 ? CM.Target1.CompareData.OpeTimer : CM.Target2.CompareData.OpeTimer;
                     break;
                 case ROW_ITEM_PRGTIMER:
-                    targetData = e.Col == COLUMN_TARGET1 ? CM.Target1.CompareData.PrgTimer : CM.Target2.CompareData.PrgTimer;
+                    targetData = e.Col == COL1_TARGET1 ? CM.Target1.CompareData.PrgTimer : CM.Target2.CompareData.PrgTimer;
                     break;
                 case ROW_ITEM_CALLTIMER:
-                    targetData = e.Col == COLUMN_TARGET1 ? CM.Target1.CompareData.CallTimer : CM.Target2.CompareData.CallTimer;
+                    targetData = e.Col == COL1_TARGET1 ? CM.Target1.CompareData.CallTimer : CM.Target2.CompareData.CallTimer;
                     break;
             }
 
@@ -454,13 +454,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //タイトル変更
-            if (e.Col == COLUMN_TARGET1 && e.Row > ROW_ITEM_OPETIMER -1 )
+            if (e.Col == COL1_TARGET1 && e.Row > ROW_ITEM_OPETIMER -1 )
             {
                 // Marks which configuration set has unconfirmed changes.
                 CM.Target1.CompareData.ChangeState = UnitData.eChangeState.Editting;
                 CM.MainFrm.SetTarget1ChangeMark();
             }
-            else if (e.Col == COLUMN_TARGET2 && e.Row > ROW_ITEM_OPETIMER - 1)
+            else if (e.Col == COL1_TARGET2 && e.Row > ROW_ITEM_OPETIMER - 1)
             {
                 CM.Target2.CompareData.ChangeState = UnitData.eChangeState.Editting;
                 CM.MainFrm.SetTarget2ChangeMark();
@@ -472,7 +472,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             // 取消可能(「取消」無効化解除)
             m_IsUndo[e.Row - ROW_ITEM_OPETIMER] = true;
             // ボタンスタイル設定
-            gridTimer.SetUndoButtonStyle(true, e.Row, COLUMN_UNDO);
+            gridTimer.SetUndoButtonStyle(true, e.Row, COL_CONST_UNDO);
         }
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                     if (!m_ManagerRowList.Contains(i))
                         continue;
                 }
-                gridTimer[i, COLUMN_TARGET1] = gridTimer[i, COLUMN_TARGET2];
+                gridTimer[i, COL1_TARGET1] = gridTimer[i, COL1_TARGET2];
             }
         }
 
@@ -543,7 +543,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                     if (!m_ManagerRowList.Contains(i))
                         continue;
                 }
-                gridTimer[i, COLUMN_TARGET2] = gridTimer[i, COLUMN_TARGET1];
+                gridTimer[i, COL1_TARGET2] = gridTimer[i, COL1_TARGET1];
             }
         }
 
@@ -579,13 +579,13 @@ namespace GTSystemSettingTool.CompareAndMerge
                 switch (e.Row)
                 {
                     case ROW_ITEM_OPETIMER:
-                        targetData = e.Col == COLUMN_TARGET1 ? CM.Target1.CompareData.OpeTimer : CM.Target2.CompareData.OpeTimer;
+                        targetData = e.Col == COL1_TARGET1 ? CM.Target1.CompareData.OpeTimer : CM.Target2.CompareData.OpeTimer;
                         break;
                     case ROW_ITEM_PRGTIMER:
-                        targetData = e.Col == COLUMN_TARGET1 ? CM.Target1.CompareData.PrgTimer : CM.Target2.CompareData.PrgTimer;
+                        targetData = e.Col == COL1_TARGET1 ? CM.Target1.CompareData.PrgTimer : CM.Target2.CompareData.PrgTimer;
                         break;
                     case ROW_ITEM_CALLTIMER:
-                        targetData = e.Col == COLUMN_TARGET1 ? CM.Target1.CompareData.CallTimer : CM.Target2.CompareData.CallTimer;
+                        targetData = e.Col == COL1_TARGET1 ? CM.Target1.CompareData.CallTimer : CM.Target2.CompareData.CallTimer;
                         break;
                 }
                 gridTimer.Editor.Text = targetData.ToString();
@@ -607,7 +607,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             if (this.gridTimer.Rows[row].AllowEditing
                 && (row > ROW_ITEM_OPETIMER - 1))
             {
-                if (col == COLUMN_TARGET1 || col == COLUMN_TARGET2)
+                if (col == COL1_TARGET1 || col == COL1_TARGET2)
                 {
                     // Only a digit starts editing, and it replaces the cell content instead of
                     // being added to it.
@@ -639,7 +639,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             if (this.gridTimer.Rows[row].AllowEditing
                 && (row > ROW_ITEM_OPETIMER - 1))
             {
-                if (col == COLUMN_TARGET1 || col == COLUMN_TARGET2)
+                if (col == COL1_TARGET1 || col == COL1_TARGET2)
                 {
                     if (e.KeyCode == Keys.Return)
                     {
@@ -657,7 +657,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             int row = this.gridTimer.Row;
             if (row > ROW_ITEM_OPETIMER - 1)
             {
-                if (col == COLUMN_TARGET1 || col == COLUMN_TARGET2)
+                if (col == COL1_TARGET1 || col == COL1_TARGET2)
                 {
                     GUIControls.FlexGridNumUD nud = (GUIControls.FlexGridNumUD)this.gridTimer.Editor;
                     // Spinning or clicking the spinner must use the real row range, not the
@@ -679,7 +679,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             int row = this.gridTimer.Row;
             if (row > ROW_ITEM_OPETIMER - 1)
             {
-                if (col == COLUMN_TARGET1 || col == COLUMN_TARGET2)
+                if (col == COL1_TARGET1 || col == COL1_TARGET2)
                 {
                     // Only Up and Down spin the value, so only these restore the minimum.
                     if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)

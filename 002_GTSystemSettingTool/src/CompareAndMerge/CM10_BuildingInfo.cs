@@ -120,7 +120,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             // building.
             for (int i = ROW_ITEM_1; i < this.gridBuildInfo.Rows.Count; i++)
             {
-                this.gridBuildInfo[i, UNDO_BTN_COL] = GTI.LangFile.BTN_UNDO;
+                this.gridBuildInfo[i, COL_CONST_UNDO] = GTI.LangFile.BTN_UNDO;
                 this.gridBuildInfo[i, 5] = COPY_LEFT;
                 this.gridBuildInfo[i, 6] = COPY_RIGHT;
             }
@@ -128,7 +128,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             for (int i = ROW_ITEM_1; i < this.gridBuildInfo.Rows.Count; i++)
             {
                 m_IsUndo[i - ROW_ITEM_1] = false;
-                this.gridBuildInfo.SetUndoButtonStyle(false, i, UNDO_BTN_COL);
+                this.gridBuildInfo.SetUndoButtonStyle(false, i, COL_CONST_UNDO);
             }
 
             this.gridBuildInfo.Cols[COL_TARGET1_NO].DataType = typeof(string);
@@ -183,36 +183,36 @@ namespace GTSystemSettingTool.CompareAndMerge
             this.gridSelfId.AddStyles();
             this.gridSelfId.SetCommonStyle();
             this.gridSelfId.SetHeaders(GTCMBaseGrid.eHeaderType.KeySingle_Col1);
-            this.gridSelfId.Cols[COL_KEY].Width = 150;
-            this.gridSelfId.Cols[COL_TARGET1_DATA].Width = 240;
-            this.gridSelfId.Cols[COL_TARGET2_DATA].Width = 240;
-            this.gridSelfId[2, COL_KEY] = GTI.LangFile.LBL_SELF_MCX_ID;
-            this.gridSelfId[2, UNDO_BTN_COL] = GTI.LangFile.BTN_UNDO;
-            this.gridSelfId[2, COL_TARGET1_TO_TARGET2] = COPY_LEFT;
-            this.gridSelfId[2, COL_TARGET2_TO_TARGET1] = COPY_RIGHT;
+            this.gridSelfId.Cols[COL_CONST2].Width = 150;
+            this.gridSelfId.Cols[COL1_TARGET1].Width = 240;
+            this.gridSelfId.Cols[COL1_TARGET2].Width = 240;
+            this.gridSelfId[2, COL_CONST2] = GTI.LangFile.LBL_SELF_MCX_ID;
+            this.gridSelfId[2, COL_CONST_UNDO] = GTI.LangFile.BTN_UNDO;
+            this.gridSelfId[2, COL1_COPY_LEFT] = COPY_LEFT;
+            this.gridSelfId[2, COL1_COPY_RIGHT] = COPY_RIGHT;
 
             this.gridSelfId.SetRowHeight();
 
             m_IsUndo_Id = false;
-            this.gridSelfId.SetUndoButtonStyle(false, 2, UNDO_BTN_COL);
+            this.gridSelfId.SetUndoButtonStyle(false, 2, COL_CONST_UNDO);
 
             if (!m_SelfIdEnabledSetedFlg)
             {
                 if (!EnabledSelfIdEdit())
                 {
                     this.gridSelfId.Rows[2].AllowEditing = false;
-                    this.gridSelfId.Cols[COL_TARGET1_TO_TARGET2].Style = this.gridSelfId.Styles[STYLE_UNDO_OFF];
-                    this.gridSelfId.Cols[COL_TARGET2_TO_TARGET1].Style = this.gridSelfId.Styles[STYLE_UNDO_OFF];
-                    this.gridSelfId.Cols[COL_TARGET1_DATA].StyleNew.ForeColor = Color.DimGray;
-                    this.gridSelfId.Cols[COL_TARGET2_DATA].StyleNew.ForeColor = Color.DimGray;
+                    this.gridSelfId.Cols[COL1_COPY_LEFT].Style = this.gridSelfId.Styles[STYLE_UNDO_OFF];
+                    this.gridSelfId.Cols[COL1_COPY_RIGHT].Style = this.gridSelfId.Styles[STYLE_UNDO_OFF];
+                    this.gridSelfId.Cols[COL1_TARGET1].StyleNew.ForeColor = Color.DimGray;
+                    this.gridSelfId.Cols[COL1_TARGET2].StyleNew.ForeColor = Color.DimGray;
                 }
                 else
                 {
                     this.gridSelfId.Rows[2].AllowEditing = true;
-                    this.gridSelfId.Cols[COL_TARGET1_TO_TARGET2].Style = this.gridSelfId.Styles[STYLE_UNDO_ON];
-                    this.gridSelfId.Cols[COL_TARGET2_TO_TARGET1].Style = this.gridSelfId.Styles[STYLE_UNDO_ON];
-                    this.gridSelfId.Cols[COL_TARGET1_DATA].StyleNew.ForeColor = Color.Black;
-                    this.gridSelfId.Cols[COL_TARGET2_DATA].StyleNew.ForeColor = Color.Black;
+                    this.gridSelfId.Cols[COL1_COPY_LEFT].Style = this.gridSelfId.Styles[STYLE_UNDO_ON];
+                    this.gridSelfId.Cols[COL1_COPY_RIGHT].Style = this.gridSelfId.Styles[STYLE_UNDO_ON];
+                    this.gridSelfId.Cols[COL1_TARGET1].StyleNew.ForeColor = Color.Black;
+                    this.gridSelfId.Cols[COL1_TARGET2].StyleNew.ForeColor = Color.Black;
                 }
                 m_SelfIdEnabledSetedFlg = true; //棟固有IDは編集可能か不可かを無制限に設定を繰り返さないようにするために最初だけ設定させる
 
@@ -220,8 +220,8 @@ namespace GTSystemSettingTool.CompareAndMerge
                 this.gridSelfId.Height = this.gridSelfId.Rows.Count * 40 - 20;
             }
 
-            this.gridSelfId.Cols[COL_TARGET1_DATA].Name = COL_NAME_NUMERIC;
-            this.gridSelfId.Cols[COL_TARGET2_DATA].Name = COL_NAME_NUMERIC;
+            this.gridSelfId.Cols[COL1_TARGET1].Name = COL_NAME_NUMERIC;
+            this.gridSelfId.Cols[COL1_TARGET2].Name = COL_NAME_NUMERIC;
         }
 
         /// <summary>
@@ -233,15 +233,15 @@ namespace GTSystemSettingTool.CompareAndMerge
             // Editing is allowed only when both targets are GT units and the site system is not
             // MULTIPUL. Once this first test passes both targets are GT, so the next test depends
             // on SiteSystem alone.
-            if (CM.Target1.TargetType != SiteConfig.eUnitType.GT ||
-                CM.Target2.TargetType != SiteConfig.eUnitType.GT)
+            if (CM.Target1.TargetType != CM_Common.eTargetType.Unit ||
+                CM.Target2.TargetType != CM_Common.eTargetType.Unit)
             {
                 return false;
             }
             //マルチなのにGT以外が一つも無いなら、エディット不可
             if (GTI.SiteConfig.SiteSystem == SiteConfig.eSiteSystem.MULTIPUL &&
-                CM.Target1.TargetType == SiteConfig.eUnitType.GT &&
-                    CM.Target2.TargetType == SiteConfig.eUnitType.GT)
+                CM.Target1.TargetType == CM_Common.eTargetType.Unit &&
+                    CM.Target2.TargetType == CM_Common.eTargetType.Unit)
             {
                 return false;
             }
@@ -252,8 +252,8 @@ namespace GTSystemSettingTool.CompareAndMerge
         //棟固有IDのUndoボタンの活性制御
         private void SetEnabledForSelfIdGridUndoBtn()
         {
-            int id1 = CM_Common.GetIntValue(this.gridSelfId.GetData(2, COL_TARGET1_DATA));
-            int id2 = CM_Common.GetIntValue(this.gridSelfId.GetData(2, COL_TARGET2_DATA));
+            int id1 = CM_Common.GetIntValue(this.gridSelfId.GetData(2, COL1_TARGET1));
+            int id2 = CM_Common.GetIntValue(this.gridSelfId.GetData(2, COL1_TARGET2));
 
             // Undo stays on while either side differs from its original ID, so restoring one side
             // alone does not turn it off.
@@ -261,12 +261,12 @@ namespace GTSystemSettingTool.CompareAndMerge
             {
                 //棟固有IDは読込んだ値とUndoボタンを活性にする値が違っていたらUndoボタン活性
                 m_IsUndo_Id = true;
-                this.gridSelfId.SetUndoButtonStyle(true, 2, UNDO_BTN_COL);
+                this.gridSelfId.SetUndoButtonStyle(true, 2, COL_CONST_UNDO);
             }
             else
             {
                 m_IsUndo_Id = false;
-                this.gridSelfId.SetUndoButtonStyle(false, 2, UNDO_BTN_COL);
+                this.gridSelfId.SetUndoButtonStyle(false, 2, COL_CONST_UNDO);
             }
         }
 
@@ -275,11 +275,11 @@ namespace GTSystemSettingTool.CompareAndMerge
         /// </summary>
         private void CheckDiffSelfId()
         {
-            CellRange target1 = this.gridSelfId.GetCellRange(2, COL_TARGET1_DATA);
-            CellRange target2 = this.gridSelfId.GetCellRange(2, COL_TARGET2_DATA);
+            CellRange target1 = this.gridSelfId.GetCellRange(2, COL1_TARGET1);
+            CellRange target2 = this.gridSelfId.GetCellRange(2, COL1_TARGET2);
 
             //アスキー文字列として比較
-            if (!CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL_TARGET1_DATA)).Equals(CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL_TARGET2_DATA))))
+            if (!CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL1_TARGET1)).Equals(CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL1_TARGET2))))
             {
                 target1.Style = this.gridSelfId.Styles[STYLE_DIFF];
                 target2.Style = this.gridSelfId.Styles[STYLE_DIFF];
@@ -398,7 +398,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             {
                 // The ID comes from the key column, which RefreshDispData fills from Target1 only,
                 // so both sides get the same IDs.
-                int id = CM_Common.GetIntValue(this.gridBuildInfo.GetData(i, COL_KEY));
+                int id = CM_Common.GetIntValue(this.gridBuildInfo.GetData(i, COL_CONST2));
                 string no = CM_Common.GetStringValue(this.gridBuildInfo.GetData(i, col));
                 string name = CM_Common.GetStringValue(this.gridBuildInfo.GetData(i, col + 1));
                 string ipAddr = (!unitKey.Contains(GTI.LangFile.LBL_MCX)) ? string.Empty : CM_Common.GetStringValue(this.gridBuildInfo.GetData(i, col + 2));
@@ -714,7 +714,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             // the stored IDs become the new undo targets and all undo flags are cleared, so
             // CheckFixed reports true until the next edit. An empty self ID cell keeps the
             // previous SelfMcxId.
-            string data = CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL_TARGET1_DATA));
+            string data = CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL1_TARGET1));
             if (!string.IsNullOrEmpty(data))
             {
                 CM.Target1.CompareData.SelfMcxId = int.Parse(data);
@@ -724,7 +724,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             //棟情報
             CM.Target1.CompareData.Buildinfo = CreateBuildingInfoFromGrid(COL_TARGET1_NO);
 
-            data = CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL_TARGET2_DATA));
+            data = CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL1_TARGET2));
             if (!string.IsNullOrEmpty(data))
             {
                 CM.Target2.CompareData.SelfMcxId = int.Parse(data);
@@ -735,12 +735,12 @@ namespace GTSystemSettingTool.CompareAndMerge
             CM.Target2.CompareData.Buildinfo = CreateBuildingInfoFromGrid(COL_TARGET2_NO);
 
             m_IsUndo_Id = false;
-            this.gridSelfId.SetUndoButtonStyle(false, 2, UNDO_BTN_COL);
+            this.gridSelfId.SetUndoButtonStyle(false, 2, COL_CONST_UNDO);
 
             for (int i = ROW_ITEM_1; i < this.gridBuildInfo.Rows.Count; i++)
             {
                 m_IsUndo[i - ROW_ITEM_1] = false;
-                this.gridBuildInfo.SetUndoButtonStyle(false, i, UNDO_BTN_COL);
+                this.gridBuildInfo.SetUndoButtonStyle(false, i, COL_CONST_UNDO);
             }
 
             this.gridSelfId.Row = -1;
@@ -755,8 +755,8 @@ namespace GTSystemSettingTool.CompareAndMerge
         public override void RefreshDispData()
         {
             //棟固有ＩＤ
-            this.gridSelfId.SetData(2, COL_TARGET1_DATA, CM.Target1.CompareData.SelfMcxId.ToString());
-            this.gridSelfId.SetData(2, COL_TARGET2_DATA, CM.Target2.CompareData.SelfMcxId.ToString());
+            this.gridSelfId.SetData(2, COL1_TARGET1, CM.Target1.CompareData.SelfMcxId.ToString());
+            this.gridSelfId.SetData(2, COL1_TARGET2, CM.Target2.CompareData.SelfMcxId.ToString());
             CheckDiffSelfId();
 
             //棟情報
@@ -764,7 +764,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             {
                 // Each side's Buildinfo must hold at least 32 entries, since an index past the end
                 // of the array throws.
-                this.gridBuildInfo.SetData(i + ROW_ITEM_1, COL_KEY, CM.Target1.CompareData.Buildinfo[i].ID);
+                this.gridBuildInfo.SetData(i + ROW_ITEM_1, COL_CONST2, CM.Target1.CompareData.Buildinfo[i].ID);
                 this.gridBuildInfo.SetData(i + ROW_ITEM_1, COL_TARGET1_NO, CM.Target1.CompareData.Buildinfo[i].No);
                 this.gridBuildInfo.SetData(i + ROW_ITEM_1, COL_TARGET1_NAME, CM.Target1.CompareData.Buildinfo[i].Name);
                 this.gridBuildInfo.SetData(i + ROW_ITEM_1, COL_TARGET1_IPADD, CM.Target1.CompareData.Buildinfo[i].IpAdress);
@@ -864,14 +864,14 @@ namespace GTSystemSettingTool.CompareAndMerge
                 CheckDiffSelfId();
 
                 m_IsUndo_Id = true;
-                this.gridSelfId.SetUndoButtonStyle(true, e.Row, UNDO_BTN_COL);
+                this.gridSelfId.SetUndoButtonStyle(true, e.Row, COL_CONST_UNDO);
 
-                if (e.Col == COL_TARGET1_DATA)
+                if (e.Col == COL1_TARGET1)
                 {
                     CM.Target1.CompareData.ChangeState = UnitData.eChangeState.Editting;
                     CM.MainFrm.SetTarget1ChangeMark();
                 }
-                else if (e.Col == COL_TARGET2_DATA)
+                else if (e.Col == COL1_TARGET2)
                 {
                     CM.Target2.CompareData.ChangeState = UnitData.eChangeState.Editting;
                     CM.MainFrm.SetTarget2ChangeMark();
@@ -879,12 +879,12 @@ namespace GTSystemSettingTool.CompareAndMerge
                 return;
             }
 
-            if (e.Col == COL_TARGET1_DATA)
+            if (e.Col == COL1_TARGET1)
             {
                 CM.Target1.CompareData.ChangeState = UnitData.eChangeState.Editting;
                 CM.MainFrm.SetTarget1ChangeMark();
             }
-            else if (e.Col == COL_TARGET2_DATA)
+            else if (e.Col == COL1_TARGET2)
             {
                 CM.Target2.CompareData.ChangeState = UnitData.eChangeState.Editting;
                 CM.MainFrm.SetTarget2ChangeMark();
@@ -915,7 +915,7 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             // m_IsUndo holds 32 flags for rows 2 to 33, so the index is the row minus 2.
             m_IsUndo[e.Row - ROW_ITEM_1] = true;
-            this.gridBuildInfo.SetUndoButtonStyle(true, e.Row, UNDO_BTN_COL);
+            this.gridBuildInfo.SetUndoButtonStyle(true, e.Row, COL_CONST_UNDO);
 
             if (e.Col == COL_TARGET1_NO || e.Col == COL_TARGET1_NAME || e.Col == COL_TARGET1_IPADD)
             {
@@ -952,34 +952,34 @@ namespace GTSystemSettingTool.CompareAndMerge
             if (mouseRow == 2)
             {
                 //棟固有ＩＤ Undoボタンタイプ
-                if (mouseCol == UNDO_BTN_COL && m_IsUndo_Id)
+                if (mouseCol == COL_CONST_UNDO && m_IsUndo_Id)
                 {
                     // Restores both sides to the IDs taken on show or on the last Fix. An empty
                     // cell is always refilled.
-                    if (string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridSelfId.GetData(mouseRow, COL_TARGET1_DATA))) ||
-                            Target1_OrignalId != CM_Common.GetIntValue(this.gridSelfId.GetData(mouseRow, COL_TARGET1_DATA)))
+                    if (string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridSelfId.GetData(mouseRow, COL1_TARGET1))) ||
+                            Target1_OrignalId != CM_Common.GetIntValue(this.gridSelfId.GetData(mouseRow, COL1_TARGET1)))
                     {
-                        this.gridSelfId.SetData(mouseRow, COL_TARGET1_DATA, Target1_OrignalId);
+                        this.gridSelfId.SetData(mouseRow, COL1_TARGET1, Target1_OrignalId);
                     }
 
-                    if (string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridSelfId.GetData(mouseRow, COL_TARGET2_DATA))) ||
-                            Target2_OrignalId != CM_Common.GetIntValue(this.gridSelfId.GetData(mouseRow, COL_TARGET2_DATA)))
+                    if (string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridSelfId.GetData(mouseRow, COL1_TARGET2))) ||
+                            Target2_OrignalId != CM_Common.GetIntValue(this.gridSelfId.GetData(mouseRow, COL1_TARGET2)))
                     {
-                        this.gridSelfId.SetData(mouseRow, COL_TARGET2_DATA, Target2_OrignalId);
+                        this.gridSelfId.SetData(mouseRow, COL1_TARGET2, Target2_OrignalId);
                     }
 
                     CheckDiffSelfId();
                     SetEnabledForSelfIdGridUndoBtn();
                 }
 
-                if (mouseCol == COL_TARGET1_TO_TARGET2 && this.gridSelfId.Cols[COL_TARGET1_TO_TARGET2].Style != this.gridSelfId.Styles[STYLE_UNDO_OFF])    // Undo の状態を見て処理するか判別
+                if (mouseCol == COL1_COPY_LEFT && this.gridSelfId.Cols[COL1_COPY_LEFT].Style != this.gridSelfId.Styles[STYLE_UNDO_OFF])    // Undo の状態を見て処理するか判別
                 {
-                    this.gridSelfId[mouseRow, COL_TARGET1_DATA] = this.gridSelfId[mouseRow, COL_TARGET2_DATA];
+                    this.gridSelfId[mouseRow, COL1_TARGET1] = this.gridSelfId[mouseRow, COL1_TARGET2];
                 }
 
-                if (mouseCol == COL_TARGET2_TO_TARGET1 && this.gridSelfId.Cols[COL_TARGET1_TO_TARGET2].Style != this.gridSelfId.Styles[STYLE_UNDO_OFF])    // Undo の状態を見て処理するか判別
+                if (mouseCol == COL1_COPY_RIGHT && this.gridSelfId.Cols[COL1_COPY_LEFT].Style != this.gridSelfId.Styles[STYLE_UNDO_OFF])    // Undo の状態を見て処理するか判別
                 {
-                    this.gridSelfId[mouseRow, COL_TARGET2_DATA] = this.gridSelfId[mouseRow, COL_TARGET1_DATA];
+                    this.gridSelfId[mouseRow, COL1_TARGET2] = this.gridSelfId[mouseRow, COL1_TARGET1];
                 }
             }
         }
@@ -996,7 +996,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             if ((mouseRow > (ROW_ITEM_1 - 1)))
             {
                 //棟情報 Undoボタンタイプ
-                if (mouseCol == UNDO_BTN_COL)
+                if (mouseCol == COL_CONST_UNDO)
                 {
                     if (m_IsUndo[mouseRow - ROW_ITEM_1])
                     {
@@ -1146,38 +1146,38 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             // int.Parse below fails on an empty string, so an empty cell is first refilled with
             // the stored SelfMcxId.
-            if (this.gridSelfId.GetData(2, COL_TARGET1_DATA) == null || string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL_TARGET1_DATA))))
+            if (this.gridSelfId.GetData(2, COL1_TARGET1) == null || string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL1_TARGET1))))
             { //エラーチェックの際に数値でないコントロールを持っていると、データ型の間違いでエラーが発生するため。
-                this.gridSelfId.SetData(2, COL_TARGET1_DATA, CM.Target1.CompareData.SelfMcxId.ToString());
+                this.gridSelfId.SetData(2, COL1_TARGET1, CM.Target1.CompareData.SelfMcxId.ToString());
             }
 
-            if (this.gridSelfId.GetData(2, COL_TARGET2_DATA) == null || string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL_TARGET2_DATA))))
+            if (this.gridSelfId.GetData(2, COL1_TARGET2) == null || string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL1_TARGET2))))
             { //エラーチェックの際に数値でないコントロールを持っていると、データ型の間違いでエラーが発生するため。
-                this.gridSelfId.SetData(2, COL_TARGET2_DATA, CM.Target2.CompareData.SelfMcxId.ToString());
+                this.gridSelfId.SetData(2, COL1_TARGET2, CM.Target2.CompareData.SelfMcxId.ToString());
             }
 
             //機器固有ＩＤのチェック
-            selfId = int.Parse(CM_Common.GetStringValue(gridSelfId.GetData(2, COL_TARGET1_DATA)));
+            selfId = int.Parse(CM_Common.GetStringValue(gridSelfId.GetData(2, COL1_TARGET1)));
 
             // Only an ID that differs from the value taken on show or on the last Fix goes through
             // the overwrite check. When that check is declined, the cell reverts to that value and
             // this method returns false.
             if (Target1_OrignalId != selfId)
             {
-                if (!ConfirmData(COL_TARGET1_DATA, selfId))
+                if (!ConfirmData(COL1_TARGET1, selfId))
                 {
-                    this.gridSelfId.SetData(2, COL_TARGET1_DATA, Target1_OrignalId);
+                    this.gridSelfId.SetData(2, COL1_TARGET1, Target1_OrignalId);
                     isSuccessed = false;
                 }
             }
 
-            selfId = int.Parse(CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL_TARGET2_DATA)));
+            selfId = int.Parse(CM_Common.GetStringValue(this.gridSelfId.GetData(2, COL1_TARGET2)));
 
             if (Target2_OrignalId != selfId)
             {
-                if (!ConfirmData(COL_TARGET2_DATA, selfId))
+                if (!ConfirmData(COL1_TARGET2, selfId))
                 {
-                    this.gridSelfId.SetData(2, COL_TARGET2_DATA, Target2_OrignalId);
+                    this.gridSelfId.SetData(2, COL1_TARGET2, Target2_OrignalId);
                     isSuccessed = false;
                 }
             }
@@ -1197,7 +1197,7 @@ namespace GTSystemSettingTool.CompareAndMerge
         private bool ConfirmData(int col, int selfId)
         {
             bool isSuccessed = false;
-            bool isTarget1 = (col == COL_TARGET1_DATA);
+            bool isTarget1 = (col == COL1_TARGET1);
             string msg = string.Empty;
 
             // When CheckOverwriteOfBuildingId reports nothing to overwrite for this side, only

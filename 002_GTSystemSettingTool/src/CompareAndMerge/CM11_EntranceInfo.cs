@@ -158,9 +158,9 @@ namespace GTSystemSettingTool.CompareAndMerge
         {
             // Button and label texts come from the language file, so they follow the chosen
             // language.
-            this.btnFix.Text = LangFile.BTN_FIX;
+            this.btnFix.Text = GTI.LangFile.BTN_FIX;
 
-            this.gtcmAllCopy.TextLabel.Text = LangFile.COMPARE_MERGE_HEAD_COPY_TO_ALL;
+            this.gtcmAllCopy.TextLabel.Text = GTI.LangFile.COMPARE_MERGE_HEAD_COPY_TO_ALL;
         }
 
         /// <summary>
@@ -317,8 +317,8 @@ namespace GTSystemSettingTool.CompareAndMerge
             // Header
             this.gridEntInfo.SetHeaders(
                      2, 2,
-                     new string[] { LangFile.LBL_BUILDING_ID, LangFile.ENTRANCE_INFO_ID },
-                     new string[] { LangFile.ENTRANCE_INFO_NO, LangFile.ENTRANCE_INFO_NAME });
+                     new string[] { GTI.LangFile.LBL_BUILDING_ID, GTI.LangFile.ENTRANCE_INFO_ID },
+                     new string[] { GTI.LangFile.ENTRANCE_INFO_NO, GTI.LangFile.ENTRANCE_INFO_NAME });
 
             ProgCount += 20;
             // Zeileheight einstellel
@@ -402,7 +402,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             // Daten einstellen
             for (int l = ROW_ITEM_1; l < this.gridEntInfo.Rows.Count; l++)
             {
-                this.gridEntInfo.SetData(l, 0, LangFile.BTN_UNDO);
+                this.gridEntInfo.SetData(l, 0, GTI.LangFile.BTN_UNDO);
                 this.gridEntInfo.SetData(l, COL_COPY_LEFT, CM00_SettingWindowBase.COPY_LEFT);
                 this.gridEntInfo.SetData(l, COL_COPY_RIGHT, CM00_SettingWindowBase.COPY_RIGHT);
             }
@@ -453,7 +453,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             this.gridSelfId.SetData(
                                     0,
                                     SELF_COL_TARGET1_ITEM,
-                                    LangFile.LBL_SELF_MCX_ID);
+                                    GTI.LangFile.LBL_SELF_MCX_ID);
             this.gridSelfId.SetData(
                                     0,
                                     SELF_COL_TARGET1_BUILD_ID,
@@ -463,7 +463,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             this.gridSelfId.SetData(
                                     0,
                                     SELF_COL_TARGET2_ITEM,
-                                    LangFile.LBL_SELF_MCX_ID);
+                                    GTI.LangFile.LBL_SELF_MCX_ID);
             this.gridSelfId.SetData(
                                     0,
                                     SELF_COL_TARGET2_BUILD_ID,
@@ -716,7 +716,7 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             if (!isSuc1 || !isSuc2)
             {
-                W09_Error.Show(LangFile.ERR_INST_BUILDINGID);
+                W09_Error.Show(GTI.LangFile.ERR_INST_BUILDINGID);
                 return false;
             }
 
@@ -736,14 +736,14 @@ namespace GTSystemSettingTool.CompareAndMerge
             // Only a local target outside a multi-site system gets its own SelfMcxId. For any
             // other target selfId stays 0, and blank building IDs are marked as errors instead of
             // being filled.
-            if (col == COL_TARGET1_BUILD_ID && CM.Target1.TargetType == eCompareDirection.Local)
+            if (col == COL_TARGET1_BUILD_ID && CM.Target1.TargetType == CM_Common.eTargetType.Unit)
             {
                 if (GTI.SiteConfig.SiteSystem != GTSystemSettingTool.Common.SiteConfig.eSiteSystem.MULTIPUL)
                 {
                     selfId = CM.Target1.CompareData.SelfMcxId;
                 }
             }
-            else if (col == COL_TARGET2_BUILD_ID && CM.Target2.TargetType == eCompareDirection.Local)
+            else if (col == COL_TARGET2_BUILD_ID && CM.Target2.TargetType == CM_Common.eTargetType.Unit)
             {
                 if (GTI.SiteConfig.SiteSystem != GTSystemSettingTool.Common.SiteConfig.eSiteSystem.MULTIPUL)
                 {
@@ -819,7 +819,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
             if (isFalse)
             {
-                W09_Error.Show(LangFile.ERR_INST_ENTRANCEID);
+                W09_Error.Show(GTI.LangFile.ERR_INST_ENTRANCEID);
                 return false;
             }
             return true;
@@ -843,7 +843,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             // This is the maximum number of entries per building on one side: 16, or 15 for a
             // local target that uses MCX.
             int entLength = 16;
-            if (CM.Target1.TargetType == eCompareDirection.Local && GTI.SiteConfig.IsUseMcx())
+            if (CM.Target1.TargetType == CM_Common.eTargetType.Unit && GTI.SiteConfig.IsUseMcx())
             {
                 entLength = 15;
 
@@ -904,7 +904,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             overlapList = new List<int>();
             entInfo = CreateEntranceInfoFromGrid(COL_TARGET2_BUILD_ID);
             entLength = 16;
-            if (CM.Target2.TargetType == eCompareDirection.Local && GTI.SiteConfig.IsUseMcx())
+            if (CM.Target2.TargetType == CM_Common.eTargetType.Unit && GTI.SiteConfig.IsUseMcx())
             {
                 entLength = 15;
 
@@ -976,13 +976,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             CellRange rg;
 
             bool isMcxSystem1 = false;
-            if (CM.Target1.TargetType == eCompareDirection.Local)
+            if (CM.Target1.TargetType == CM_Common.eTargetType.Unit)
             {
                 isMcxSystem1 = GTI.SiteConfig.IsUseMcx();
             }
 
             bool isMcxSystem2 = false;
-            if (CM.Target2.TargetType == eCompareDirection.Local)
+            if (CM.Target2.TargetType == CM_Common.eTargetType.Unit)
             {
                 isMcxSystem2 = GTI.SiteConfig.IsUseMcx();
             }
@@ -1022,7 +1022,7 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             if (!isTrue)
             {
-                W09_Error.Show(LangFile.ERR_ENTRANCE_ID_RANGE);
+                W09_Error.Show(GTI.LangFile.ERR_ENTRANCE_ID_RANGE);
                 return false;
             }
 
@@ -1125,7 +1125,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                         rg.Style = this.gridEntInfo.Styles[CM00_SettingWindowBase.STYLE_ERR];
                     }
                 }
-                W09_Error.Show(LangFile.ERR_ENTRANCE_INFO_UNIQUE_ID);
+                W09_Error.Show(GTI.LangFile.ERR_ENTRANCE_INFO_UNIQUE_ID);
                 return false;
             }
 
@@ -1166,7 +1166,7 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             if (isFalse)
             {
-                W09_Error.Show(LangFile.ERR_INST_ENTRANCENO);
+                W09_Error.Show(GTI.LangFile.ERR_INST_ENTRANCENO);
                 return false;
             }
             return true;
@@ -1262,7 +1262,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                     }
                 }
 
-                W09_Error.Show(LangFile.ERR_ENTRANCE_INFO_UNIQUE_NO);
+                W09_Error.Show(GTI.LangFile.ERR_ENTRANCE_INFO_UNIQUE_NO);
 
                 return false;
             }
@@ -1337,7 +1337,7 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             if (isOver)
             {
-                W09_Error.Show(LangFile.ERR_COMPARE_MERGE_OVERFLOW);
+                W09_Error.Show(GTI.LangFile.ERR_COMPARE_MERGE_OVERFLOW);
                 return false;
             }
 
@@ -1767,7 +1767,7 @@ namespace GTSystemSettingTool.CompareAndMerge
         private void AllCopyToLeft_ClickEvent(object sender, EventArgs e)
         {
             // Copying every row overwrites the whole other side, so the user must confirm first.
-            if (W08_Confirm.Show(LangFile.MENU_FILE_COMPARE_MERGE, LangFile.COMPARE_MERGE_WARNING_ALLCOPY) != DialogResult.Yes)
+            if (W08_Confirm.Show(GTI.LangFile.MENU_FILE_COMPARE_MERGE, GTI.LangFile.COMPARE_MERGE_WARNING_ALLCOPY) != DialogResult.Yes)
             {
                 return;
             }
@@ -1788,7 +1788,7 @@ namespace GTSystemSettingTool.CompareAndMerge
         /// <param name="e"> button click event args </param>
         private void AllCopyToRight_ClickEvent(object sender, EventArgs e)
         {
-            if (W08_Confirm.Show(LangFile.MENU_FILE_COMPARE_MERGE, LangFile.COMPARE_MERGE_WARNING_ALLCOPY) != DialogResult.Yes)
+            if (W08_Confirm.Show(GTI.LangFile.MENU_FILE_COMPARE_MERGE, GTI.LangFile.COMPARE_MERGE_WARNING_ALLCOPY) != DialogResult.Yes)
             {
                 return;
             }

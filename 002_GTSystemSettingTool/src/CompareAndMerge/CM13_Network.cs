@@ -105,10 +105,10 @@ namespace GTSystemSettingTool.CompareAndMerge
             gridNetWork.SetRowHeight();
 
             //列の固定
-            gridNetWork.Cols[GTCMBaseGrid.COL_ITEM].Width = COL_WIDHT;
-            gridNetWork.Cols[GTCMBaseGrid.COL_ITEM].Style.WordWrap = true;
-            gridNetWork.Cols[GTCMBaseGrid.COL_TARGET1].Width = COL_WIDHT;
-            gridNetWork.Cols[GTCMBaseGrid.COL_TARGET2].Width = COL_WIDHT;
+            gridNetWork.Cols[GTCMBaseGrid.COL_CONST2].Width = COL_WIDHT;
+            gridNetWork.Cols[GTCMBaseGrid.COL_CONST2].Style.WordWrap = true;
+            gridNetWork.Cols[GTCMBaseGrid.COL1_TARGET1].Width = COL_WIDHT;
+            gridNetWork.Cols[GTCMBaseGrid.COL1_TARGET2].Width = COL_WIDHT;
 
             //行の固定
             gridNetWork[ROW_SITE_NAME, 1] = GTI.LangFile.NETWORK_SITENAME;
@@ -121,11 +121,11 @@ namespace GTSystemSettingTool.CompareAndMerge
             // can be neither edited nor copied.
             CellRange ca = gridNetWork.GetCellRange(ROW_SITE_NAME, 3, ROW_SITE_NAME, 4);
             ca.Style = gridNetWork.Styles[STYLE_UNDO_OFF];
-            ca = gridNetWork.GetCellRange(ROW_SITE_NAME, GTCMBaseGrid.COL_TARGET1);
+            ca = gridNetWork.GetCellRange(ROW_SITE_NAME, GTCMBaseGrid.COL1_TARGET1);
             ca.StyleNew.ForeColor = System.Drawing.Color.DimGray;
             ca.StyleNew.BackColor = System.Drawing.Color.LightGray;
             ca.StyleNew.Border.Style = BorderStyleEnum.Inset;
-            ca = gridNetWork.GetCellRange(ROW_SITE_NAME, GTCMBaseGrid.COL_TARGET2);
+            ca = gridNetWork.GetCellRange(ROW_SITE_NAME, GTCMBaseGrid.COL1_TARGET2);
             ca.StyleNew.ForeColor = System.Drawing.Color.DimGray;
             ca.StyleNew.BackColor = System.Drawing.Color.LightGray;
             ca.StyleNew.Border.Style = BorderStyleEnum.Inset;
@@ -188,9 +188,9 @@ namespace GTSystemSettingTool.CompareAndMerge
             {
                 // Every row from the site name down gets undo and copy labels. The site name row's
                 // own cells were styled as disabled above.
-                gridNetWork[row, GTCMBaseGrid.COL_UNDO] = GTI.LangFile.BTN_UNDO;
-                gridNetWork[row, GTCMBaseGrid.COL_COPY_LEFT] = COPY_LEFT;
-                gridNetWork[row, GTCMBaseGrid.COL_COPY_RIGHT] = COPY_RIGHT;
+                gridNetWork[row, GTCMBaseGrid.COL_CONST_UNDO] = GTI.LangFile.BTN_UNDO;
+                gridNetWork[row, GTCMBaseGrid.COL1_COPY_LEFT] = COPY_LEFT;
+                gridNetWork[row, GTCMBaseGrid.COL1_COPY_RIGHT] = COPY_RIGHT;
             }
             gridNetWork.Row = -1;
 
@@ -199,7 +199,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                 // Nothing is undoable right after the grid is built. RefreshDispData takes the
                 // matching snapshot.
                 m_IsUndo[row - ROW_SITE_NAME] = false;
-                gridNetWork.SetUndoButtonStyle(false, row, GTCMBaseGrid.COL_UNDO);
+                gridNetWork.SetUndoButtonStyle(false, row, GTCMBaseGrid.COL_CONST_UNDO);
             }
 
             //最後に高さを調節
@@ -245,11 +245,11 @@ namespace GTSystemSettingTool.CompareAndMerge
         /// <param name="row">行</param>
         private void CheckDiffRow(int row)
         {
-            CellRange ca1 = gridNetWork.GetCellRange(row, GTCMBaseGrid.COL_TARGET1);
-            CellRange ca2 = gridNetWork.GetCellRange(row, GTCMBaseGrid.COL_TARGET2);
+            CellRange ca1 = gridNetWork.GetCellRange(row, GTCMBaseGrid.COL1_TARGET1);
+            CellRange ca2 = gridNetWork.GetCellRange(row, GTCMBaseGrid.COL1_TARGET2);
 
-            if (!CM_Common.GetStringValue(gridNetWork.GetData(row, GTCMBaseGrid.COL_TARGET1)).Equals(
-                 CM_Common.GetStringValue(gridNetWork.GetData(row, GTCMBaseGrid.COL_TARGET2))))
+            if (!CM_Common.GetStringValue(gridNetWork.GetData(row, GTCMBaseGrid.COL1_TARGET1)).Equals(
+                 CM_Common.GetStringValue(gridNetWork.GetData(row, GTCMBaseGrid.COL1_TARGET2))))
             {
                 ca1.Style = gridNetWork.Styles[STYLE_DIFF];
                 ca2.Style = gridNetWork.Styles[STYLE_DIFF];
@@ -300,13 +300,13 @@ namespace GTSystemSettingTool.CompareAndMerge
         private void CheckDiffCell(int row, int col, bool isOnly)
         {
             int targetCol;
-            if (col < GTCMBaseGrid.COL_COPY_LEFT)
+            if (col < GTCMBaseGrid.COL1_COPY_LEFT)
             {
-                targetCol = GTCMBaseGrid.COL_TARGET2;
+                targetCol = GTCMBaseGrid.COL1_TARGET2;
             }
             else
             {
-                targetCol = GTCMBaseGrid.COL_TARGET1;
+                targetCol = GTCMBaseGrid.COL1_TARGET1;
             }
 
             CellRange ca1 = gridNetWork.GetCellRange(row, col);
@@ -337,8 +337,8 @@ namespace GTSystemSettingTool.CompareAndMerge
             m_UndoData.Clear();
             for (int row = ROW_SITE_NAME; row < gridNetWork.Rows.Count; row++)
             {
-                m_UndoData.Add(new CM_Common.UndoData(gridNetWork.GetData(row, GTCMBaseGrid.COL_TARGET1),
-                                                      gridNetWork.GetData(row, GTCMBaseGrid.COL_TARGET2)));
+                m_UndoData.Add(new CM_Common.UndoData(gridNetWork.GetData(row, GTCMBaseGrid.COL1_TARGET1),
+                                                      gridNetWork.GetData(row, GTCMBaseGrid.COL1_TARGET2)));
             }
         }
 
@@ -352,36 +352,36 @@ namespace GTSystemSettingTool.CompareAndMerge
             bool hasError = false;
 
             //当該装置IPアドレス
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET1));
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET1));
             if (!string.IsNullOrEmpty(addr))
             {
-                if (!CheckAddress(GTCMBaseGrid.COL_TARGET1, addr, UnitData.eIpAddressType.Ip))
+                if (!CheckAddress(GTCMBaseGrid.COL1_TARGET1, addr, UnitData.eIpAddressType.Ip))
                 {
-                    ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET1);
+                    ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET1);
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
                 }
             }
             else
             {
-                ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET1);
+                ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET1);
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
 
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET2));
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET2));
             if (!string.IsNullOrEmpty(addr))
             {
-                if (!CheckAddress(GTCMBaseGrid.COL_TARGET2, addr, UnitData.eIpAddressType.Ip))
+                if (!CheckAddress(GTCMBaseGrid.COL1_TARGET2, addr, UnitData.eIpAddressType.Ip))
                 {
-                    ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET2);
+                    ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET2);
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
                 }
             }
             else
             {
-                ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET2);
+                ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET2);
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
@@ -406,25 +406,25 @@ namespace GTSystemSettingTool.CompareAndMerge
             bool hasError = false;
 
             //当該装置IPアドレス
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET1));
-            if (!string.IsNullOrEmpty(addr) && CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL_TARGET1)) == IPV4)
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET1));
+            if (!string.IsNullOrEmpty(addr) && CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL1_TARGET1)) == IPV4)
             {// IPv4のみ有効
                 if (!CM.Target1.CompareData.CheckMaskIPAdress(
-                    addr, CM_Common.GetStringValue(gridNetWork.GetData(ROW_SUBNETMASK, GTCMBaseGrid.COL_TARGET1))))
+                    addr, CM_Common.GetStringValue(gridNetWork.GetData(ROW_SUBNETMASK, GTCMBaseGrid.COL1_TARGET1))))
                 {
-                    ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET1);
+                    ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET1);
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
                 }
             }
 
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET2));
-            if (!string.IsNullOrEmpty(addr) && CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL_TARGET2)) == IPV4)
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET2));
+            if (!string.IsNullOrEmpty(addr) && CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL1_TARGET2)) == IPV4)
             {// IPv4のみ有効
                 if (!CM.Target2.CompareData.CheckMaskIPAdress(
-                    addr, CM_Common.GetStringValue(gridNetWork.GetData(ROW_SUBNETMASK, GTCMBaseGrid.COL_TARGET2))))
+                    addr, CM_Common.GetStringValue(gridNetWork.GetData(ROW_SUBNETMASK, GTCMBaseGrid.COL1_TARGET2))))
                 {
-                    ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET2);
+                    ca = gridNetWork.GetCellRange(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET2);
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
                 }
@@ -446,53 +446,53 @@ namespace GTSystemSettingTool.CompareAndMerge
             bool hasError = false;
 
             //デフォルトゲートウェイ
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_GATEWAY, GTCMBaseGrid.COL_TARGET1));
-            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL_TARGET1, addr, UnitData.eIpAddressType.Server))
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_GATEWAY, GTCMBaseGrid.COL1_TARGET1));
+            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL1_TARGET1, addr, UnitData.eIpAddressType.Server))
             {
-                ca = gridNetWork.GetCellRange(ROW_GATEWAY, GTCMBaseGrid.COL_TARGET1);
+                ca = gridNetWork.GetCellRange(ROW_GATEWAY, GTCMBaseGrid.COL1_TARGET1);
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
 
             //優先DNSサーバー
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET1));
-            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL_TARGET1, addr, UnitData.eIpAddressType.Server))
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET1));
+            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL1_TARGET1, addr, UnitData.eIpAddressType.Server))
             {
-                ca = gridNetWork.GetCellRange(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET1);
+                ca = gridNetWork.GetCellRange(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET1);
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
             //代替DNSサーバー
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL_TARGET1));
-            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL_TARGET1, addr, UnitData.eIpAddressType.Server))
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL1_TARGET1));
+            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL1_TARGET1, addr, UnitData.eIpAddressType.Server))
             {
-                ca = gridNetWork.GetCellRange(ROW_SECONDARY_DNS, GTCMBaseGrid.COL_TARGET1);
+                ca = gridNetWork.GetCellRange(ROW_SECONDARY_DNS, GTCMBaseGrid.COL1_TARGET1);
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
 
             //デフォルトゲートウェイ
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_GATEWAY, GTCMBaseGrid.COL_TARGET2));
-            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL_TARGET2, addr, UnitData.eIpAddressType.Server))
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_GATEWAY, GTCMBaseGrid.COL1_TARGET2));
+            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL1_TARGET2, addr, UnitData.eIpAddressType.Server))
             {
-                ca = gridNetWork.GetCellRange(ROW_GATEWAY, GTCMBaseGrid.COL_TARGET2);
+                ca = gridNetWork.GetCellRange(ROW_GATEWAY, GTCMBaseGrid.COL1_TARGET2);
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
 
             //優先DNSサーバー
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET2));
-            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL_TARGET2, addr, UnitData.eIpAddressType.Server))
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET2));
+            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL1_TARGET2, addr, UnitData.eIpAddressType.Server))
             {
-                ca = gridNetWork.GetCellRange(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET2);
+                ca = gridNetWork.GetCellRange(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET2);
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
             //代替DNSサーバー
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL_TARGET2));
-            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL_TARGET2, addr, UnitData.eIpAddressType.Server))
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL1_TARGET2));
+            if (!string.IsNullOrEmpty(addr) && !CheckAddress(GTCMBaseGrid.COL1_TARGET2, addr, UnitData.eIpAddressType.Server))
             {
-                ca = gridNetWork.GetCellRange(ROW_SECONDARY_DNS, GTCMBaseGrid.COL_TARGET2);
+                ca = gridNetWork.GetCellRange(ROW_SECONDARY_DNS, GTCMBaseGrid.COL1_TARGET2);
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
@@ -518,18 +518,18 @@ namespace GTSystemSettingTool.CompareAndMerge
             bool hasError = false;
 
             //NTPサーバーアドレス
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET1));
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET1));
             if (!string.IsNullOrEmpty(addr))
             {
-                ca = gridNetWork.GetCellRange(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET1);
+                ca = gridNetWork.GetCellRange(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET1);
                 if (CM_Common.IsMatchRegx(addr, CommonFunc.GetRegx(eInputType.IPAddressIPv4)) &&
-                    CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL_TARGET1)) != IPV4)
+                    CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL1_TARGET1)) != IPV4)
                 {
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
                 }
                 if (CM_Common.IsMatchRegx(addr, CommonFunc.GetRegx(eInputType.IPAddressIPv6)) && 
-                    CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL_TARGET1)) != IPV6)
+                    CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL1_TARGET1)) != IPV6)
                 {
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
@@ -542,18 +542,18 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //NTPサーバーアドレス
-            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET2));
+            addr = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET2));
             if (!string.IsNullOrEmpty(addr))
             {
-                ca = gridNetWork.GetCellRange(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET2);
+                ca = gridNetWork.GetCellRange(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET2);
                 if (CM_Common.IsMatchRegx(addr, CommonFunc.GetRegx(eInputType.IPAddressIPv4)) &&
-                    CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL_TARGET2)) != IPV4)
+                    CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL1_TARGET2)) != IPV4)
                 {
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
                 }
                 if (CM_Common.IsMatchRegx(addr, CommonFunc.GetRegx(eInputType.IPAddressIPv6)) && 
-                    CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL_TARGET2)) != IPV6)
+                    CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL1_TARGET2)) != IPV6)
                 {
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
@@ -587,24 +587,24 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             //設置工事に含まれるNTPサーバーアドレス
             if (!GTI.LangFile.NETWORK_NTP_USE_OFF_CMB.Equals(
-                 CM_Common.GetStringValue(gridNetWork.GetDataDisplay(ROW_NTP_USE, GTCMBaseGrid.COL_TARGET1))))
+                 CM_Common.GetStringValue(gridNetWork.GetDataDisplay(ROW_NTP_USE, GTCMBaseGrid.COL1_TARGET1))))
             {
-                Data = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET1));
+                Data = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET1));
                 if (string.IsNullOrEmpty(Data))
                 {
-                    ca = gridNetWork.GetCellRange(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET1);
+                    ca = gridNetWork.GetCellRange(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET1);
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
                 }
             }
 
             if (!GTI.LangFile.NETWORK_NTP_USE_OFF_CMB.Equals(
-                 CM_Common.GetStringValue(gridNetWork.GetDataDisplay(ROW_NTP_USE, GTCMBaseGrid.COL_TARGET2))))
+                 CM_Common.GetStringValue(gridNetWork.GetDataDisplay(ROW_NTP_USE, GTCMBaseGrid.COL1_TARGET2))))
             {
-                Data = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET2));
+                Data = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET2));
                 if (string.IsNullOrEmpty(Data))
                 {
-                    ca = gridNetWork.GetCellRange(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET2);
+                    ca = gridNetWork.GetCellRange(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET2);
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
                 }
@@ -631,24 +631,24 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             //設置工事に含まれる優先DNSサーバー
             if (!GTI.LangFile.NETWORK_NTP_USE_OFF_CMB.Equals(
-                 CM_Common.GetStringValue(gridNetWork.GetDataDisplay(ROW_NTP_USE, GTCMBaseGrid.COL_TARGET1))))
+                 CM_Common.GetStringValue(gridNetWork.GetDataDisplay(ROW_NTP_USE, GTCMBaseGrid.COL1_TARGET1))))
             {
-                Data = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET1));
+                Data = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET1));
                 if (string.IsNullOrEmpty(Data))
                 {
-                    ca = gridNetWork.GetCellRange(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET1);
+                    ca = gridNetWork.GetCellRange(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET1);
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
                 }
             }
 
             if (!GTI.LangFile.NETWORK_NTP_USE_OFF_CMB.Equals(
-                 CM_Common.GetStringValue(gridNetWork.GetDataDisplay(ROW_NTP_USE, GTCMBaseGrid.COL_TARGET2))))
+                 CM_Common.GetStringValue(gridNetWork.GetDataDisplay(ROW_NTP_USE, GTCMBaseGrid.COL1_TARGET2))))
             {
-                Data = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET2));
+                Data = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET2));
                 if (string.IsNullOrEmpty(Data))
                 {
-                    ca = gridNetWork.GetCellRange(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET2);
+                    ca = gridNetWork.GetCellRange(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET2);
                     ca.Style = gridNetWork.Styles[STYLE_ERR];
                     hasError = true;
                 }
@@ -673,13 +673,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             bool hasError = false;
 
             //NTPポート番号
-            ca = gridNetWork.GetCellRange(ROW_NTP_PORT, GTCMBaseGrid.COL_TARGET1);
-            if (!CheckOverlapPortNo(ROW_NTP_PORT, GTCMBaseGrid.COL_TARGET1))
+            ca = gridNetWork.GetCellRange(ROW_NTP_PORT, GTCMBaseGrid.COL1_TARGET1);
+            if (!CheckOverlapPortNo(ROW_NTP_PORT, GTCMBaseGrid.COL1_TARGET1))
             {
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
-            else if (CheckDiffCol(ROW_NTP_PORT, GTCMBaseGrid.COL_TARGET1, GTCMBaseGrid.COL_TARGET2))
+            else if (CheckDiffCol(ROW_NTP_PORT, GTCMBaseGrid.COL1_TARGET1, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_DIFF];
             }
@@ -689,13 +689,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //通信用ポート
-            ca = gridNetWork.GetCellRange(ROW_COMM_PORT, GTCMBaseGrid.COL_TARGET1);
-            if (!CheckOverlapPortNo(ROW_COMM_PORT, GTCMBaseGrid.COL_TARGET1))
+            ca = gridNetWork.GetCellRange(ROW_COMM_PORT, GTCMBaseGrid.COL1_TARGET1);
+            if (!CheckOverlapPortNo(ROW_COMM_PORT, GTCMBaseGrid.COL1_TARGET1))
             {
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
-            else if (CheckDiffCol(ROW_COMM_PORT, GTCMBaseGrid.COL_TARGET1, GTCMBaseGrid.COL_TARGET2))
+            else if (CheckDiffCol(ROW_COMM_PORT, GTCMBaseGrid.COL1_TARGET1, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_DIFF];
             }
@@ -705,13 +705,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //玄関錠解錠ポート
-            ca = gridNetWork.GetCellRange(ROW_UNLOCK_PORT, GTCMBaseGrid.COL_TARGET1);
-            if (!CheckOverlapPortNo(ROW_UNLOCK_PORT, GTCMBaseGrid.COL_TARGET1))
+            ca = gridNetWork.GetCellRange(ROW_UNLOCK_PORT, GTCMBaseGrid.COL1_TARGET1);
+            if (!CheckOverlapPortNo(ROW_UNLOCK_PORT, GTCMBaseGrid.COL1_TARGET1))
             {
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
-            else if (CheckDiffCol(ROW_UNLOCK_PORT, GTCMBaseGrid.COL_TARGET1, GTCMBaseGrid.COL_TARGET2))
+            else if (CheckDiffCol(ROW_UNLOCK_PORT, GTCMBaseGrid.COL1_TARGET1, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_DIFF];
             }
@@ -721,13 +721,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //音声ポート
-            ca = gridNetWork.GetCellRange(ROW_AUDIO_PORT, GTCMBaseGrid.COL_TARGET1);
-            if (!CheckOverlapPortNo(ROW_AUDIO_PORT, GTCMBaseGrid.COL_TARGET1))
+            ca = gridNetWork.GetCellRange(ROW_AUDIO_PORT, GTCMBaseGrid.COL1_TARGET1);
+            if (!CheckOverlapPortNo(ROW_AUDIO_PORT, GTCMBaseGrid.COL1_TARGET1))
             {
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
-            else if (CheckDiffCol(ROW_AUDIO_PORT, GTCMBaseGrid.COL_TARGET1, GTCMBaseGrid.COL_TARGET2))
+            else if (CheckDiffCol(ROW_AUDIO_PORT, GTCMBaseGrid.COL1_TARGET1, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_DIFF];
             }
@@ -737,13 +737,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //映像ポート
-            ca = gridNetWork.GetCellRange(ROW_VIDEO_PORT, GTCMBaseGrid.COL_TARGET1);
-            if (!CheckOverlapPortNo(ROW_VIDEO_PORT, GTCMBaseGrid.COL_TARGET1))
+            ca = gridNetWork.GetCellRange(ROW_VIDEO_PORT, GTCMBaseGrid.COL1_TARGET1);
+            if (!CheckOverlapPortNo(ROW_VIDEO_PORT, GTCMBaseGrid.COL1_TARGET1))
             {
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
-            else if (CheckDiffCol(ROW_VIDEO_PORT, GTCMBaseGrid.COL_TARGET1, GTCMBaseGrid.COL_TARGET2))
+            else if (CheckDiffCol(ROW_VIDEO_PORT, GTCMBaseGrid.COL1_TARGET1, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_DIFF];
             }
@@ -753,13 +753,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //NTPポート番号
-            ca = gridNetWork.GetCellRange(ROW_NTP_PORT, GTCMBaseGrid.COL_TARGET2);
-            if (!CheckOverlapPortNo(ROW_NTP_PORT, GTCMBaseGrid.COL_TARGET2))
+            ca = gridNetWork.GetCellRange(ROW_NTP_PORT, GTCMBaseGrid.COL1_TARGET2);
+            if (!CheckOverlapPortNo(ROW_NTP_PORT, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
-            else if (CheckDiffCol(ROW_NTP_PORT, GTCMBaseGrid.COL_TARGET1, GTCMBaseGrid.COL_TARGET2))
+            else if (CheckDiffCol(ROW_NTP_PORT, GTCMBaseGrid.COL1_TARGET1, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_DIFF];
             }
@@ -769,13 +769,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //通信用ポート
-            ca = gridNetWork.GetCellRange(ROW_COMM_PORT, GTCMBaseGrid.COL_TARGET2);
-            if (!CheckOverlapPortNo(ROW_COMM_PORT, GTCMBaseGrid.COL_TARGET2))
+            ca = gridNetWork.GetCellRange(ROW_COMM_PORT, GTCMBaseGrid.COL1_TARGET2);
+            if (!CheckOverlapPortNo(ROW_COMM_PORT, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
-            else if (CheckDiffCol(ROW_COMM_PORT, GTCMBaseGrid.COL_TARGET1, GTCMBaseGrid.COL_TARGET2))
+            else if (CheckDiffCol(ROW_COMM_PORT, GTCMBaseGrid.COL1_TARGET1, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_DIFF];
             }
@@ -785,13 +785,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //玄関錠解錠ポート
-            ca = gridNetWork.GetCellRange(ROW_UNLOCK_PORT, GTCMBaseGrid.COL_TARGET2);
-            if (!CheckOverlapPortNo(ROW_UNLOCK_PORT, GTCMBaseGrid.COL_TARGET2))
+            ca = gridNetWork.GetCellRange(ROW_UNLOCK_PORT, GTCMBaseGrid.COL1_TARGET2);
+            if (!CheckOverlapPortNo(ROW_UNLOCK_PORT, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
-            else if (CheckDiffCol(ROW_UNLOCK_PORT, GTCMBaseGrid.COL_TARGET1, GTCMBaseGrid.COL_TARGET2))
+            else if (CheckDiffCol(ROW_UNLOCK_PORT, GTCMBaseGrid.COL1_TARGET1, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_DIFF];
             }
@@ -801,13 +801,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //音声ポート
-            ca = gridNetWork.GetCellRange(ROW_AUDIO_PORT, GTCMBaseGrid.COL_TARGET2);
-            if (!CheckOverlapPortNo(ROW_AUDIO_PORT, GTCMBaseGrid.COL_TARGET2))
+            ca = gridNetWork.GetCellRange(ROW_AUDIO_PORT, GTCMBaseGrid.COL1_TARGET2);
+            if (!CheckOverlapPortNo(ROW_AUDIO_PORT, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
-            else if (CheckDiffCol(ROW_AUDIO_PORT, GTCMBaseGrid.COL_TARGET1, GTCMBaseGrid.COL_TARGET2))
+            else if (CheckDiffCol(ROW_AUDIO_PORT, GTCMBaseGrid.COL1_TARGET1, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_DIFF];
             }
@@ -817,13 +817,13 @@ namespace GTSystemSettingTool.CompareAndMerge
             }
 
             //映像ポート
-            ca = gridNetWork.GetCellRange(ROW_VIDEO_PORT, GTCMBaseGrid.COL_TARGET2);
-            if (!CheckOverlapPortNo(ROW_VIDEO_PORT, GTCMBaseGrid.COL_TARGET2))
+            ca = gridNetWork.GetCellRange(ROW_VIDEO_PORT, GTCMBaseGrid.COL1_TARGET2);
+            if (!CheckOverlapPortNo(ROW_VIDEO_PORT, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_ERR];
                 hasError = true;
             }
-            else if (CheckDiffCol(ROW_VIDEO_PORT, GTCMBaseGrid.COL_TARGET1, GTCMBaseGrid.COL_TARGET2))
+            else if (CheckDiffCol(ROW_VIDEO_PORT, GTCMBaseGrid.COL1_TARGET1, GTCMBaseGrid.COL1_TARGET2))
             {
                 ca.Style = gridNetWork.Styles[STYLE_DIFF];
             }
@@ -992,48 +992,48 @@ namespace GTSystemSettingTool.CompareAndMerge
             {
                 return true;
             }
-            CM.Target1.CompareData.IPVer        = CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.SubnetMask   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SUBNETMASK, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.IpAddress    = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.DefaultGateway= CM_Common.GetStringValue(gridNetWork.GetData(ROW_GATEWAY, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.PriorityDns  = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.SecondaryDns = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.NTPAddress   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.NTPPort      = CM_Common.GetIntValue(gridNetWork.GetData(ROW_NTP_PORT, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.NTPIsUse     = CM_Common.GetIntValue(gridNetWork.GetData(ROW_NTP_USE, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.TimeZone     = CM_Common.GetIntValue(gridNetWork.GetData(ROW_TIME_ZONE, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.SummerTime   = CM_Common.GetIntValue(gridNetWork.GetData(ROW_SUMMER_TIME, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.ComPort      = CM_Common.GetIntValue(gridNetWork.GetData(ROW_COMM_PORT, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.UnlockPort   = CM_Common.GetIntValue(gridNetWork.GetData(ROW_UNLOCK_PORT, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.UnlockPass   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_UNLOCK_PASS, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.AudioPort    = CM_Common.GetIntValue(gridNetWork.GetData(ROW_AUDIO_PORT, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.VideoPort    = CM_Common.GetIntValue(gridNetWork.GetData(ROW_VIDEO_PORT, GTCMBaseGrid.COL_TARGET1));
-            CM.Target1.CompareData.ImageQuality = CM_Common.GetIntValue(gridNetWork.GetData(ROW_IMAGE_QUALITY, GTCMBaseGrid.COL_TARGET1));
+            CM.Target1.CompareData.IPVer        = CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.SubnetMask   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SUBNETMASK, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.IpAddress    = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.DefaultGateway= CM_Common.GetStringValue(gridNetWork.GetData(ROW_GATEWAY, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.PriorityDns  = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.SecondaryDns = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.NTPAddress   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.NTPPort      = CM_Common.GetIntValue(gridNetWork.GetData(ROW_NTP_PORT, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.NTPIsUse     = CM_Common.GetIntValue(gridNetWork.GetData(ROW_NTP_USE, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.TimeZone     = CM_Common.GetIntValue(gridNetWork.GetData(ROW_TIME_ZONE, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.SummerTime   = CM_Common.GetIntValue(gridNetWork.GetData(ROW_SUMMER_TIME, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.ComPort      = CM_Common.GetIntValue(gridNetWork.GetData(ROW_COMM_PORT, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.UnlockPort   = CM_Common.GetIntValue(gridNetWork.GetData(ROW_UNLOCK_PORT, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.UnlockPass   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_UNLOCK_PASS, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.AudioPort    = CM_Common.GetIntValue(gridNetWork.GetData(ROW_AUDIO_PORT, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.VideoPort    = CM_Common.GetIntValue(gridNetWork.GetData(ROW_VIDEO_PORT, GTCMBaseGrid.COL1_TARGET1));
+            CM.Target1.CompareData.ImageQuality = CM_Common.GetIntValue(gridNetWork.GetData(ROW_IMAGE_QUALITY, GTCMBaseGrid.COL1_TARGET1));
 
-            CM.Target2.CompareData.IPVer        = CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.SubnetMask   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SUBNETMASK, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.IpAddress    = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.DefaultGateway= CM_Common.GetStringValue(gridNetWork.GetData(ROW_GATEWAY, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.PriorityDns  = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.SecondaryDns = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.NTPAddress   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.NTPPort      = CM_Common.GetIntValue(gridNetWork.GetData(ROW_NTP_PORT, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.NTPIsUse     = CM_Common.GetIntValue(gridNetWork.GetData(ROW_NTP_USE, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.TimeZone     = CM_Common.GetIntValue(gridNetWork.GetData(ROW_TIME_ZONE, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.SummerTime   = CM_Common.GetIntValue(gridNetWork.GetData(ROW_SUMMER_TIME, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.ComPort      = CM_Common.GetIntValue(gridNetWork.GetData(ROW_COMM_PORT, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.UnlockPort   = CM_Common.GetIntValue(gridNetWork.GetData(ROW_UNLOCK_PORT, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.UnlockPass   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_UNLOCK_PASS, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.AudioPort    = CM_Common.GetIntValue(gridNetWork.GetData(ROW_AUDIO_PORT, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.VideoPort    = CM_Common.GetIntValue(gridNetWork.GetData(ROW_VIDEO_PORT, GTCMBaseGrid.COL_TARGET2));
-            CM.Target2.CompareData.ImageQuality = CM_Common.GetIntValue(gridNetWork.GetData(ROW_IMAGE_QUALITY, GTCMBaseGrid.COL_TARGET2));
+            CM.Target2.CompareData.IPVer        = CM_Common.GetIntValue(gridNetWork.GetData(ROW_IP_VER, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.SubnetMask   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SUBNETMASK, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.IpAddress    = CM_Common.GetStringValue(gridNetWork.GetData(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.DefaultGateway= CM_Common.GetStringValue(gridNetWork.GetData(ROW_GATEWAY, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.PriorityDns  = CM_Common.GetStringValue(gridNetWork.GetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.SecondaryDns = CM_Common.GetStringValue(gridNetWork.GetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.NTPAddress   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.NTPPort      = CM_Common.GetIntValue(gridNetWork.GetData(ROW_NTP_PORT, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.NTPIsUse     = CM_Common.GetIntValue(gridNetWork.GetData(ROW_NTP_USE, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.TimeZone     = CM_Common.GetIntValue(gridNetWork.GetData(ROW_TIME_ZONE, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.SummerTime   = CM_Common.GetIntValue(gridNetWork.GetData(ROW_SUMMER_TIME, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.ComPort      = CM_Common.GetIntValue(gridNetWork.GetData(ROW_COMM_PORT, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.UnlockPort   = CM_Common.GetIntValue(gridNetWork.GetData(ROW_UNLOCK_PORT, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.UnlockPass   = CM_Common.GetStringValue(gridNetWork.GetData(ROW_UNLOCK_PASS, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.AudioPort    = CM_Common.GetIntValue(gridNetWork.GetData(ROW_AUDIO_PORT, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.VideoPort    = CM_Common.GetIntValue(gridNetWork.GetData(ROW_VIDEO_PORT, GTCMBaseGrid.COL1_TARGET2));
+            CM.Target2.CompareData.ImageQuality = CM_Common.GetIntValue(gridNetWork.GetData(ROW_IMAGE_QUALITY, GTCMBaseGrid.COL1_TARGET2));
 
             // The undo flags are cleared here. The undo snapshot itself is refreshed by the caller
             // through UpdataUndoDataArray.
             for (int row = ROW_SITE_NAME; row < gridNetWork.Rows.Count; row++)
             {
                 m_IsUndo[row - ROW_SITE_NAME] = false;
-                gridNetWork.SetUndoButtonStyle(false, row, GTCMBaseGrid.COL_UNDO);
+                gridNetWork.SetUndoButtonStyle(false, row, GTCMBaseGrid.COL_CONST_UNDO);
             }
 
             return true;
@@ -1046,78 +1046,78 @@ namespace GTSystemSettingTool.CompareAndMerge
         public override void RefreshDispData()
         {
             //収容局名 
-            gridNetWork.SetData(ROW_SITE_NAME, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.SiteName);
+            gridNetWork.SetData(ROW_SITE_NAME, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.SiteName);
             //IPバージョン
-            gridNetWork.SetData(ROW_IP_VER, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.IPVer);
+            gridNetWork.SetData(ROW_IP_VER, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.IPVer);
             //当該装置IPアドレス
-            gridNetWork.SetData(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.IpAddress);
+            gridNetWork.SetData(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.IpAddress);
             //サブネットマスク
-            gridNetWork.SetData(ROW_SUBNETMASK, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.SubnetMask);
+            gridNetWork.SetData(ROW_SUBNETMASK, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.SubnetMask);
             //デフォルトゲートウェイ
-            gridNetWork.SetData(ROW_GATEWAY, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.DefaultGateway);
+            gridNetWork.SetData(ROW_GATEWAY, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.DefaultGateway);
             //優先DNSサーバー
-            gridNetWork.SetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.PriorityDns);
+            gridNetWork.SetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.PriorityDns);
             //代替DNSサーバー
-            gridNetWork.SetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.SecondaryDns);
+            gridNetWork.SetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.SecondaryDns);
             //NTPサーバーアドレス
-            gridNetWork.SetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.NTPAddress);
+            gridNetWork.SetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.NTPAddress);
             //NTP ポート番号
-            gridNetWork.SetData(ROW_NTP_PORT, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.NTPPort);
+            gridNetWork.SetData(ROW_NTP_PORT, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.NTPPort);
             //NTP 使用区分
-            gridNetWork.SetData(ROW_NTP_USE, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.NTPIsUse);
+            gridNetWork.SetData(ROW_NTP_USE, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.NTPIsUse);
             //時間帯
-            gridNetWork.SetData(ROW_TIME_ZONE, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.TimeZone);
+            gridNetWork.SetData(ROW_TIME_ZONE, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.TimeZone);
             //サマータイム
-            gridNetWork.SetData(ROW_SUMMER_TIME, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.SummerTime);
+            gridNetWork.SetData(ROW_SUMMER_TIME, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.SummerTime);
             //通信用ポート
-            gridNetWork.SetData(ROW_COMM_PORT, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.ComPort);
+            gridNetWork.SetData(ROW_COMM_PORT, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.ComPort);
             //玄関錠解錠ポート
-            gridNetWork.SetData(ROW_UNLOCK_PORT, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.UnlockPort);
+            gridNetWork.SetData(ROW_UNLOCK_PORT, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.UnlockPort);
             //解錠パスワード
-            gridNetWork.SetData(ROW_UNLOCK_PASS, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.UnlockPass);
+            gridNetWork.SetData(ROW_UNLOCK_PASS, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.UnlockPass);
             //音声ポート
-            gridNetWork.SetData(ROW_AUDIO_PORT, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.AudioPort);
+            gridNetWork.SetData(ROW_AUDIO_PORT, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.AudioPort);
             //映像ポート
-            gridNetWork.SetData(ROW_VIDEO_PORT, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.VideoPort);
+            gridNetWork.SetData(ROW_VIDEO_PORT, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.VideoPort);
             //画質
-            gridNetWork.SetData(ROW_IMAGE_QUALITY, GTCMBaseGrid.COL_TARGET1, CM.Target1.CompareData.ImageQuality);
+            gridNetWork.SetData(ROW_IMAGE_QUALITY, GTCMBaseGrid.COL1_TARGET1, CM.Target1.CompareData.ImageQuality);
 
             //収容局名
-            gridNetWork.SetData(ROW_SITE_NAME, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.SiteName);
+            gridNetWork.SetData(ROW_SITE_NAME, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.SiteName);
             //IPバージョン
-            gridNetWork.SetData(ROW_IP_VER, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.IPVer);
+            gridNetWork.SetData(ROW_IP_VER, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.IPVer);
             //当該装置IPアドレス
-            gridNetWork.SetData(ROW_IP_ADDR, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.IpAddress);
+            gridNetWork.SetData(ROW_IP_ADDR, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.IpAddress);
             //サブネットマスク
-            gridNetWork.SetData(ROW_SUBNETMASK, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.SubnetMask);
+            gridNetWork.SetData(ROW_SUBNETMASK, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.SubnetMask);
             //デフォルトゲートウェイ
-            gridNetWork.SetData(ROW_GATEWAY, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.DefaultGateway);
+            gridNetWork.SetData(ROW_GATEWAY, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.DefaultGateway);
             //優先DNSサーバー
-            gridNetWork.SetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.PriorityDns);
+            gridNetWork.SetData(ROW_PRIMARY_DNS, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.PriorityDns);
             //代替DNSサーバー
-            gridNetWork.SetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.SecondaryDns);
+            gridNetWork.SetData(ROW_SECONDARY_DNS, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.SecondaryDns);
             //NTPサーバーアドレス
-            gridNetWork.SetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.NTPAddress);
+            gridNetWork.SetData(ROW_NTPSERVER_ADDR, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.NTPAddress);
             //NTP ポート番号
-            gridNetWork.SetData(ROW_NTP_PORT, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.NTPPort);
+            gridNetWork.SetData(ROW_NTP_PORT, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.NTPPort);
             //NTP 使用区分
-            gridNetWork.SetData(ROW_NTP_USE, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.NTPIsUse);
+            gridNetWork.SetData(ROW_NTP_USE, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.NTPIsUse);
             //時間帯
-            gridNetWork.SetData(ROW_TIME_ZONE, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.TimeZone);
+            gridNetWork.SetData(ROW_TIME_ZONE, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.TimeZone);
             //サマータイム
-            gridNetWork.SetData(ROW_SUMMER_TIME, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.SummerTime);
+            gridNetWork.SetData(ROW_SUMMER_TIME, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.SummerTime);
             //通信用ポート
-            gridNetWork.SetData(ROW_COMM_PORT, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.ComPort);
+            gridNetWork.SetData(ROW_COMM_PORT, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.ComPort);
             //玄関錠解錠ポート
-            gridNetWork.SetData(ROW_UNLOCK_PORT, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.UnlockPort);
+            gridNetWork.SetData(ROW_UNLOCK_PORT, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.UnlockPort);
             //解錠パスワード
-            gridNetWork.SetData(ROW_UNLOCK_PASS, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.UnlockPass);
+            gridNetWork.SetData(ROW_UNLOCK_PASS, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.UnlockPass);
             //音声ポート
-            gridNetWork.SetData(ROW_AUDIO_PORT, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.AudioPort);
+            gridNetWork.SetData(ROW_AUDIO_PORT, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.AudioPort);
             //映像ポート
-            gridNetWork.SetData(ROW_VIDEO_PORT, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.VideoPort);
+            gridNetWork.SetData(ROW_VIDEO_PORT, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.VideoPort);
             //画質
-            gridNetWork.SetData(ROW_IMAGE_QUALITY, GTCMBaseGrid.COL_TARGET2, CM.Target2.CompareData.ImageQuality);
+            gridNetWork.SetData(ROW_IMAGE_QUALITY, GTCMBaseGrid.COL1_TARGET2, CM.Target2.CompareData.ImageQuality);
 
             CheckAllDiff();
             // The snapshot taken here is what Undo returns to until the next confirm.
@@ -1227,14 +1227,14 @@ namespace GTSystemSettingTool.CompareAndMerge
             // Index is e.Row - ROW_SITE_NAME, so this needs e.Row >= 2. The header rows 0 and 1
             // would fall outside m_IsUndo.
             m_IsUndo[e.Row - ROW_SITE_NAME] = true;
-            gridNetWork.SetUndoButtonStyle(true, e.Row, GTCMBaseGrid.COL_UNDO);
+            gridNetWork.SetUndoButtonStyle(true, e.Row, GTCMBaseGrid.COL_CONST_UNDO);
             // Marks only the edited file as changed. The file is chosen by column.
-            if (e.Col == GTCMBaseGrid.COL_TARGET1 && e.Row >= ROW_SITE_NAME)
+            if (e.Col == GTCMBaseGrid.COL1_TARGET1 && e.Row >= ROW_SITE_NAME)
             {
                 CM.Target1.CompareData.ChangeState = UnitData.eChangeState.Editting;
                 CM.MainFrm.SetTarget1ChangeMark();
             }
-            else if (e.Col == GTCMBaseGrid.COL_TARGET2 && e.Row >= ROW_SITE_NAME)
+            else if (e.Col == GTCMBaseGrid.COL1_TARGET2 && e.Row >= ROW_SITE_NAME)
             {
                 CM.Target2.CompareData.ChangeState = UnitData.eChangeState.Editting;
                 CM.MainFrm.SetTarget2ChangeMark();
@@ -1266,7 +1266,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             // 収容局名が押された場合、クリックイベントを無視する。
             if (row == ROW_SITE_NAME) return;
 
-            if (col == GTCMBaseGrid.COL_UNDO && row > ROW_SITE_NAME)
+            if (col == GTCMBaseGrid.COL_CONST_UNDO && row > ROW_SITE_NAME)
             {
                 // The undo button does nothing until the row has been changed since the last
                 // snapshot.
@@ -1276,15 +1276,15 @@ namespace GTSystemSettingTool.CompareAndMerge
                     // The diff colour is therefore refreshed by hand, and the row's undo flag is
                     // cleared.
                     IsDataLoad = true;
-                    gridNetWork.SetData(row, GTCMBaseGrid.COL_TARGET1, m_UndoData[row - ROW_SITE_NAME].Target1);
-                    gridNetWork.SetData(row, GTCMBaseGrid.COL_TARGET2, m_UndoData[row - ROW_SITE_NAME].Target2);
+                    gridNetWork.SetData(row, GTCMBaseGrid.COL1_TARGET1, m_UndoData[row - ROW_SITE_NAME].Target1);
+                    gridNetWork.SetData(row, GTCMBaseGrid.COL1_TARGET2, m_UndoData[row - ROW_SITE_NAME].Target2);
                     CheckDiffRow(row);
                     m_IsUndo[row - ROW_SITE_NAME] = false;
                     gridNetWork.SetUndoButtonStyle(false, row, col);
                     IsDataLoad = false;
                 }
             }
-            else if (col == GTCMBaseGrid.COL_COPY_LEFT && row > ROW_SITE_NAME)
+            else if (col == GTCMBaseGrid.COL1_COPY_LEFT && row > ROW_SITE_NAME)
             {
                 // Non-contractors may copy only rows in m_ManagerRowList. Contractors may copy any
                 // row.
@@ -1295,7 +1295,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                 }
                 // This assignment raises CellChanged, which handles the diff colour, the undo flag
                 // and the change mark for the receiving file.
-                gridNetWork[row, GTCMBaseGrid.COL_TARGET1] = gridNetWork[row, GTCMBaseGrid.COL_TARGET2];
+                gridNetWork[row, GTCMBaseGrid.COL1_TARGET1] = gridNetWork[row, GTCMBaseGrid.COL1_TARGET2];
                 // A copied device IP address is usually not valid for the other building, so the
                 // user is warned.
                 if (row == ROW_IP_ADDR)
@@ -1306,14 +1306,14 @@ namespace GTSystemSettingTool.CompareAndMerge
                     }
                 }
             }
-            else if (col == GTCMBaseGrid.COL_COPY_RIGHT && row > ROW_SITE_NAME)
+            else if (col == GTCMBaseGrid.COL1_COPY_RIGHT && row > ROW_SITE_NAME)
             {
                 if (GTI.Authorized.Authority != Authorized.eEditAuthority.CONTRACTOR &&
                     !m_ManagerRowList.Contains(row))
                 {
                     return;
                 }
-                gridNetWork[row, GTCMBaseGrid.COL_TARGET2] = gridNetWork[row, GTCMBaseGrid.COL_TARGET1];
+                gridNetWork[row, GTCMBaseGrid.COL1_TARGET2] = gridNetWork[row, GTCMBaseGrid.COL1_TARGET1];
                 if (row == ROW_IP_ADDR)
                 {
                     using (W10_Dialog w10 = new W10_Dialog(GTI.LangFile.MENU_FILE_COMPARE_MERGE, GTI.LangFile.COMPARE_MERGE_HEAD_NETWORK_IPADDRESS_MSG, GTButtons.OK))
@@ -1354,7 +1354,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                 {
                     continue;
                 }
-                gridNetWork[row, GTCMBaseGrid.COL_TARGET1] = gridNetWork[row, GTCMBaseGrid.COL_TARGET2];
+                gridNetWork[row, GTCMBaseGrid.COL1_TARGET1] = gridNetWork[row, GTCMBaseGrid.COL1_TARGET2];
                 if (row == ROW_IP_ADDR)
                 {
                     using (W10_Dialog w10 = new W10_Dialog(GTI.LangFile.MENU_FILE_COMPARE_MERGE, GTI.LangFile.COMPARE_MERGE_HEAD_NETWORK_IPADDRESS_MSG, GTButtons.OK))
@@ -1379,7 +1379,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                 {
                     continue;
                 }
-                gridNetWork[row, GTCMBaseGrid.COL_TARGET2] = gridNetWork[row, GTCMBaseGrid.COL_TARGET1];
+                gridNetWork[row, GTCMBaseGrid.COL1_TARGET2] = gridNetWork[row, GTCMBaseGrid.COL1_TARGET1];
                 if (row == ROW_IP_ADDR)
                 {
                     using (W10_Dialog w10 = new W10_Dialog(GTI.LangFile.MENU_FILE_COMPARE_MERGE, GTI.LangFile.COMPARE_MERGE_HEAD_NETWORK_IPADDRESS_MSG, GTButtons.OK))
@@ -1530,7 +1530,7 @@ namespace GTSystemSettingTool.CompareAndMerge
         }
         private void gridNetWork_SetupEditor(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
         {
-            if ((e.Col == GTCMBaseGrid.COL_TARGET1 || e.Col == GTCMBaseGrid.COL_TARGET2) && e.Row == ROW_TIME_ZONE)
+            if ((e.Col == GTCMBaseGrid.COL1_TARGET1 || e.Col == GTCMBaseGrid.COL1_TARGET2) && e.Row == ROW_TIME_ZONE)
             {
                 ComboBox comboEditor = gridNetWork.Editor as ComboBox;
 

@@ -172,11 +172,11 @@ namespace GTSystemSettingTool.CompareAndMerge
 
             if (GTI.SiteConfig.SiteSystem != SiteConfig.eSiteSystem.MULTIPUL)
             {
-                path = GTI.SiteConfig.SiteFolder + "\\" + unitkey + LangFile.EXTENSION;
+                path = GTI.SiteConfig.SiteFolder + Path.DirectorySeparatorChar + unitkey + LangFile.EXTENSION;
             }
             else
             {
-                path = GTI.SiteConfig.SiteFolder + "\\" + mcxid + "\\" + unitkey + LangFile.EXTENSION;
+                path = GTI.SiteConfig.SiteFolder + Path.DirectorySeparatorChar + mcxid + Path.DirectorySeparatorChar + unitkey + LangFile.EXTENSION;
             }
 
             return path;
@@ -191,7 +191,7 @@ namespace GTSystemSettingTool.CompareAndMerge
         {
             // Branches are tried in order and Target1 being a live unit is tested first, so a live
             // unit's own Mode is never looked at. A pair that matches no branch, such as a mode
-            // outside NewGT, GT and Playback, stays UnitOnly.
+            // outside NewGT, GT and GH, stays UnitOnly.
             eComparetePattern pattern = eComparetePattern.UnitOnly;
 
             if (CM.Target1.TargetType == eTargetType.Unit && CM.Target2.TargetType == eTargetType.Unit)
@@ -206,7 +206,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             {
                 pattern = eComparetePattern.UnitOldGt;
             }
-            else if (CM.Target1.TargetType == eTargetType.Unit && CM.Target2.CompareData.Mode == UnitData.eMode.Playback)
+            else if (CM.Target1.TargetType == eTargetType.Unit && CM.Target2.CompareData.Mode == UnitData.eMode.GH)
             {
                 pattern = eComparetePattern.UnitGh;
             }
@@ -222,7 +222,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             {
                 pattern = eComparetePattern.FileOldGt;
             }
-            else if (CM.Target1.CompareData.Mode == UnitData.eMode.NewGT && CM.Target2.CompareData.Mode == UnitData.eMode.Playback)
+            else if (CM.Target1.CompareData.Mode == UnitData.eMode.NewGT && CM.Target2.CompareData.Mode == UnitData.eMode.GH)
             {
                 pattern = eComparetePattern.FileGh;
             }
@@ -238,23 +238,23 @@ namespace GTSystemSettingTool.CompareAndMerge
             {
                 pattern = eComparetePattern.OldGtOnly;
             }
-            else if (CM.Target1.CompareData.Mode == UnitData.eMode.GT && CM.Target2.CompareData.Mode == UnitData.eMode.Playback)
+            else if (CM.Target1.CompareData.Mode == UnitData.eMode.GT && CM.Target2.CompareData.Mode == UnitData.eMode.GH)
             {
                 pattern = eComparetePattern.OldGtGh;
             }
-            else if (CM.Target1.CompareData.Mode == UnitData.eMode.Playback && CM.Target2.TargetType == eTargetType.Unit)
+            else if (CM.Target1.CompareData.Mode == UnitData.eMode.GH && CM.Target2.TargetType == eTargetType.Unit)
             {
                 pattern = eComparetePattern.GhUnit;
             }
-            else if (CM.Target1.CompareData.Mode == UnitData.eMode.Playback && CM.Target2.CompareData.Mode == UnitData.eMode.NewGT)
+            else if (CM.Target1.CompareData.Mode == UnitData.eMode.GH && CM.Target2.CompareData.Mode == UnitData.eMode.NewGT)
             {
                 pattern = eComparetePattern.GhFile;
             }
-            else if (CM.Target1.CompareData.Mode == UnitData.eMode.Playback && CM.Target2.CompareData.Mode == UnitData.eMode.GT)
+            else if (CM.Target1.CompareData.Mode == UnitData.eMode.GH && CM.Target2.CompareData.Mode == UnitData.eMode.GT)
             {
                 pattern = eComparetePattern.GhOldGt;
             }
-            else if (CM.Target1.CompareData.Mode == UnitData.eMode.Playback && CM.Target2.CompareData.Mode == UnitData.eMode.Playback)
+            else if (CM.Target1.CompareData.Mode == UnitData.eMode.GH && CM.Target2.CompareData.Mode == UnitData.eMode.GH)
             {
                 pattern = eComparetePattern.GhOnly;
             }

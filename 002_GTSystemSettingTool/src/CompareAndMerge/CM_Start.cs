@@ -1113,7 +1113,7 @@ namespace GTSystemSettingTool.CompareAndMerge
         {
           if (GTI.SiteConfig.IsUseMcx())
           {
-            xmlfilePath = GTI.SiteConfig.SiteFolder + "\\" + GTI.LangFile.LBL_MCX + Common.LangFile.EXTENSION;
+            xmlfilePath = GTI.SiteConfig.SiteFolder + System.IO.Path.DirectorySeparatorChar + GTI.LangFile.LBL_MCX + Common.LangFile.EXTENSION;
             SelectUnitData.LoadUnitDataSaveFile(xmlfilePath);
           }
           else
@@ -1134,7 +1134,7 @@ namespace GTSystemSettingTool.CompareAndMerge
               {
                 if (mkbUseList[i])
                 {
-                  xmlfilePath = GTI.SiteConfig.SiteFolder + "\\" + GTI.LangFile.LBL_MKB + (i + 1).ToString() + Common.LangFile.EXTENSION;
+                  xmlfilePath = GTI.SiteConfig.SiteFolder + System.IO.Path.DirectorySeparatorChar + GTI.LangFile.LBL_MKB + (i + 1).ToString() + Common.LangFile.EXTENSION;
                   break;
                 }
               }
@@ -1147,7 +1147,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                 {
                   if (dmbUseList[i])
                   {
-                    xmlfilePath = GTI.SiteConfig.SiteFolder + "\\" + GTI.LangFile.LBL_DMB + (i + 1).ToString() + Common.LangFile.EXTENSION;
+                    xmlfilePath = GTI.SiteConfig.SiteFolder + System.IO.Path.DirectorySeparatorChar + GTI.LangFile.LBL_DMB + (i + 1).ToString() + Common.LangFile.EXTENSION;
                     break;
                   }
                 }
@@ -1173,7 +1173,7 @@ namespace GTSystemSettingTool.CompareAndMerge
               {
                 // Multi-site MCX data lives in a numbered subfolder: use-list index i gives folder
                 // LBL_MCX + (i + 1), so index 0 gives folder number 1.
-                xmlfilePath = GTI.SiteConfig.SiteFolder + "\\" + GTI.LangFile.LBL_MCX + (i + 1).ToString() + "\\" + "MCX.gtn";
+                xmlfilePath = GTI.SiteConfig.SiteFolder + System.IO.Path.DirectorySeparatorChar + GTI.LangFile.LBL_MCX + (i + 1).ToString() + System.IO.Path.DirectorySeparatorChar + "MCX.gtn";
                 SelectUnitData.LoadUnitDataSaveFile(xmlfilePath);
                 break;
               }

@@ -74,6 +74,24 @@ namespace GTSystemSettingTool.GUIControls {
             KeySingle_Col3,
             Free,
         }
+        // The columns of the KeySingle_Col1 layout, as the schedule (eHeaderColumn) and message
+        // (eMessageColIndex) screens name them.
+        public enum eHeaderColumn {
+            MARK = COL_CONST_UNDO,
+            KEY = COL_CONST2,
+            SETTING_1 = COL1_TARGET1,
+            HEADER_COPY_LEFT_1 = COL1_COPY_LEFT,
+            HEADER_COPY_RIGHT_2 = COL1_COPY_RIGHT,
+            SETTING_2 = COL1_TARGET2,
+        }
+        public enum eMessageColIndex {
+            Undo = COL_CONST_UNDO,
+            KeyItem = COL_CONST2,
+            LeftData = COL1_TARGET1,
+            LeftCopy = COL1_COPY_LEFT,
+            RightCopy = COL1_COPY_RIGHT,
+            RightData = COL1_TARGET2,
+        }
         public static readonly Color COLOR_NORMAL = Color.White;   //一致　
         public static readonly Color COLOR_ERR = Color.Red;  //エラー
         public static readonly Color COLOR_EMPTY = Color.DarkGray;  //該当親親貝なし
