@@ -21,12 +21,19 @@ namespace GTSystemSettingTool
         private ToolStripMenuItem menuFileOpen;
         private ToolStripMenuItem menuFileSave;
         private ToolStripMenuItem menuFileCompareMerge;
+        private ToolStripMenuItem menuFileSiteConfig;
+        private ToolStripMenuItem menuFileBackup;
         private ToolStripMenuItem menuFileExit;
         private ToolStripMenuItem menuView;
         private ToolStripMenuItem menuViewLanguage;
         private ToolStripMenuItem menuComu;
         private ToolStripMenuItem menuComuSelCom;
         private ToolStripMenuItem menuComuSelNic;
+        private ToolStripMenuItem menuComuExp;
+        private ToolStripMenuItem menuComuImp;
+        private ToolStripMenuItem menuComuImage;
+        private ToolStripMenuItem menuComuSetDate;
+        private ToolStripMenuItem menuComuSearchTerminal;
         private ToolStripMenuItem menuHelp;
         private ToolStripMenuItem menuHelpVer;
         private SplitContainer splitMain;
@@ -457,6 +464,8 @@ namespace GTSystemSettingTool
             menuFileOpen.Text = GTI.LangFile.MENU_FILE_OPEN;
             menuFileSave.Text = GTI.LangFile.MENU_FILE_SAVE;
             menuFileCompareMerge.Text = GTI.LangFile.MENU_FILE_COMPARE_MERGE;
+            menuFileSiteConfig.Text = GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL;
+            menuFileBackup.Text = GTI.LangFile.MENU_FILE_BACKUP;
             menuFileExit.Text = GTI.LangFile.MENU_FILE_EXIT;
             menuView.Text = GTI.LangFile.MENU_TITLE_VIEW;
             menuViewLanguage.Text = GTI.LangFile.MENU_VIEW_LANGUAGE;
@@ -474,6 +483,11 @@ namespace GTSystemSettingTool
             menuComu.Text = GTI.LangFile.MENU_TITLE_COMU;
             menuComuSelCom.Text = GTI.LangFile.MENU_COMU_SELCOM;
             menuComuSelNic.Text = GTI.LangFile.MENU_COMU_SELNIC;
+            menuComuExp.Text = GTI.LangFile.MENU_COMU_EXP;
+            menuComuImp.Text = GTI.LangFile.MENU_COMU_IMP;
+            menuComuImage.Text = GTI.LangFile.MENU_COM_IMAGE;
+            menuComuSetDate.Text = GTI.LangFile.MENU_COMU_SET_DATE;
+            menuComuSearchTerminal.Text = GTI.LangFile.MENU_COMU_SEARCH_TERMINAL;
             menuHelp.Text = GTI.LangFile.MENU_TITLE_HELP;
             menuHelpVer.Text = GTI.LangFile.MENU_HELP_VER;
             lblTerminalList.Text = GTI.LangFile.MAIN_TERMINAL_LIST;
@@ -543,6 +557,37 @@ namespace GTSystemSettingTool
         }
 
         /// <summary>
+        /// Changes the site configuration (FrmMain_ChangeSiteConfig). Its pages save site.xml (and
+        /// may move the site folder) themselves and clear IsConfigEdited when they do, so the site
+        /// is reloaded after the window closes.
+        /// </summary>
+        private void menuFileSiteConfig_Click(object sender, EventArgs e)
+        {
+            if (!ConfirmSave(GTI.LangFile.SAVE_MSG_ALL))
+            {
+                return;
+            }
+            using (ChangeSiteConfig.FrmMain_ChangeSiteConfig dialog = new ChangeSiteConfig.FrmMain_ChangeSiteConfig())
+            {
+                dialog.ShowDialog(this);
+            }
+            ReloadSite();
+        }
+
+        /// <summary>Copies the open site, as saved, to a new site (W19); File > Open lists it.</summary>
+        private void menuFileBackup_Click(object sender, EventArgs e)
+        {
+            if (!ConfirmSave(GTI.LangFile.SAVE_MSG_ALL))
+            {
+                return;
+            }
+            using (W19_BackupSettings dialog = new W19_BackupSettings())
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
         /// Compares two units or files and merges them (CM_Start, then the compare and merge
         /// window), and then reloads the units, whose files it may have saved.
         /// </summary>
@@ -602,6 +647,135 @@ namespace GTSystemSettingTool
             }
         }
 
+        /// <summary>Sends settings to the unit (USB) or the MCX and its units (LAN) chosen in W13.</summary>
+        private void menuComuExp_Click(object sender, EventArgs e)
+        {
+            if (!ConfirmSave(GTI.LangFile.SAVE_MSG_ALL))
+            {
+                return;
+            }
+            using (W13_SelectCommunications w13 = new W13_SelectCommunications(CommCommon.eSendType.Upload))
+            {
+                if (w13.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                if (w13.commLine == CommCommon.eCommLine.LAN)
+                {
+                    new LanComm(w13.HostIPAddr).Upload(w13.CommLanData);
+                    return;
+                }
+                using (UsbComm usb = new UsbComm(w13.CommUsbData))
+                {
+                    usb.Upload(w13.IsLink);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gets the settings of the unit (USB) or the MCX and its units (LAN) chosen in W13 into
+        /// the open site as edits, saved with the site.
+        /// </summary>
+        private void menuComuImp_Click(object sender, EventArgs e)
+        {
+            using (W13_SelectCommunications w13 = new W13_SelectCommunications(CommCommon.eSendType.DownLoad))
+            {
+                if (w13.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                if (w13.commLine == CommCommon.eCommLine.LAN)
+                {
+                    if (new LanComm(w13.HostIPAddr).Download(w13.CommLanData))
+                    {
+                        GTI.UnitDataGroup.LoadLanDownloadData();
+                        ShowTab(m_CurrentTab);
+                    }
+                    return;
+                }
+                using (UsbComm usb = new UsbComm(w13.CommUsbData))
+                {
+                    if (usb.Download(w13.IsLink))
+                    {
+                        SetDownloadData(w13.CommUsbData, usb.DownLoadData);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Puts a unit's downloaded data in place of its data, marked as edited, with its node
+        /// chosen in the tree (another MCX's units are loaded first, as a click on it does).
+        /// </summary>
+        private void SetDownloadData(CommCommon.CommUsbData usbData, UnitData data)
+        {
+            TreeNode node = treeUnits.Nodes.Find(usbData.UnitName, true).FirstOrDefault(n =>
+                string.IsNullOrEmpty(usbData.McxName) || GetMcxNode(n).Name.Equals(usbData.McxName));
+            if (node != null)
+            {
+                treeUnits.SelectedNode = node;
+            }
+            if (node == null || treeUnits.SelectedNode != node)
+            {
+                return;
+            }
+            string key = UnitDataGroup.GetUnitNameKey(usbData.UnitName);
+            data.SaveFilePath = LangFile.TMP_FILE_PATH + key + LangFile.EXTENSION;
+            data.ChangeState = UnitData.eChangeState.Editting;
+            GTI.UnitDataGroup.UnitDataDict[key] = data;
+            SetChangeMark();
+            ShowTab(m_CurrentTab);
+        }
+
+        /// <summary>Sends a standby picture (a file of the picture filter) to the unit chosen in W13 over USB.</summary>
+        private void menuComuImage_Click(object sender, EventArgs e)
+        {
+            byte[] image;
+            using (W70_FileDialog dialog = new W70_FileDialog())
+            {
+                if (dialog.ShowOpenFileDialog(W70_FileDialog.eExtension.pict) != DialogResult.OK || string.IsNullOrEmpty(dialog.FileName))
+                {
+                    return;
+                }
+                image = System.IO.File.ReadAllBytes(dialog.FileName);
+            }
+            using (W13_SelectCommunications w13 = new W13_SelectCommunications(CommCommon.eSendType.Image))
+            {
+                if (w13.ShowDialog(this) == DialogResult.OK && w13.commLine == CommCommon.eCommLine.USB)
+                {
+                    using (UsbComm usb = new UsbComm(w13.CommUsbData))
+                    {
+                        usb.SendImage(image);
+                    }
+                }
+            }
+        }
+
+        /// <summary>Gets, sets or synchronises the MCX's date and time over LAN (L01).</summary>
+        private void menuComuSetDate_Click(object sender, EventArgs e)
+        {
+            using (L01_McxDateTime dialog = new L01_McxDateTime())
+            {
+                dialog.ShowDialog(this);
+            }
+        }
+
+        /// <summary>Searches the stations on the LAN (L02) and shows what was found.</summary>
+        private void menuComuSearchTerminal_Click(object sender, EventArgs e)
+        {
+            using (L02_StaitonSearch dialog = new L02_StaitonSearch())
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                using (L03_StationSearchResult result = new L03_StationSearchResult(dialog.SearchResult))
+                {
+                    result.ShowDialog(this);
+                }
+            }
+        }
+
         private void menuHelpVer_Click(object sender, EventArgs e)
         {
             using (W07_Version dialog = new W07_Version())
@@ -620,12 +794,19 @@ namespace GTSystemSettingTool
             this.menuFileOpen = new ToolStripMenuItem(null, null, menuFileOpen_Click);
             this.menuFileSave = new ToolStripMenuItem(null, null, menuFileSave_Click);
             this.menuFileCompareMerge = new ToolStripMenuItem(null, null, menuFileCompareMerge_Click);
+            this.menuFileSiteConfig = new ToolStripMenuItem(null, null, menuFileSiteConfig_Click);
+            this.menuFileBackup = new ToolStripMenuItem(null, null, menuFileBackup_Click);
             this.menuFileExit = new ToolStripMenuItem(null, null, menuFileExit_Click);
             this.menuView = new ToolStripMenuItem();
             this.menuViewLanguage = new ToolStripMenuItem();
             this.menuComu = new ToolStripMenuItem();
             this.menuComuSelCom = new ToolStripMenuItem();
             this.menuComuSelNic = new ToolStripMenuItem();
+            this.menuComuExp = new ToolStripMenuItem(null, null, menuComuExp_Click);
+            this.menuComuImp = new ToolStripMenuItem(null, null, menuComuImp_Click);
+            this.menuComuImage = new ToolStripMenuItem(null, null, menuComuImage_Click);
+            this.menuComuSetDate = new ToolStripMenuItem(null, null, menuComuSetDate_Click);
+            this.menuComuSearchTerminal = new ToolStripMenuItem(null, null, menuComuSearchTerminal_Click);
             this.menuHelp = new ToolStripMenuItem();
             this.menuHelpVer = new ToolStripMenuItem(null, null, menuHelpVer_Click);
             this.splitMain = new SplitContainer();
@@ -638,8 +819,8 @@ namespace GTSystemSettingTool
 
             this.menuFileSave.ShortcutKeys = Keys.Control | Keys.S;
             this.menuFile.DropDownItems.AddRange(new ToolStripItem[] {
-                this.menuFileNew, this.menuFileOpen, this.menuFileSave, new ToolStripSeparator(), this.menuFileExit });
-            this.menuFile.DropDownItems.Insert(this.menuFile.DropDownItems.IndexOf(this.menuFileExit) - 1, this.menuFileCompareMerge);
+                this.menuFileNew, this.menuFileOpen, this.menuFileSave, new ToolStripSeparator(),
+                this.menuFileSiteConfig, this.menuFileBackup, this.menuFileCompareMerge, new ToolStripSeparator(), this.menuFileExit });
             foreach (Lang lang in TOOL_LANGS)
             {
                 this.menuViewLanguage.DropDownItems.Add(new ToolStripMenuItem(lang.ToString(), null, menuLanguage_Click));
@@ -652,6 +833,8 @@ namespace GTSystemSettingTool
             this.menuComuSelCom.DropDownOpening += menuComuSelCom_DropDownOpening;
             this.menuComuSelNic.DropDownItems.Add(new ToolStripMenuItem());
             this.menuComuSelNic.DropDownOpening += menuComuSelNic_DropDownOpening;
+            this.menuComu.DropDownItems.AddRange(new ToolStripItem[] {
+                this.menuComuExp, this.menuComuImp, this.menuComuImage, this.menuComuSetDate, this.menuComuSearchTerminal });
             this.menuComu.DropDownItems.AddRange(new ToolStripItem[] { this.menuComuSelCom, this.menuComuSelNic });
             this.menuHelp.DropDownItems.Add(this.menuHelpVer);
             this.menuStrip.Items.AddRange(new ToolStripItem[] { this.menuFile, this.menuView, this.menuComu, this.menuHelp });
