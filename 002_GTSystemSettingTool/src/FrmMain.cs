@@ -20,6 +20,7 @@ namespace GTSystemSettingTool
         private ToolStripMenuItem menuFileNew;
         private ToolStripMenuItem menuFileOpen;
         private ToolStripMenuItem menuFileSave;
+        private ToolStripMenuItem menuFileCompareMerge;
         private ToolStripMenuItem menuFileSiteConfig;
         private ToolStripMenuItem menuFileBackup;
         private ToolStripMenuItem menuFileExit;
@@ -462,6 +463,7 @@ namespace GTSystemSettingTool
             menuFileNew.Text = GTI.LangFile.MENU_FILE_NEW;
             menuFileOpen.Text = GTI.LangFile.MENU_FILE_OPEN;
             menuFileSave.Text = GTI.LangFile.MENU_FILE_SAVE;
+            menuFileCompareMerge.Text = GTI.LangFile.MENU_FILE_COMPARE_MERGE;
             menuFileSiteConfig.Text = GTI.LangFile.MENU_FILE_TERMINAL_ADD_DEL;
             menuFileBackup.Text = GTI.LangFile.MENU_FILE_BACKUP;
             menuFileExit.Text = GTI.LangFile.MENU_FILE_EXIT;
@@ -582,6 +584,23 @@ namespace GTSystemSettingTool
             using (W19_BackupSettings dialog = new W19_BackupSettings())
             {
                 dialog.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Compares two units or files and merges them (CM_Start, then the compare and merge
+        /// window), and then reloads the units, whose files it may have saved.
+        /// </summary>
+        private void menuFileCompareMerge_Click(object sender, EventArgs e)
+        {
+            if (ConfirmSave(GTI.LangFile.SAVE_MSG_ALL) && CompareAndMerge.MainFrm_CompareteAndMerge.SelectTargets(this))
+            {
+                using (CompareAndMerge.MainFrm_CompareteAndMerge window = new CompareAndMerge.MainFrm_CompareteAndMerge())
+                {
+                    window.ShowDialog(this);
+                }
+                LoadMcxUnits(s_McxName);
+                BuildUnitTree();
             }
         }
 
@@ -809,6 +828,7 @@ namespace GTSystemSettingTool
             this.menuFileNew = new ToolStripMenuItem(null, null, menuFileNew_Click);
             this.menuFileOpen = new ToolStripMenuItem(null, null, menuFileOpen_Click);
             this.menuFileSave = new ToolStripMenuItem(null, null, menuFileSave_Click);
+            this.menuFileCompareMerge = new ToolStripMenuItem(null, null, menuFileCompareMerge_Click);
             this.menuFileSiteConfig = new ToolStripMenuItem(null, null, menuFileSiteConfig_Click);
             this.menuFileBackup = new ToolStripMenuItem(null, null, menuFileBackup_Click);
             this.menuFileExit = new ToolStripMenuItem(null, null, menuFileExit_Click);
@@ -835,7 +855,7 @@ namespace GTSystemSettingTool
             this.menuFileSave.ShortcutKeys = Keys.Control | Keys.S;
             this.menuFile.DropDownItems.AddRange(new ToolStripItem[] {
                 this.menuFileNew, this.menuFileOpen, this.menuFileSave, new ToolStripSeparator(),
-                this.menuFileSiteConfig, this.menuFileBackup, new ToolStripSeparator(), this.menuFileExit });
+                this.menuFileSiteConfig, this.menuFileBackup, this.menuFileCompareMerge, new ToolStripSeparator(), this.menuFileExit });
             foreach (Lang lang in TOOL_LANGS)
             {
                 this.menuViewLanguage.DropDownItems.Add(new ToolStripMenuItem(lang.ToString(), null, menuLanguage_Click));
