@@ -90,11 +90,7 @@ namespace GTSystemSettingTool.Tests
         /// <summary>Opens compare and merge from the main window's File menu; the steps drive its windows.</summary>
         private static void CompareFromMainWindow(FrmMain main, WindowSteps steps)
         {
-            TestEnv.Call(main, "menuFileCompareMerge_Click", main, EventArgs.Empty);
-            if (steps.Error != null)
-            {
-                throw new Exception("Step failed", steps.Error);
-            }
+            steps.Run(() => TestEnv.Call(main, "menuFileCompareMerge_Click", main, EventArgs.Empty));
             Assert.Equal(0, steps.Left);
         }
 
@@ -256,91 +252,6 @@ namespace GTSystemSettingTool.Tests
                 TestEnv.DeleteSite(folder);
                 TestEnv.DeleteSite(dir);
             }
-        }
-    }
-
-    /// <summary>
-    /// Steps run in order, each once, on the first shown window of its type as it opens. A step
-    /// may open a modal window that a later step answers: each step runs on its own timer, as a
-    /// timer does not tick again while its tick runs.
-    /// </summary>
-    internal sealed class WindowSteps : IDisposable
-    {
-        private Timer m_Timer;
-        private readonly Queue<KeyValuePair<Type, Action<Form>>> m_Steps = new Queue<KeyValuePair<Type, Action<Form>>>();
-        private readonly DateTime m_Deadline = DateTime.Now.AddSeconds(60);
-
-        public Exception Error { get; private set; }
-
-        public int Left { get { return m_Steps.Count; } }
-
-        public WindowSteps()
-        {
-            StartTimer();
-        }
-
-        private void StartTimer()
-        {
-            m_Timer = new Timer();
-            m_Timer.Interval = 100;
-            m_Timer.Tick += (s, e) => RunStep();
-            m_Timer.Start();
-        }
-
-        public void Then<T>(Action<T> step) where T : Form
-        {
-            m_Steps.Enqueue(new KeyValuePair<Type, Action<Form>>(typeof(T), f => step((T)f)));
-        }
-
-        private void RunStep()
-        {
-            if (m_Steps.Count == 0 || Error != null)
-            {
-                return;
-            }
-            if (DateTime.Now > m_Deadline)
-            {
-                Fail(new TimeoutException("No " + m_Steps.Peek().Key.Name + " opened"));
-                return;
-            }
-            KeyValuePair<Type, Action<Form>> step = m_Steps.Peek();
-            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && step.Key.IsInstanceOfType(f));
-            if (form == null)
-            {
-                return;
-            }
-            m_Steps.Dequeue();
-            Timer timer = m_Timer;
-            timer.Stop();
-            StartTimer();
-            try
-            {
-                step.Value(form);
-            }
-            catch (Exception ex)
-            {
-                Fail(ex);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
-        /// <summary>The test fails; its modal windows are closed so that it ends.</summary>
-        private void Fail(Exception ex)
-        {
-            Error = ex;
-            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-            {
-                open.DialogResult = DialogResult.Cancel;
-            }
-        }
-
-        public void Dispose()
-        {
-            m_Timer.Stop();
-            m_Timer.Dispose();
         }
     }
 }

@@ -16,10 +16,7 @@ namespace GTSystemSettingTool.Tests
             TestEnv.Start();
             m_SiteName = GTI.SystemIni.SITENAME;
             m_Folder = SiteTests.CreateSite(TestEnv.NewSiteName(prefix), false);
-            FrmMain.LoadSite();
-            Main = new FrmMain();
-            GTI.MainForm = Main;
-            Main.Show();
+            Main = MainWindowTests.OpenMain();
         }
 
         public FrmMain Main { get; private set; }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using System.Xml;
 using C1.Win.C1FlexGrid;
@@ -18,53 +17,16 @@ namespace GTSystemSettingTool.Tests
     /// </summary>
     public class SiteConfigTests
     {
-        /// <summary>A step that failed; its window was closed so that the test ends.</summary>
-        private static Exception s_StepError;
-
-        /// <summary>Runs a step on the first shown window of type T (a modal window the code opens).</summary>
-        private static void OnShown<T>(Action<T> step) where T : Form
-        {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form != null)
-                {
-                    timer.Dispose();
-                    try
-                    {
-                        step(form);
-                    }
-                    catch (Exception ex)
-                    {
-                        s_StepError = ex;
-                        form.DialogResult = DialogResult.Abort;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
         /// <summary>Creates a site and opens it in the main window, as the program's start does.</summary>
         private static FrmMain OpenMain(string name, bool multi, out string folder)
         {
             folder = SiteTests.CreateSite(name, multi);
-            FrmMain.LoadSite();
-            FrmMain main = new FrmMain();
-            GTI.MainForm = main;
-            main.Show();
-            return main;
+            return MainWindowTests.OpenMain();
         }
 
-        private static void Menu(FrmMain main, string item)
+        private static void Menu(FrmMain main, string item, WindowSteps steps)
         {
-            s_StepError = null;
-            TestEnv.Field<ToolStripMenuItem>(main, item).PerformClick();
-            if (s_StepError != null)
-            {
-                ExceptionDispatchInfo.Capture(s_StepError).Throw();
-            }
+            steps.Run(() => TestEnv.Field<ToolStripMenuItem>(main, item).PerformClick());
         }
 
         private static C1FlexGrid Grid(FrmMain_ChangeSiteConfig window, string page, string grid)
@@ -130,15 +92,16 @@ namespace GTSystemSettingTool.Tests
             {
                 Assert.Equal(new[] { "MCX", "MKB2", "DMB/DB2", "DMB/DB3" }, UnitNames(main));
                 using (new DialogAnswers())
+                using (WindowSteps steps = new WindowSteps())
                 {
-                    OnShown<FrmMain_ChangeSiteConfig>(w =>
+                    steps.Then<FrmMain_ChangeSiteConfig>(w =>
                     {
                         C1FlexGrid grid = Grid(w, FrmMain_ChangeSiteConfig.PANEL_SINGLE, "gridDmbDb");
                         Toggle(grid, 2);
                         Toggle(grid, 4);
                         Press(w, "btnOK");
                     });
-                    Menu(main, "menuFileSiteConfig");
+                    Menu(main, "menuFileSiteConfig", steps);
                 }
                 XmlDocument xml = SiteXml(folder);
                 Assert.Equal("0", xml.SelectSingleNode("SITE/DMB2").InnerText);
@@ -154,13 +117,14 @@ namespace GTSystemSettingTool.Tests
             {
                 Assert.Equal(new[] { "MCX1", "MCX25" }, UnitNames(main));
                 using (new DialogAnswers())
+                using (WindowSteps steps = new WindowSteps())
                 {
-                    OnShown<FrmMain_ChangeSiteConfig>(w =>
+                    steps.Then<FrmMain_ChangeSiteConfig>(w =>
                     {
                         Toggle(Grid(w, FrmMain_ChangeSiteConfig.PANEL_MULTIPLE_MCX, "gridResidSection"), 2);
                         Press(w, "btnOK");
                     });
-                    Menu(main, "menuFileSiteConfig");
+                    Menu(main, "menuFileSiteConfig", steps);
                 }
                 Assert.Equal("1", SiteXml(folder).SelectSingleNode("SITE/MCX2/@use").Value);
                 Assert.Equal(new[] { "MCX1", "MCX2", "MCX25" }, UnitNames(main));
@@ -173,15 +137,16 @@ namespace GTSystemSettingTool.Tests
             WithMain("MULTI UNITS", true, (main, folder) =>
             {
                 using (new DialogAnswers())
+                using (WindowSteps steps = new WindowSteps())
                 {
-                    OnShown<FrmMain_ChangeSiteConfig>(w =>
+                    steps.Then<FrmMain_ChangeSiteConfig>(w =>
                     {
                         TestEnv.Field<ToolStripMenuItem>(w, "menuTerminal").PerformClick();
                         // MCX1 has no extension controller: the page clears the locked rows on each change.
                         Toggle(Grid(w, FrmMain_ChangeSiteConfig.PANEL_MULTIPLE_OTHER, "gridDmbDb"), 3);
                         Press(w, "btnOK");
                     });
-                    Menu(main, "menuFileSiteConfig");
+                    Menu(main, "menuFileSiteConfig", steps);
                 }
                 Assert.Equal("1", SiteXml(folder).SelectSingleNode("SITE/MCX1/DMB4").InnerText);
                 TreeNode mcx1 = TestEnv.Field<TreeView>(main, "treeUnits").Nodes[0];
@@ -197,15 +162,16 @@ namespace GTSystemSettingTool.Tests
             WithMain("OLD NAME", false, (main, folder) =>
             {
                 using (DialogAnswers answers = new DialogAnswers())
+                using (WindowSteps steps = new WindowSteps())
                 {
-                    OnShown<FrmMain_ChangeSiteConfig>(w =>
+                    steps.Then<FrmMain_ChangeSiteConfig>(w =>
                     {
                         TestEnv.Field<ToolStripMenuItem>(w, "menuSiteName").PerformClick();
                         Panel panel = TestEnv.Field<Dictionary<string, Panel>>(w, "m_ConfigPages")[FrmMain_ChangeSiteConfig.PANEL_MULTIPLE_SITENAME];
                         TestEnv.Field<TextBox>(panel.Controls[0], "txtSiteName").Text = name;
                         Press(w, "btnOK");
                     });
-                    Menu(main, "menuFileSiteConfig");
+                    Menu(main, "menuFileSiteConfig", steps);
                     // Only the rename asks to save: the unit page was left unedited.
                     Assert.Equal(1, answers.Texts.Count);
                 }
@@ -227,8 +193,9 @@ namespace GTSystemSettingTool.Tests
                 object lastUnit = null;
                 bool keptOpen = false;
                 using (DialogAnswers answers = new DialogAnswers())
+                using (WindowSteps steps = new WindowSteps())
                 {
-                    OnShown<FrmMain_ChangeSiteConfig>(w =>
+                    steps.Then<FrmMain_ChangeSiteConfig>(w =>
                     {
                         C1FlexGrid dmb = Grid(w, FrmMain_ChangeSiteConfig.PANEL_SINGLE, "gridDmbDb");
                         C1FlexGrid mkb = Grid(w, FrmMain_ChangeSiteConfig.PANEL_SINGLE, "gridMkb");
@@ -242,7 +209,7 @@ namespace GTSystemSettingTool.Tests
                         keptOpen = w.Visible;
                         Press(w, "btnCancel");
                     });
-                    Menu(main, "menuFileSiteConfig");
+                    Menu(main, "menuFileSiteConfig", steps);
                     Assert.Contains(answers.Texts, t => t.Contains(GTI.LangFile.ERR_TERMINAL_NUMBER));
                 }
                 Assert.Equal(true, lastUnit);
@@ -260,20 +227,21 @@ namespace GTSystemSettingTool.Tests
             WithMain("ORIGINAL", false, (main, folder) =>
             {
                 using (new DialogAnswers())
+                using (WindowSteps steps = new WindowSteps())
                 {
-                    OnShown<W19_BackupSettings>(w =>
+                    steps.Then<W19_BackupSettings>(w =>
                     {
                         TestEnv.Field<TextBox>(w, "txtSiteName").Text = name;
                         Press(w, "btnOK");
                     });
-                    Menu(main, "menuFileBackup");
-                    OnShown<S01_SiteSelect>(w =>
+                    Menu(main, "menuFileBackup", steps);
+                    steps.Then<S01_SiteSelect>(w =>
                     {
                         ComboBox sites = TestEnv.Field<ComboBox>(w, "cmbSiteSelect");
                         sites.SelectedItem = sites.Items.Cast<SiteConfig.SiteData>().Single(s => s.dirName == name);
                         Press(w, "btnOK");
                     });
-                    Menu(main, "menuFileOpen");
+                    Menu(main, "menuFileOpen", steps);
                 }
                 Assert.Equal(copy, GTI.SiteConfig.SiteFolder);
                 Assert.Equal(name, GTI.SiteConfig.SiteName);
@@ -289,13 +257,14 @@ namespace GTSystemSettingTool.Tests
             WithMain("NO NAME", false, (main, folder) =>
             {
                 using (DialogAnswers answers = new DialogAnswers())
+                using (WindowSteps steps = new WindowSteps())
                 {
-                    OnShown<W19_BackupSettings>(w =>
+                    steps.Then<W19_BackupSettings>(w =>
                     {
                         TestEnv.Field<TextBox>(w, "txtSiteName").Text = "/ /";
                         Press(w, "btnOK");
                     });
-                    Menu(main, "menuFileBackup");
+                    Menu(main, "menuFileBackup", steps);
                     Assert.Contains(answers.Texts, t => t.Contains(GTI.LangFile.ERR_BACKUP));
                 }
                 Assert.Equal(folder, GTI.SiteConfig.SiteFolder);
