@@ -483,6 +483,13 @@ namespace GTSystemSettingTool
             menuComu.Text = GTI.LangFile.MENU_TITLE_COMU;
             menuComuSelCom.Text = GTI.LangFile.MENU_COMU_SELCOM;
             menuComuSelNic.Text = GTI.LangFile.MENU_COMU_SELNIC;
+            string[] comTexts = {
+                GTI.LangFile.MENU_COMU_COM1, GTI.LangFile.MENU_COMU_COM2, GTI.LangFile.MENU_COMU_COM3, GTI.LangFile.MENU_COMU_COM4,
+                GTI.LangFile.MENU_COMU_COM5, GTI.LangFile.MENU_COMU_COM6, GTI.LangFile.MENU_COMU_COM7 };
+            for (int i = 0; i < comTexts.Length; i++)
+            {
+                menuComuSelCom.DropDownItems[i].Text = comTexts[i];
+            }
             menuComuExp.Text = GTI.LangFile.MENU_COMU_EXP;
             menuComuImp.Text = GTI.LangFile.MENU_COMU_IMP;
             menuComuImage.Text = GTI.LangFile.MENU_COM_IMAGE;
@@ -863,7 +870,7 @@ namespace GTSystemSettingTool
             this.menuView.DropDownItems.Add(this.menuViewLanguage);
             for (int i = 1; i <= 7; i++)
             {
-                this.menuComuSelCom.DropDownItems.Add(new ToolStripMenuItem("COM" + i, null, menuComPort_Click));
+                this.menuComuSelCom.DropDownItems.Add(new ToolStripMenuItem(null, null, menuComPort_Click));
             }
             this.menuComuSelCom.DropDownOpening += menuComuSelCom_DropDownOpening;
             this.menuComuSelNic.DropDownItems.Add(new ToolStripMenuItem());

@@ -16,6 +16,12 @@ namespace GTSystemSettingTool
         /// <summary>Rows of the unit's own building.</summary>
         protected static readonly Color COLOR_SELFID = Color.LightCyan;
 
+        /// <summary>A tab taller or wider than the main window scrolls (the tabs' designers set AutoScrollMargin).</summary>
+        public T00_TabWindowBase()
+        {
+            this.AutoScroll = true;
+        }
+
         /// <summary>
         /// The default hooks do nothing, and the bool ones return true, so a tab that does not
         /// override one passes that step.

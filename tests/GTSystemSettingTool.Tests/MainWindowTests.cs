@@ -173,6 +173,36 @@ namespace GTSystemSettingTool.Tests
         }
 
         [Fact]
+        public void GridWithMoreRowsThanFitIsAsWideAsItsColumnsAndScrollBar()
+        {
+            using (MainWindowSite site = new MainWindowSite("GRID"))
+            {
+                Select(site.Main, "MCX", 7);
+                DataGridView grid = TestEnv.Field<DataGridView>(site.Main.GetTabWindow("tab_BuildingInfo"), "gtGridBuildInfo");
+
+                int columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width);
+                Assert.True(grid.DisplayedRowCount(false) < grid.RowCount);
+                Assert.Equal(columns + SystemInformation.VerticalScrollBarWidth + 3, grid.Width);
+            }
+        }
+
+        [Fact]
+        public void TabTallerThanTheWindowScrollsToItsLastControl()
+        {
+            using (MainWindowSite site = new MainWindowSite("SCROLL"))
+            {
+                Select(site.Main, "MCX", 4);
+                T00_TabWindowBase lift = site.Main.GetTabWindow("tab_List1");
+                Button check = TestEnv.Field<Button>(lift, "btnConnect");
+
+                lift.ScrollControlIntoView(check.Parent);       // its group, the tab's lowest control
+
+                Assert.True(lift.VerticalScroll.Visible);
+                Assert.True(lift.ClientRectangle.Contains(lift.RectangleToClient(check.RectangleToScreen(check.ClientRectangle))));
+            }
+        }
+
+        [Fact]
         public void ChosenToolLanguageIsShownAndKept()
         {
             TestEnv.Start();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 using GTSystemSettingTool.Common;
@@ -98,7 +99,7 @@ namespace GTSystemSettingTool.GUIControls
         /// </summary>
         private void SetAutoSize() {
             // 幅 = 表示列の幅の合計 ＋ 垂直スクロールバー幅
-            this.Width = this.Columns.GetColumnsWidth(DataGridViewElementStates.Visible);
+            this.Width = this.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width);  // Mono's GetColumnsWidth gives 0
 
             // The scrollbar width and margin are added only while the bar is shown.
             if (this.VerticalScrollBar.Visible) {
