@@ -624,11 +624,11 @@ namespace CommLib
                 byte[] sendRaw = LanPacket.CreateRawPacket(p.Cmd, p.SessionId);
                 WriteLog(string.Format("CreateRawPacket:{0} , Session ID:{1}", p.Cmd, p.SessionId.ToString()));
                 m_ReceivePackQue.Clear();
+                m_SearchIdList.Clear();
                 for (int SendCount = 0; SendCount <= MAX_SEND_COUNT; SendCount++)
                 {
                     m_UdpSendClient.Send(sendRaw, sendRaw.Length, m_UdpHostEndPt);
                     WriteLog(string.Format("Send Command:{0}, HostIPAddr:{1}", p.Cmd, m_UdpHostEndPt.ToString()));
-                    m_SearchIdList.Clear();
                     eCall = UdpTerminalSearchReceive();
                     m_ProgCount++;
                     ProgCount((int)((m_ProgCount / m_MaxProgCount) * 50));
@@ -958,7 +958,7 @@ namespace CommLib
                         ProgFileTrans(++count, countMax);
                         Thread.Sleep(10);
                         fileName = Path.GetFileName(path);
-                        using (downloaFile = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                        using (downloaFile = new FileStream(path, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
                         { 
                             m_Sftp.DownloadFile(fileName, downloaFile);
                             WriteLog(string.Format("[GET FILE ({2}/{3}) ] GetFile:{0} ---> {1} ",fileName,path, count, countMax));
@@ -1075,7 +1075,7 @@ namespace CommLib
                     string fileName = Path.GetFileName(localFilePath);
                     m_Sftp.ChangeDirectory(fromHostDir);
                     WriteLog(string.Format("[CHG PATH ] ChangeDirectory:{0}", fromHostDir));
-                    using (downloaFile = new FileStream(localFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                    using (downloaFile = new FileStream(localFilePath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
                     {
                         m_Sftp.DownloadFile(fileName, downloaFile);
                         WriteLog(string.Format("[GET FILE ] GetFile:{0} ---> {1} ", fileName, localFilePath ));
