@@ -120,7 +120,10 @@ namespace CommLib {
             m_Comm.DiscardInBuffer();
             m_Comm.DiscardOutBuffer();
             m_KillRecvThread = false;
-            m_ThRecv.Start();
+            if (!m_ThRecv.IsAlive)
+            {
+                m_ThRecv.Start();
+            }
         }
 
         private static readonly bool IS_MONO = Type.GetType("Mono.Runtime") != null;
@@ -296,6 +299,7 @@ namespace CommLib {
             {
                 m_RwCounter = 0;
             }
+            int waitTime = timeout;
 
             Packet recvPack;
             while (true)
@@ -320,13 +324,17 @@ namespace CommLib {
                         return true;
                     }
                 }
-                // Only the head is dropped per signal. Since the event auto-resets, several
-                // packets queued in one burst may leave later ones unchecked until the next Set.
+                // Only the head is dropped per pass. If more packets remain queued, the event is
+                // signalled again so they are checked without waiting for the next Set.
                 m_RecvPacketQ.Dequeue();	//該当しなかったら余分なID応答なので捨てる
                 WriteLog("Delete:" + recvPack.Cmd);	//捨てたデータのID表示										
+                if (m_RecvPacketQ.Count > 0)
+                {
+                    m_PacketReceiveEvent.Set();
+                }
                 // The wait shrinks by the time spent since the first wait began, so replies that
                 // don't match cannot stretch the total wait indefinitely.
-                timeout = timeout - (int)((DateTime.Now - t1).TotalMilliseconds);
+                timeout = waitTime - (int)((DateTime.Now - t1).TotalMilliseconds);
                 // WaitOne throws on a negative timeout other than -1. Clamping to 0 turns the next
                 // wait into a single poll, which then ends the loop if nothing is pending.
                 if (timeout < 0)
@@ -344,11 +352,12 @@ namespace CommLib {
         private void WriteComm(byte[] packet)
         {
             int timeout = 1000;
+            bool bret = false;
             try
             {
                 // Writes come from the caller's thread, the receive thread (ACK/NAK) and the error
                 // handler. The mutex keeps one frame's bytes from interleaving with another's.
-                bool bret = m_MutexForSend.WaitOne(timeout, false);
+                bret = m_MutexForSend.WaitOne(timeout, false);
                 if (bret == false)
                 {
                     throw new Exception("Send Timeout.");
@@ -366,7 +375,10 @@ namespace CommLib {
             }
             finally
             {
-                m_MutexForSend.ReleaseMutex();
+                if (bret)
+                {
+                    m_MutexForSend.ReleaseMutex();
+                }
             }
         }
 
@@ -467,6 +479,8 @@ namespace CommLib {
                         {
                             WriteLog("Next Data Receive Timeout.");
                             SendResponse(false);
+                            m_OnePacketBuffer.Clear();
+                            m_bCalcBCC = false;
                         }
                     }
                 }
@@ -474,6 +488,7 @@ namespace CommLib {
                 {
                     WriteLog("!!! Serial comm Exception !!!");
                     WriteLog(ex.ToString());
+                    m_RxDReceiveEvent.WaitOne(DATA_WAIT_TIME, false);
                 }
             }
         }
