@@ -57,9 +57,9 @@ namespace CommLib
             KeyKind = int.Parse(split[1]);
             KeyPassword = split[2];
 
-            // The offset skips three fields plus three separators; for "00;1;ABC123;;" n is
-            // 2+1+6+3=12, so the note starts after the fourth ';' is left in, giving ";" here.
-            int n = split[0].Length + split[1].Length + split[2].Length + 3;
+            // The offset skips three fields, the empty fourth field and four separators; for
+            // "00;1;ABC123;;" n is 2+1+6+4=13, so the note starts after the fourth ';', giving "" here.
+            int n = split[0].Length + split[1].Length + split[2].Length + 4;
             // Everything after the offset is taken verbatim, so a note that itself contains ';' is
             // kept whole instead of being split.
             if (string.IsNullOrEmpty(data.Substring(n)))

@@ -184,6 +184,12 @@ namespace GTUnitStandIn
         {
             List<KeyValuePair<string, string>> values = Values(answer);
             string key = string.Empty;
+            if (answer == "KA2")
+            {
+                // A key's reply has an empty field between the pattern and the note.
+                string[] fields = data.Split(new[] { ';' }, 4);
+                data = string.Join(";", fields.Take(3)) + ";;" + ((fields.Length > 3) ? fields[3] : string.Empty);
+            }
             if (KEYED.Contains(answer))
             {
                 key = data.Split(';')[0];

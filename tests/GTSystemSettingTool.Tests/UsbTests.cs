@@ -81,6 +81,7 @@ namespace GTSystemSettingTool.Tests
             data.OpeTimer = 37;
             data.DispMessage = "WELCOME";
             data.Residence[0] = new ResidenceInfo(12, "0101", "SMITH", 0, 2, new[] { "", "", "", "" });
+            data.AccCode[0] = new AccessCode("123456", AccessCode.PIN, "GATE");
             data.ChangeState = UnitData.eChangeState.Editting;
 
             // The edits are saved (the save question is answered Yes), then sent.
@@ -96,6 +97,8 @@ namespace GTSystemSettingTool.Tests
             ResidenceInfo smith = got.Residence.Single(r => r.ID == 12);
             Assert.Equal("0101", smith.RoomNo);
             Assert.Equal(2, smith.QuickList);
+            Assert.Equal("123456", got.AccCode[0].AccCode);
+            Assert.Equal("GATE", got.AccCode[0].Note);
             Assert.Equal(UnitData.eChangeState.Editting, got.ChangeState);
         }
 
