@@ -48,14 +48,15 @@ namespace CommLib
             // The first two fields are required; the table versions follow only on some terminals.
             UnitName = split[0];
             Version = split[1];
-            // When more than two fields arrive, fields 2 and 3 are both read, so exactly three
-            // fields would throw IndexOutOfRangeException.
+            // When more than two fields arrive, field 2 is read; field 3 is read only when it
+            // is present.
             if (split.Length > 2)
             {
                 // Blank or whitespace-only table versions become string.Empty; with two fields
                 // both stay null.
                 NsVersion = (string.IsNullOrEmpty(split[2]) || string.IsNullOrWhiteSpace(split[2])) ? string.Empty : split[2];
-                VbVersion = (string.IsNullOrEmpty(split[3]) || string.IsNullOrWhiteSpace(split[3])) ? string.Empty : split[3];
+                if (split.Length > 3)
+                    VbVersion = (string.IsNullOrEmpty(split[3]) || string.IsNullOrWhiteSpace(split[3])) ? string.Empty : split[3];
             }
         }
     }
