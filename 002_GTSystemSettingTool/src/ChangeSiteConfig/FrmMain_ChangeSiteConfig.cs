@@ -70,7 +70,8 @@ namespace GTSystemSettingTool.ChangeSiteConfig
             InitConfigDisplay();
 
             // A multi-site system opens on the controller page and a single site on its only page.
-            // menuSiteName keeps whatever state it had before.
+            // menuSiteName is enabled on every showing.
+            this.menuSiteName.Enabled = true;
             if (GTSystemSettingTool.GTI.SiteConfig.SiteSystem == GTSystemSettingTool.Common.SiteConfig.eSiteSystem.MULTIPUL)
             {
                 // Load multiple site config
