@@ -177,6 +177,7 @@ namespace GTSystemSettingTool
             {
                 W09_Error.Show(GTI.LangFile.ERR_SETTING_FILE_OPEN);
                 Common.Log.Write("Upload File Open Err", Common.Log.eLogType.Err, ex.ToString());
+                return false;
             }
 
             Common.Log.Write("start Export ------------------------------>");
