@@ -104,7 +104,7 @@ namespace GTSystemSettingTool.Common
             get
             {
                 // There is only a getter, so the array itself can't be swapped. Its elements can
-                // still be changed in place, and a Clone copy shares the same array.
+                // still be changed in place; a Clone copy gets its own array.
                 return this.m_Link;
             }
         }
@@ -212,8 +212,8 @@ namespace GTSystemSettingTool.Common
             this.CallBtn = callBtn;
             this.QuickList = quicklist;
 
-            // The array is stored as given, with no copy and no length check. Clone also shares it
-            // with the copy.
+            // The array is stored as given, with no copy and no length check. Clone gives the copy
+            // its own array.
             this.m_Link = link;
         }
 
@@ -284,7 +284,12 @@ namespace GTSystemSettingTool.Common
         public ResidenceInfo Clone()
         {
             // 情報をそのままコピーする
-            return (ResidenceInfo)this.MemberwiseClone();
+            ResidenceInfo copy = (ResidenceInfo)this.MemberwiseClone();
+            if (this.m_Link != null)
+            {
+                copy.m_Link = (string[])this.m_Link.Clone();
+            }
+            return copy;
         }
     }
 
