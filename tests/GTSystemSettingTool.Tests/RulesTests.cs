@@ -102,15 +102,19 @@ namespace GTSystemSettingTool.Tests
             string saved = File.ReadAllText(SystemIni.INI_FILE_PATH);
             try
             {
-                File.WriteAllText(SystemIni.INI_FILE_PATH, saved.Replace("OPETIMER:", "OPETIMER:5\nX:"));
-                SystemIni ini = new SystemIni();
-                using (DialogAnswers dialogs = new DialogAnswers())
+                // Out of range, and not a number
+                foreach (string timer in new[] { "5", "x" })
                 {
-                    ini.LoadIni();
-                    Assert.Equal(new[] { GTI.LangFile.FILEREADERR_MSG }, dialogs.Texts);
+                    File.WriteAllText(SystemIni.INI_FILE_PATH, saved.Replace("OPETIMER:", "OPETIMER:" + timer + "\nX:"));
+                    SystemIni ini = new SystemIni();
+                    using (DialogAnswers dialogs = new DialogAnswers())
+                    {
+                        ini.LoadIni();
+                        Assert.Equal(new[] { GTI.LangFile.FILEREADERR_MSG }, dialogs.Texts);
+                    }
+                    Assert.Equal(15, ini.OPETIMER);
+                    Assert.Equal(File.ReadAllText(Path.Combine(Program.AppPath, "system.ini")), File.ReadAllText(SystemIni.INI_FILE_PATH));
                 }
-                Assert.Equal(15, ini.OPETIMER);
-                Assert.Equal(File.ReadAllText(Path.Combine(Program.AppPath, "system.ini")), File.ReadAllText(SystemIni.INI_FILE_PATH));
             }
             finally
             {

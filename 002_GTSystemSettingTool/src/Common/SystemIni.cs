@@ -268,9 +268,14 @@ namespace GTSystemSettingTool.Common
                                 }
                                 else if (pi.PropertyType == typeof(int))
                                 {
-                                    // A non-numeric value throws here and ends the load through
-                                    // the catch below, so the default reset is never reached.
-                                    iniValue = int.Parse(line[1]);
+                                    // A non-numeric value becomes -1, which CheckLangMode rejects
+                                    // for the timers and the scroll speed, so the defaults are restored.
+                                    int parsed;
+                                    if (!int.TryParse(line[1], out parsed))
+                                    {
+                                        parsed = -1;
+                                    }
+                                    iniValue = parsed;
                                 }
                                 else if(pi.PropertyType == typeof(string))
                                 {
