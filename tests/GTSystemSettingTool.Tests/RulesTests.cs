@@ -29,6 +29,8 @@ namespace GTSystemSettingTool.Tests
             Assert.True(unit.CheckIPAddress("192.168.1.51", UnitData.eIpAddressType.Ip));
             Assert.False(unit.CheckIPAddress("0.0.0.1", UnitData.eIpAddressType.Ip));
             Assert.False(unit.CheckIPAddress("192.168.1", UnitData.eIpAddressType.Ip));
+            Assert.True(unit.CheckSubNetMask("255.255.255.252"));
+            Assert.False(unit.CheckSubNetMask("255.0.255.0"));
             Assert.True(unit.CheckProtNo("51000"));
             Assert.False(unit.CheckProtNo("22"));
             Assert.False(unit.CheckCallTimer("29"));

@@ -1649,7 +1649,7 @@ namespace GTSystemSettingTool.Common
                 y >>= (int)1;
             }
 
-            if (y > 4294967292)
+            if (x > 4294967292)
             {
                 return false;
             }
