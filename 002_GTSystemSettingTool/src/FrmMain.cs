@@ -748,15 +748,7 @@ namespace GTSystemSettingTool
                     return;
                 }
             }
-            Dictionary<string, UnitData> siteData = new Dictionary<string, UnitData>(GTI.UnitDataGroup.UnitDataDict);
             GTI.UnitDataGroup.LoadLanDownloadData();
-            foreach (KeyValuePair<string, UnitData> unit in siteData)
-            {
-                if (GTI.UnitDataGroup.UnitDataDict[unit.Key] == null)
-                {
-                    GTI.UnitDataGroup.UnitDataDict[unit.Key] = unit.Value;
-                }
-            }
             TreeNodeCollection nodes = (GTI.SiteConfig.SiteSystem == SiteConfig.eSiteSystem.MULTIPUL) ?
                 treeUnits.Nodes[s_McxName].Nodes : treeUnits.Nodes;
             foreach (TreeNode node in nodes.Cast<TreeNode>().Concat(treeUnits.Nodes.Find(s_McxName, false)))

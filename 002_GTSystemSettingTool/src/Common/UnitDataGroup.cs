@@ -138,8 +138,8 @@ namespace GTSystemSettingTool.Common
         public void LoadLanDownloadData()
         {
             string strFileName = string.Empty;
-            // After this loop, a unit with no downloaded file has a null entry in UnitDataDict
-            // instead of its previous data.
+            // After this loop, a unit with no downloaded file keeps its previous data in
+            // UnitDataDict.
             for (int i = 0; i < MAX_TERMINAL_NUM; i++)
             {
                 strFileName = LangFile.TMP_FILE_PATH + UNIT_NAME[i] + LangFile.EXTENSION;
@@ -153,8 +153,8 @@ namespace GTSystemSettingTool.Common
                 }
                 else
                 {
-                    // nullへ初期化
-                    this.UnitDataDict[UNIT_NAME[i]] = null;
+                    // 既存のデータを保持する
+                    continue;
                 }
             }
         }
