@@ -1437,6 +1437,7 @@ namespace GTSystemSettingTool.CompareAndMerge
         {
             // Copies the right side's eight data cells into the left side of the same row. Each
             // assignment raises CellChanged.
+            bool wasEmpty = string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridResidence.GetData(row, COL_TARGET1_REGISTNO)));
             this.gridResidence[row, COL_TARGET1_ROOMNO] = this.gridResidence[row, COL_TARGET2_ROOMNO];
             this.gridResidence[row, COL_TARGET1_RESIDNAME] = this.gridResidence[row, COL_TARGET2_RESIDNAME];
             this.gridResidence[row, COL_TARGET1_CALLBTN] = this.gridResidence[row, COL_TARGET2_CALLBTN];
@@ -1450,7 +1451,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             // is overwritten together.
             if (!isAll)
             {
-                if (!string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridResidence.GetData(row, COL_TARGET1_REGISTNO))))
+                if (!wasEmpty)
                 {
                     return;
                 }
@@ -1472,6 +1473,7 @@ namespace GTSystemSettingTool.CompareAndMerge
         private void CopyToRight(int row, bool isAll)
         {
             // Mirror of CopyToLeft, copying the left side into the right.
+            bool wasEmpty = string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridResidence.GetData(row, COL_TARGET2_REGISTNO)));
             this.gridResidence[row, COL_TARGET2_ROOMNO] = this.gridResidence[row, COL_TARGET1_ROOMNO];
             this.gridResidence[row, COL_TARGET2_RESIDNAME] = this.gridResidence[row, COL_TARGET1_RESIDNAME];
             this.gridResidence[row, COL_TARGET2_CALLBTN] = this.gridResidence[row, COL_TARGET1_CALLBTN];
@@ -1482,7 +1484,7 @@ namespace GTSystemSettingTool.CompareAndMerge
             this.gridResidence[row, COL_TARGET2_LINK_ID4] = this.gridResidence[row, COL_TARGET1_LINK_ID4];
             if (!isAll)
             {
-                if (!string.IsNullOrEmpty(CM_Common.GetStringValue(this.gridResidence.GetData(row, COL_TARGET2_REGISTNO))))
+                if (!wasEmpty)
                 {
                     return;
                 }
@@ -2048,14 +2050,14 @@ namespace GTSystemSettingTool.CompareAndMerge
                 {
                     cell = this.gridResidence.GetCellRange(i, COL_TARGET1_LINK_ID1 + j);
                     object data = this.gridResidence.GetData(i, COL_TARGET1_LINK_ID1 + j);
-                    if (!checkRengLinkId(data.ToString()))
+                    if (!checkRengLinkId(CM_Common.GetStringValue(data)))
                     {
                         retVal = true;
                         cell.Style = this.gridResidence.Styles[STYLE_ERR];
                     }
                     cell = this.gridResidence.GetCellRange(i, COL_TARGET2_LINK_ID1 + j);
                     data = this.gridResidence.GetData(i, COL_TARGET2_LINK_ID1 + j);
-                    if (!checkRengLinkId(data.ToString()))
+                    if (!checkRengLinkId(CM_Common.GetStringValue(data)))
                     {
                         retVal = true;
                         cell.Style = this.gridResidence.Styles[STYLE_ERR];
