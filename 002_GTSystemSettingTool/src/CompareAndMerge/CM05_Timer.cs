@@ -604,8 +604,8 @@ namespace GTSystemSettingTool.CompareAndMerge
         {
             int col = this.gridTimer.Col;
             int row = this.gridTimer.Row;
-            if (this.gridTimer.Rows[row].AllowEditing
-                && (row > ROW_ITEM_OPETIMER - 1))
+            if ((row > ROW_ITEM_OPETIMER - 1)
+                && this.gridTimer.Rows[row].AllowEditing)
             {
                 if (col == COL1_TARGET1 || col == COL1_TARGET2)
                 {
@@ -636,8 +636,8 @@ namespace GTSystemSettingTool.CompareAndMerge
         {
             int col = this.gridTimer.Col;
             int row = this.gridTimer.Row;
-            if (this.gridTimer.Rows[row].AllowEditing
-                && (row > ROW_ITEM_OPETIMER - 1))
+            if ((row > ROW_ITEM_OPETIMER - 1)
+                && this.gridTimer.Rows[row].AllowEditing)
             {
                 if (col == COL1_TARGET1 || col == COL1_TARGET2)
                 {
