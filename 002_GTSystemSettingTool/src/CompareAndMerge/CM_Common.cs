@@ -478,7 +478,7 @@ namespace GTSystemSettingTool.CompareAndMerge
                 case eComparetePattern.GhFile:
                     if (string.IsNullOrEmpty(CM.Target2.UnitKey))
                     {
-                        result = eCompareteMenuType.OldGt;
+                        result = eCompareteMenuType.Gh;
                     }
                     else if (CM.Target2.UnitKey.Contains(GTI.LangFile.LBL_MCX))
                     {
