@@ -848,7 +848,7 @@ namespace GTSystemSettingTool.CompareAndMerge
 
         int j = 0;
         // 2012-08-26 Chg 加工に従ってiを修正
-        for (j = 0; j < arrayMkbUseList.Length && j <= mkbRadios.Count; j++)
+        for (j = 0; j < arrayMkbUseList.Length && j + 1 < mkbRadios.Count; j++)
         {
           mkbRadios[j+1].Enabled = arrayMkbUseList[j];
           mkbTexts[j+1].Enabled = mkbRadios[j+1].Enabled;
@@ -859,7 +859,7 @@ namespace GTSystemSettingTool.CompareAndMerge
         dmbTexts[0].Enabled = false;
         // Same one-place shift for entrances: entry j drives DMB j + 1, and DMB1 stays disabled in
         // this branch.
-        for (j = 0; j < arrayDmbUseList.Length && j <= dmbRadios.Count; j++)
+        for (j = 0; j < arrayDmbUseList.Length && j + 1 < dmbRadios.Count; j++)
         {
           dmbRadios[j+1].Enabled = arrayDmbUseList[j];
           dmbTexts[j+1].Enabled = dmbRadios[j+1].Enabled;
