@@ -419,6 +419,7 @@ namespace GTSystemSettingTool
 			List<string> files = new List<string>();
 
 			dirs.AddRange( Directory.GetDirectories( dirPath, "*", SearchOption.AllDirectories ) );
+			dirs.Sort( delegate( string a, string b ) { return b.Length.CompareTo( a.Length ); } );
 			// The root is added last, so its subfolders are handled before the root itself is
 			// deleted.
 			dirs.Add( dirPath );
