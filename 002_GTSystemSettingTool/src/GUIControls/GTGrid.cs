@@ -131,9 +131,10 @@ namespace GTSystemSettingTool.GUIControls
                 // because those cells hold a bool or a list item, not free text.
                 foreach (DataGridViewCell cell in this.SelectedCells) {
                     // チェックボタンの場合
-                    if ((this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colCall", ""))) ||
+                    if (!(this.Columns[cell.ColumnIndex] is GTGridTextBoxColumn) &&
+                            ((this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colCall", ""))) ||
                             (this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colCallForward", ""))) ||
-                            (this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colEmergency", "")))) {
+                            (this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colEmergency", ""))))) {
                         if (cell.Visible && cell.ReadOnly == false) {
                             cell.Value = false;
                         }
@@ -197,7 +198,14 @@ namespace GTSystemSettingTool.GUIControls
                 // 選択しているセルを空にする
                 foreach (DataGridViewCell cell in this.SelectedCells) {
                     if (!cell.ReadOnly) {
-                        cell.Value = "";
+                        if (this.Columns[cell.ColumnIndex] is GTGridCheckBoxColumn) {
+                            cell.Value = false;
+                        } else if ((this.Columns[cell.ColumnIndex] is GTGridComboBoxColumn) &&
+                                this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colKind", ""))) {
+                            cell.Value = GTI.LangFile.ACCESSCODE_PIN_CODE;
+                        } else {
+                            cell.Value = "";
+                        }
                     }
                 }
 
@@ -332,6 +340,7 @@ namespace GTSystemSettingTool.GUIControls
 
                             // 変更不可の場合は貼り付けない
                             if (columnTextBox.ReadOnly || this[colIndex, dataRow].ReadOnly) {
+                                colIndex++;
                                 continue;
                             }
 
@@ -408,7 +417,7 @@ namespace GTSystemSettingTool.GUIControls
                             if (CommonFunc.CheckMaxByteLength(strContent2, 0, iMaxLength) == false) {
 
                                 // The length check runs on the filtered text, and the value is
-                                // then cut to its first iMaxLength characters. Like the character
+                                // then shortened from the end until it fits. Like the character
                                 // prompt, this one asks at most once per paste.
                                 if (bIllegalLengthMsgFlag == false) {
 
@@ -424,7 +433,9 @@ namespace GTSystemSettingTool.GUIControls
                                 }
 
                                 // 切り出し
-                                strContent2 = strContent2.Substring(0, iMaxLength);
+                                while (strContent2.Length > 0 && CommonFunc.CheckMaxByteLength(strContent2, 0, iMaxLength) == false) {
+                                    strContent2 = strContent2.Substring(0, strContent2.Length - 1);
+                                }
                             }
 
                             // 全ての規則に沿っている場合は貼り付ける
@@ -562,15 +573,16 @@ namespace GTSystemSettingTool.GUIControls
 
                 for (int row = 0; row < clipbordLines.Length; row++) {
 
+                    bool bFirstCol = true;
                     for (int col = 0; col < clipbordLines[row].Length; col++) {
 
                         // 変更不可エリアの列リストに存在しない場合
                         if (ignoreColClipboardList.Contains(col) == false) {
-                            clipbordContent +=  clipbordLines[row][col];
-
-                            if (col < clipbordLines[row].Length - 1) {
+                            if (!bFirstCol) {
                                 clipbordContent += "\t";
                             }
+                            clipbordContent +=  clipbordLines[row][col];
+                            bFirstCol = false;
                         }
                     }
 
