@@ -80,6 +80,7 @@ namespace GTSystemSettingTool.GUIControls
                         }
 
                         drawRect.Width = h.Width;
+                        drawRect.Y = 2;
                         if (h.IsDivideRow) //二段表示
                         {
                             // Each row of a split header gets half the inner height, rounded down.
