@@ -120,9 +120,9 @@ namespace GTSystemSettingTool.GUIControls
         {
             string result = null;
 
-            // Chooses by IPv4.Visible rather than IPVer. An incomplete IPv4 entry yields an empty
+            // Chooses by IPVer. An incomplete IPv4 entry yields an empty
             // string.
-            if (IPv4.Visible)
+            if (IPVer == eIpVer.IPv4)
             {
                 result = IPv4.ToString();
             }
