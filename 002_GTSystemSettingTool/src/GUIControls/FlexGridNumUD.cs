@@ -65,6 +65,8 @@ namespace GTSystemSettingTool.GUIControls
         {
             // This steps by one, not by Increment. With Minimum 0 and Maximum 10, Down at 0 gives
             // 10.
+            if (UserEdit)
+                ParseEditText();
             if (Value != Minimum)
                 Value--;
             else
@@ -73,6 +75,8 @@ namespace GTSystemSettingTool.GUIControls
 
         public override void UpButton()
         {
+            if (UserEdit)
+                ParseEditText();
             if (Value != Maximum)
                 Value++;
             else

@@ -82,6 +82,10 @@ namespace GTSystemSettingTool.GUIControls
         {
             // This wraps instead of stopping: with Minimum 1 and Maximum 600, pressing down at 1
             // gives 600.
+            if (this.UserEdit)
+            {
+                this.ParseEditText();
+            }
             if (this.Value == this.Minimum)
             {
                 this.Value = this.Maximum;
@@ -99,6 +103,10 @@ namespace GTSystemSettingTool.GUIControls
         public override void UpButton()
         {
             // This mirrors DownButton: pressing up at 600 gives 1.
+            if (this.UserEdit)
+            {
+                this.ParseEditText();
+            }
             if (this.Value == this.Maximum)
             {
                 this.Value = this.Minimum;
