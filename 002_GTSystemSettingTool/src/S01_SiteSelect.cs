@@ -39,7 +39,7 @@ namespace GTSystemSettingTool
 		/// <param name="start"></param>
 		public S01_SiteSelect( bool start )
 		{
-			this.flgNewSite = start;
+			this.m_flgAppStart = start;
 			InitializeComponent();
 
 			//message
