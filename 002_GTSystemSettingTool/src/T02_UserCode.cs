@@ -256,7 +256,7 @@ namespace GTSystemSettingTool {
                 this.panelManager.Top = this.m_PanelManagerY;
 
                 // For this unit only the contractor PIN is shown and entered.
-                if(this.UnitKey.Equals(GTI.LangFile.LBL_BCXB))
+                if(string.Equals(this.UnitKey, GTI.LangFile.LBL_BCXB))
                 {
                     this.lblContractorNfc.Visible = false;
                     this.txtContractorNfc.Visible = false;
