@@ -700,6 +700,7 @@ namespace GTSystemSettingTool
                 // ユニットキーを変更したら
                 if (string.IsNullOrEmpty(UnitKey) || !UnitKey.Equals(unitKey))
                 {
+                    Clear();
                     UnitKey = unitKey;
                 }
 
