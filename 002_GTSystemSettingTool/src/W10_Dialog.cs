@@ -96,9 +96,9 @@ namespace GTSystemSettingTool
 				case GTButtons.YesNoCancel:
 				{
 					// Load leaves this layout alone, so the designer positions apply.
-					this.btnYes.Visible = true;
-					this.btnNo.Visible = true;
-					this.btnCancel.Visible = true;
+					this.btnYes2.Visible = true;
+					this.btnNo2.Visible = true;
+					this.btnCancel2.Visible = true;
 					base.ActiveControl = this.lblText;
 					return;
 				}
