@@ -879,7 +879,7 @@ namespace GTSystemSettingTool
         #region 各種動作ボタンの押下
 
         /// <summary>
-        /// OK is enabled on any radio change. This handler is the only place that enables it for
+        /// OK is re-evaluated on any radio change. This handler is the only place that enables it for
         /// USB after a reset.
         /// </summary>
         private void radioButtonTerminal_CheckedChanged(object sender, EventArgs e)
@@ -888,10 +888,7 @@ namespace GTSystemSettingTool
 
             //どのボタンが変更されたかのチェック
 
-            if (!btnOK.Enabled)
-            {
-                btnOK.Enabled = true;
-            }
+            OKButtonEnabledChangeForUSB();
 
             if (radioBCX.Equals((RadioButton)sender))
             {
