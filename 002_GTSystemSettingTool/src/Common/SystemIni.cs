@@ -319,7 +319,7 @@ namespace GTSystemSettingTool.Common
                     this.OPETIMER = INI_TIMER_OPERATION;
                     this.PRGTIMER = INI_TIMER_PROGRAM;
                     this.CALLTIMER = INI_TIMER_CALL;   
-                    this.SCROLLSPEED = 5;
+                    this.SCROLLSPEED = INI_SCROLL_SPEED;
                     this.IDCODE = INI_MANAGER_CODE;
                     this.CONTRACTORCODE = INI_CONTRACTOR_CODE;
                     this.COMPORT = string.Empty;
