@@ -4,7 +4,7 @@
 # namespace that this script makes, then runs the given command in that namespace and stops them.
 # Multicast goes only over the namespace's lo (route 224.0.0.0/4 dev lo). Needs root and a built
 # solution. The PC's side uses the NIC "lo" (127.0.0.1); the unit listens on LANUNIT_ADDRESS.
-# Example: stubs/LanUnit/lan-unit.sh xvfb-run -a mono 002_GTSystemSettingTool/bin/Debug/net48/GTSystemSettingTool.exe
+# Example: stubs/LanUnit/lan-unit.sh xvfb-run -a mono GTSystemSettingTool/bin/Debug/net48/GTSystemSettingTool.exe
 set -euo pipefail
 
 if [ -z "${LANUNIT_INSIDE:-}" ]; then
