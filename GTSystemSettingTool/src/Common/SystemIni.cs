@@ -186,7 +186,7 @@ namespace GTSystemSettingTool.Common
         /// </summary>
         public SystemIni()
         {
-            // Timers at 0 and a scroll speed of -1 fall outside the ranges in CheckLangMode. If
+            // Timers at 0 and a scroll speed of -1 fall outside the ranges in CheckLoadedValues. If
             // the file lacks any of these keys, the load counts as invalid and defaults are
             // restored.
             this.OPETIMER = 0;
@@ -250,7 +250,7 @@ namespace GTSystemSettingTool.Common
                                     {
                                         // The name must match a Lang member exactly, case
                                         // included. An unknown name gives Lang.ERR and an empty
-                                        // one Lang.NONE; CheckLangMode rejects both for LANGMODE.
+                                        // one Lang.NONE; CheckLoadedValues rejects both for LANGMODE.
                                         if(Enum.IsDefined(typeof(Lang), line[1]))
                                         {
                                             iniValue = Enum.Parse(typeof(Lang), line[1]);
@@ -268,7 +268,7 @@ namespace GTSystemSettingTool.Common
                                 }
                                 else if (pi.PropertyType == typeof(int))
                                 {
-                                    // A non-numeric value becomes -1, which CheckLangMode rejects
+                                    // A non-numeric value becomes -1, which CheckLoadedValues rejects
                                     // for the timers and the scroll speed, so the defaults are restored.
                                     int parsed;
                                     if (!int.TryParse(line[1], out parsed))
@@ -306,7 +306,7 @@ namespace GTSystemSettingTool.Common
 
                 // This runs after the whole file is read, so keys missing from the file are judged
                 // on their constructor values.
-                if(!this.CheckLangMode())
+                if(!this.CheckLoadedValues())
                 {
                     W09_Error.Show(GTI.LangFile.FILEREADERR_MSG);
                                         
@@ -521,7 +521,7 @@ namespace GTSystemSettingTool.Common
         /// 値の正当性チェック
         /// </summary>
         /// <returns>true:正常 false:異常あり</returns>
-        private bool CheckLangMode()
+        private bool CheckLoadedValues()
         {
             // Checks every loaded value, not only the languages. It logs each failing key rather
             // than stopping at the first.
