@@ -132,16 +132,16 @@ namespace GTSystemSettingTool.GUIControls
                 foreach (DataGridViewCell cell in this.SelectedCells) {
                     // チェックボタンの場合
                     if (!(this.Columns[cell.ColumnIndex] is GTGridTextBoxColumn) &&
-                            ((this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colCall", ""))) ||
-                            (this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colCallForward", ""))) ||
-                            (this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colEmergency", ""))))) {
+                            ((this.Columns[cell.ColumnIndex].Name.StartsWith("colCall")) ||
+                            (this.Columns[cell.ColumnIndex].Name.StartsWith("colCallForward")) ||
+                            (this.Columns[cell.ColumnIndex].Name.StartsWith("colEmergency")))) {
                         if (cell.Visible && cell.ReadOnly == false) {
                             cell.Value = false;
                         }
                         
                     }
                     // コンボボックスの場合
-                    else if ((this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colKind", "")))) {
+                    else if ((this.Columns[cell.ColumnIndex].Name.StartsWith("colKind"))) {
                         if (cell.Visible && cell.ReadOnly == false) {
                             cell.Value = GTI.LangFile.ACCESSCODE_PIN_CODE;
                         }
@@ -201,7 +201,7 @@ namespace GTSystemSettingTool.GUIControls
                         if (this.Columns[cell.ColumnIndex] is GTGridCheckBoxColumn) {
                             cell.Value = false;
                         } else if ((this.Columns[cell.ColumnIndex] is GTGridComboBoxColumn) &&
-                                this.Columns[cell.ColumnIndex].Name.StartsWith(string.Format("colKind", ""))) {
+                                this.Columns[cell.ColumnIndex].Name.StartsWith("colKind")) {
                             cell.Value = GTI.LangFile.ACCESSCODE_PIN_CODE;
                         } else {
                             cell.Value = "";
@@ -367,10 +367,10 @@ namespace GTSystemSettingTool.GUIControls
                                     }
                                  }
                                 //入力内容を空文字列にする入力仕様がある画面のみ空文字列を挿入する
-                                else if ((this.GridType == GTGrid.eGridType.Residence) && (GTI.Authorized.Authority != Authorized.eEditAuthority.CONTRACTOR) && this.Columns[colIndex].Name.StartsWith(string.Format("colCallBtn", "")) ||
-                                    (this.GridType == GTGrid.eGridType.BulidInfo && this.Columns[colIndex].Name.StartsWith(string.Format("colID", ""))) ||
-                                    (this.GridType == GTGrid.eGridType.EntranceInfo && (this.Columns[colIndex].Name.StartsWith(string.Format("colBuildID", "")) || this.Columns[colIndex].Name.StartsWith(string.Format("colEntranceID", "")))) ||
-                                    (this.GridType == GTGrid.eGridType.GuardStationInfo && (this.Columns[colIndex].Name.StartsWith(string.Format("colBuildID", "")) || this.Columns[colIndex].Name.StartsWith(string.Format("colGuardID", "")))) ||
+                                else if ((this.GridType == GTGrid.eGridType.Residence) && (GTI.Authorized.Authority != Authorized.eEditAuthority.CONTRACTOR) && this.Columns[colIndex].Name.StartsWith("colCallBtn") ||
+                                    (this.GridType == GTGrid.eGridType.BulidInfo && this.Columns[colIndex].Name.StartsWith("colID")) ||
+                                    (this.GridType == GTGrid.eGridType.EntranceInfo && (this.Columns[colIndex].Name.StartsWith("colBuildID") || this.Columns[colIndex].Name.StartsWith("colEntranceID"))) ||
+                                    (this.GridType == GTGrid.eGridType.GuardStationInfo && (this.Columns[colIndex].Name.StartsWith("colBuildID") || this.Columns[colIndex].Name.StartsWith("colGuardID"))) ||
                                     (this.GridType == GTGrid.eGridType.LcOutputRelay)) {
 
                                     // Empty pasted text clears the cell only for the listed grid
@@ -453,7 +453,7 @@ namespace GTSystemSettingTool.GUIControls
 
                             // アクセスコードグリッドか在室グリッドのクイック列か
                             if (this.GridType == GTGrid.eGridType.AccessCode) {
-                                if (columnComboBox.Name.StartsWith(string.Format("colKind", "")) && !string.IsNullOrEmpty(strContent) &&
+                                if (columnComboBox.Name.StartsWith("colKind") && !string.IsNullOrEmpty(strContent) &&
                                         (strContent.Equals(GTI.LangFile.ACCESSCODE_PIN_CODE) || strContent.Equals(GTI.LangFile.ACCESSCODE_NFC_ID))) {
 
                                     // Only the two kind labels are accepted, and they must match
