@@ -29,6 +29,8 @@ namespace GTSystemSettingTool.Tests
             Assert.True(unit.CheckIPAddress("192.168.1.51", UnitData.eIpAddressType.Ip));
             Assert.False(unit.CheckIPAddress("0.0.0.1", UnitData.eIpAddressType.Ip));
             Assert.False(unit.CheckIPAddress("192.168.1", UnitData.eIpAddressType.Ip));
+            Assert.True(unit.CheckSubNetMask("255.255.255.252"));
+            Assert.False(unit.CheckSubNetMask("255.0.255.0"));
             Assert.True(unit.CheckProtNo("51000"));
             Assert.False(unit.CheckProtNo("22"));
             Assert.False(unit.CheckCallTimer("29"));
@@ -102,15 +104,19 @@ namespace GTSystemSettingTool.Tests
             string saved = File.ReadAllText(SystemIni.INI_FILE_PATH);
             try
             {
-                File.WriteAllText(SystemIni.INI_FILE_PATH, saved.Replace("OPETIMER:", "OPETIMER:5\nX:"));
-                SystemIni ini = new SystemIni();
-                using (DialogAnswers dialogs = new DialogAnswers())
+                // Out of range, and not a number
+                foreach (string timer in new[] { "5", "x" })
                 {
-                    ini.LoadIni();
-                    Assert.Equal(new[] { GTI.LangFile.FILEREADERR_MSG }, dialogs.Texts);
+                    File.WriteAllText(SystemIni.INI_FILE_PATH, saved.Replace("OPETIMER:", "OPETIMER:" + timer + "\nX:"));
+                    SystemIni ini = new SystemIni();
+                    using (DialogAnswers dialogs = new DialogAnswers())
+                    {
+                        ini.LoadIni();
+                        Assert.Equal(new[] { GTI.LangFile.FILEREADERR_MSG }, dialogs.Texts);
+                    }
+                    Assert.Equal(15, ini.OPETIMER);
+                    Assert.Equal(File.ReadAllText(Path.Combine(Program.AppPath, "system.ini")), File.ReadAllText(SystemIni.INI_FILE_PATH));
                 }
-                Assert.Equal(15, ini.OPETIMER);
-                Assert.Equal(File.ReadAllText(Path.Combine(Program.AppPath, "system.ini")), File.ReadAllText(SystemIni.INI_FILE_PATH));
             }
             finally
             {
